@@ -1,0 +1,11 @@
+/*
+ * Device platform; iOS is 0, the default.
+ */
+namespace CommonCore.Common
+{
+    public enum Platform
+    {
+        iOS,
+        Android
+    }
+}

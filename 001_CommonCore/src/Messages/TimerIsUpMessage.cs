@@ -1,0 +1,15 @@
+/*
+ * Messenger message whose type alone is the signal.
+ */
+using MvvmCross.Plugin.Messenger;
+
+namespace CommonCore.Messages
+{
+    public class TimerIsUpMessage : MvxMessage
+    {
+        public TimerIsUpMessage(object sender)
+            : base(sender)
+        {
+        }
+    }
+}

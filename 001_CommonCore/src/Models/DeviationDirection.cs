@@ -1,0 +1,12 @@
+/*
+ * Direction of a deviation: up, down, or none.
+ */
+namespace CommonCore.Models
+{
+    public enum DeviationDirection
+    {
+        Up,
+        Down,
+        None,
+    }
+}

@@ -1,0 +1,13 @@
+/*
+ * Reads the user's language from the JSON "language" field.
+ */
+using Newtonsoft.Json;
+
+namespace CommonCore.Rest
+{
+    public class CommonLanguageResponse
+    {
+        [JsonProperty("language")]
+        public string Language { get; set; }
+    }
+}

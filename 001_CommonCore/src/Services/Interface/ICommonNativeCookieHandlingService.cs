@@ -1,0 +1,10 @@
+/*
+ * Contract for deleting the cookies held by the native platform.
+ */
+namespace CommonCore.Services.Interface
+{
+    public interface ICommonNativeCookieHandlingService
+    {
+        void DeleteCookies();
+    }
+}

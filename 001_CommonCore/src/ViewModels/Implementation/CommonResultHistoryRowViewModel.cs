@@ -1,0 +1,9 @@
+using CommonCore.Models;
+
+namespace CommonCore.ViewModels.Implementation
+{
+    public class CommonResultHistoryRowViewModel : CommonBaseViewModel
+    {
+        public ResultHistoryItem ResultHistoryItem { get; set; }
+    }
+}

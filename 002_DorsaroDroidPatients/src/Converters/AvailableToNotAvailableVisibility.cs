@@ -1,0 +1,20 @@
+using Android.Views;
+using MvvmCross.Converters;
+using MvvmCross.Platforms.Android.Converters;
+using PatientsCore.PatientModel;
+using System;
+using System.Globalization;
+
+namespace Dorsaro.Droid.Patients.Converters
+{
+    public class AvailableToNotAvailableVisibility : MvxValueConverter<string, ViewStates>
+    {
+        protected override ViewStates Convert (string value, Type targetType, object parameter, CultureInfo culture) {
+            if(value == null || value.Equals(""))
+            {
+                return ViewStates.Gone;
+            }
+            return ViewStates.Visible;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using Android.App;
+using Dorsaro.Droid.Common.Services;
+
+namespace Dorsaro.Droid.Patients.Services
+{
+    [Service( Name = "ch.dorsaro.android.galtalin.DroidForegroundNotificationService", Exported = true)]
+    public class DroidForegroundNotificationService : Common.Services.DroidForegroundNotificationService<SplashScreen>
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System.Net.Http;
+using CommonCore.Rest;
+
+namespace PatientsCore
+{
+    public class AccessPermissionDetailsRequest : CommonRequest
+    {
+        public AccessPermissionDetailsRequest(string patientID)
+            : base("patientdetails/" + patientID, HttpMethod.Get, CommonRestRequestType.ApiGET, null, "", null)
+        {
+        }
+    }
+}

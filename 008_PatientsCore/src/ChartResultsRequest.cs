@@ -1,0 +1,13 @@
+using System.Net.Http;
+using CommonCore.Rest;
+
+namespace PatientsCore
+{
+    public class ChartResultsRequest : CommonRequest
+    {
+        public ChartResultsRequest(string graphDataURL, string language)
+              : base(graphDataURL + "?&lang=" + language, HttpMethod.Get, CommonRestRequestType.LabManagement, null, "", null)
+        {
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using CommonCore;
+using CommonCore.Messages;
+using CommonCore.Services.Interface;
+using CommonCore.ViewModels.Implementation;
+using MvvmCross;
+using MvvmCross.Plugin.Messenger;
+using System.Threading.Tasks;
+
+namespace PatientsCore
+{
+    public abstract class PatientBaseViewModel<TParam> : CommonBaseViewModel<TParam> where TParam : class
+    {
+        private readonly MvxSubscriptionToken _languageChangedToken;
+
+        public PatientBaseViewModel()
+        {
+            _languageChangedToken = Messenger.Subscribe<LanguageChangedMessage>(async o => await OnLanguageChangedAsync(o));
+        }
+
+        public override string this[string index] => PatientCoreApp.PatientAppLocalizationProvider.GetText(index);
+
+        public void GoHome()
+        {
+            var commonNavigationService = Mvx.IoCProvider.Resolve<ICommonNavigationService>();
+
+            commonNavigationService.SkipGoHome(false);
+            commonNavigationService.GoHome(null);
+        }
+
+        public override async Task OnLanguageChangedAsync(LanguageChangedMessage obj)
+        {
+            await RaiseAllPropertiesChanged();
+        }
+
+        public override void Dispose()
+        {
+            Messenger.Unsubscribe<LanguageChangedMessage>(_languageChangedToken);
+            base.Dispose();
+        }
+    }
+}

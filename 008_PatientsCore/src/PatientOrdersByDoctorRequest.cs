@@ -1,0 +1,49 @@
+using CommonCore.Rest;
+using CommonCore.Services;
+using System;
+using System.Net.Http;
+
+namespace PatientsCore
+{
+    public class PatientOrdersByDoctorRequest : CommonRequest
+    {
+        [Obsolete]
+        public PatientOrdersByDoctorRequest(string pacientId, string doctorNumber, int pageNumber, string language)
+                : base($"v1/patients/{pacientId}/doctors/{doctorNumber}/orders/", HttpMethod.Get, CommonRestRequestType.ReportsLab, null, "")
+        {
+            if (Filters == null) Filters = new System.Collections.Generic.List<CommonRestFilter>();
+
+            var pageSizeFilter = new CommonRestFilter();
+            pageSizeFilter.Key = CommonRestFilterKey.PAGESIZE;
+            pageSizeFilter.Value = PAGE_SIZE;
+            Filters.Add(pageSizeFilter);
+            var offsetFilter = new CommonRestFilter();
+            offsetFilter.Key = CommonRestFilterKey.OFFSET;
+            offsetFilter.Value = pageNumber.ToString();
+            Filters.Add(offsetFilter);
+            var languageFilter = new CommonRestFilter();
+            languageFilter.Key = CommonRestFilterKey.LANG;
+            languageFilter.Value = language;
+            Filters.Add(languageFilter);
+        }
+
+        public PatientOrdersByDoctorRequest(string pacientId, string vioNumber, int pageNumber, string language, string doctorNumber)
+                : base($"v1/patients/{pacientId}/patients/{vioNumber}/orders/", HttpMethod.Get, CommonRestRequestType.ReportsLab, null, "")
+        {
+            if (Filters == null) Filters = new System.Collections.Generic.List<CommonRestFilter>();
+
+            var pageSizeFilter = new CommonRestFilter();
+            pageSizeFilter.Key = CommonRestFilterKey.PAGESIZE;
+            pageSizeFilter.Value = PAGE_SIZE;
+            Filters.Add(pageSizeFilter);
+            var offsetFilter = new CommonRestFilter();
+            offsetFilter.Key = CommonRestFilterKey.OFFSET;
+            offsetFilter.Value = pageNumber.ToString();
+            Filters.Add(offsetFilter);
+            var languageFilter = new CommonRestFilter();
+            languageFilter.Key = CommonRestFilterKey.LANG;
+            languageFilter.Value = language;
+            Filters.Add(languageFilter);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+
+namespace PatientsCore
+{
+    public class VerifyPhoneNumberResponse
+    {
+        [JsonProperty("valid")]
+        public bool Valid { get; set; }
+    }
+}

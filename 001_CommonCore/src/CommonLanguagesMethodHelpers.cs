@@ -68,7 +68,7 @@ namespace CommonCore
             }
         }
 
-        public static CommonLanguages FromCultureInfo(string constant)
+        public static CommonLanguages FromCultureInfo(this string constant)
         {
             switch (constant)
             {
@@ -89,7 +89,7 @@ namespace CommonCore
             }
         }
 
-        public static CultureInfo GetCultureInfo(CommonLanguages language)
+        public static CultureInfo GetCultureInfo(this CommonLanguages language)
         {
             CultureInfo cultureInfo;
 

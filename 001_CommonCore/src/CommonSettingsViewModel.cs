@@ -1,4 +1,5 @@
 using CommonCore.Services.Interface;
+using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
 
 namespace CommonCore

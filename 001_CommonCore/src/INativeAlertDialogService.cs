@@ -9,8 +9,8 @@ namespace CommonCore
 {
     public interface INativeAlertDialogService
     {
-        void ShowAlertDialog(string title, string bodyMessage, string buttonText, Action action, Fonts contentTypeFace = Fonts.FruNBook);
-        void ShowAlertDialog(string title, string bodyMessage, string buttonTextOk, string buttonTextCancel, Action actionOk, Action actionCancel, Fonts contentTypeFace = Fonts.FruNBook);
+        void ShowAlertDialog(string title, string bodyMessage, string buttonTextOk, Action action = null, Fonts fontAlert = Fonts.FruNBook);
+        void ShowAlertDialog(string title, string bodyMessage, string buttonTextOk, string buttonTextCancel, Action actionOk, Action actionCancel = null, Fonts fontAlert = Fonts.FruNBook);
         void ShowWebDialog(string url, string title);
     }
 }

@@ -13,7 +13,7 @@ namespace CommonCore
             var _commonNavigationService = Mvx.IoCProvider.Resolve<ICommonNavigationService>();
             var _essentialService = Mvx.IoCProvider.Resolve<IEssentialService>();
 
-            if (_essentialService.GetDevicePlatform() == DevicePlatform.Android)
+            if (_essentialService.GetDevicePlatform() == Common.Platform.Android)
             {
                 IDictionary<string, string> dictionary = new Dictionary<string, string>
                 {

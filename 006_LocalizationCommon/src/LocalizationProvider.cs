@@ -29,6 +29,11 @@ public class LocalizationProvider : ILocalizationProvider, IMvxTextProvider
         return _resourceManager.GetString(resourceKey, CurrentLanguage);
     }
 
+    public string GetText(string typeKey, string name)
+    {
+        return GetText(string.Empty, typeKey, name);
+    }
+
     public string GetText(string resolvedKey)
     {
         return _resourceManager.GetString(resolvedKey, CurrentLanguage);

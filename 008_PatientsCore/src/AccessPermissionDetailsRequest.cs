@@ -6,7 +6,7 @@ namespace PatientsCore
     public class AccessPermissionDetailsRequest : CommonRequest
     {
         public AccessPermissionDetailsRequest(string patientID)
-            : base("patientdetails/" + patientID, HttpMethod.Get, CommonRestRequestType.ApiGET, null, "", null)
+            : base("patientdetails/" + patientID, HttpMethod.Get, CommonRestRequestType.PatientDetails, null, "", null)
         {
         }
     }

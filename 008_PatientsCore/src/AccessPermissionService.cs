@@ -20,7 +20,7 @@ namespace PatientsCore
         {
             try
             {
-                return await _restService.PerformRequest<CommonCore.Common.StatusForEmptyRestResponse>(new UnlockChildPermissionRequest(_patientUserDataService.UserID, accessPermissionID, ahv.Replace(".", ""), birthDate)) == CommonCore.Common.StatusForEmptyRestResponse.Success;
+                return await _restService.PerformRequest<CommonCore.Common.StatusForEmptyRestResponse>(new UnlockChildPermissionRequest(_patientUserDataService.UserID, accessPermissionID, ahv.Replace(".", ""), birthDate)) == CommonCore.Common.StatusForEmptyRestResponse.Valid;
             }
             catch (Exception ex)
             {
@@ -33,7 +33,7 @@ namespace PatientsCore
         {
             try
             {
-                return await _restService.PerformRequest<CommonCore.Common.StatusForEmptyRestResponse>(new UnlockPermissionRequest(_patientUserDataService.UserID, accessPermissionID, ahv.Replace(".", ""), birthDate)) == CommonCore.Common.StatusForEmptyRestResponse.Success;
+                return await _restService.PerformRequest<CommonCore.Common.StatusForEmptyRestResponse>(new UnlockPermissionRequest(_patientUserDataService.UserID, accessPermissionID, ahv.Replace(".", ""), birthDate)) == CommonCore.Common.StatusForEmptyRestResponse.Valid;
             }
             catch (Exception ex)
             {

@@ -9,7 +9,7 @@ namespace PatientsCore
     public class ChallengeRequest : CommonRequest
     {
         public ChallengeRequest(string mobile, string language)
-            : base("service=change-mobile", HttpMethod.Post, CommonRestRequestType.ApiPost, null, "", null)
+            : base("service=change-mobile", HttpMethod.Post, CommonRestRequestType.SelfService, null, "", null)
         {
             var request = new Dictionary<string, string> { { "mobile", mobile }, { "language", language } };
 

@@ -6,7 +6,7 @@ namespace PatientsCore
     public class ChartResultsRequest : CommonRequest
     {
         public ChartResultsRequest(string graphDataURL, string language)
-              : base(graphDataURL + "?&lang=" + language, HttpMethod.Get, CommonRestRequestType.LabManagement, null, "", null)
+              : base(graphDataURL + "?&lang=" + language, HttpMethod.Get, CommonRestRequestType.Authenticated, null, "", null)
         {
         }
     }

@@ -1,10 +1,8 @@
 using System;
 using System.Globalization;
-using CommonCore.Infrastructure.BaseClasses;
 using Microsoft.Extensions.Logging;
 using MvvmCross.ViewModels;
 using Newtonsoft.Json;
-using PatientsCore.Managers;
 
 namespace PatientsCore
 {

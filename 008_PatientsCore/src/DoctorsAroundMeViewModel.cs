@@ -13,7 +13,6 @@ using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
-using PatientsCore.Interfaces;
 using PatientsCore.Rest.DoctorsAroundMe.Specialities;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
@@ -47,7 +46,7 @@ namespace PatientsCore
 
             _essentialService.InvokeOnMainTread(() =>
             {
-                Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(title, bodyMessage, buttonTextOk, () => { ResetLocation.Execute(null); }, Fonts.Leelawadee);
+                Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(title, bodyMessage, buttonTextOk, () => { ResetLocation.Execute(null); }, Fonts.FruNBook);
             });
         }
 

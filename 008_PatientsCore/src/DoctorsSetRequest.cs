@@ -8,14 +8,14 @@ namespace PatientsCore
     public class DoctorsSetRequest : CommonRequest
     {
         public DoctorsSetRequest(string longitude, string latitude, string radius, string SpecialitySearch, bool SpecialitesSet)
-            : base((SpecialitesSet? "?$expand=SpecialitiesSet&$filter=" : "?$filter=") + HttpUtility.UrlEncode(string.Format("Radius eq {0} and Longitude eq {1}m and Latitude eq {2}m and SpecialitySearch eq '{3}'", radius, longitude, latitude, SpecialitySearch?.Replace("'", "''") )), HttpMethod.Get, CommonRestRequestType.DoctorsAroundMeDoctorSet, null, "", null)
+            : base((SpecialitesSet? "?$expand=SpecialitiesSet&$filter=" : "?$filter=") + HttpUtility.UrlEncode(string.Format("Radius eq {0} and Longitude eq {1}m and Latitude eq {2}m and SpecialitySearch eq '{3}'", radius, longitude, latitude, SpecialitySearch?.Replace("'", "''") )), HttpMethod.Get, CommonRestRequestType.DamDoctors, null, "", null)
         {
         }
 
 
         public string CustomEndPoint => PatientsGlobalsSettings.DoctorsAroundMeDoctorSet.ToString();
 
-        public CommonRestRequestType CustomType => CommonRestRequestType.DoctorsAroundMeDoctorSet;
+        public CommonRestRequestType CustomType => CommonRestRequestType.DamDoctors;
 
         public DoctorsSetRequest(string longitude, string latitude, string radius, string SpecialitySearch, bool SpecialitesSet, string userLongitude, string userLatitude)
               : base(
@@ -31,7 +31,7 @@ namespace PatientsCore
                       userLatitude
                       )),
                   HttpMethod.Get,
-                  CommonRestRequestType.DoctorsAroundMeDoctorSet,
+                  CommonRestRequestType.DamDoctors,
                   null,
                   "",
                   null

@@ -1,7 +1,6 @@
 using CommonCore;
 using CommonCore.Common;
 using CommonCore.ViewModels.Implementation;
-using Localization.VConsult;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
@@ -71,7 +70,7 @@ namespace PatientsCore
                                                                                                                 try
                                                                                                                 {
                                                                                                                     var nonceResponse = await _forgetPasswordService.GetNonce();
-                                                                                                                    if (nonceResponse != null && nonceResponse.StateResponse == RestResponseState.OK)
+                                                                                                                    if (nonceResponse != null && nonceResponse.StateResponse == RestResponseState.Success)
                                                                                                                     {
                                                                                                                         Nonce = nonceResponse.Nonce;
                                                                                                                         DeviceToken = await function(Nonce);
@@ -96,7 +95,7 @@ namespace PatientsCore
                                                                                                                     InvokeOnMainThread(() => Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog("",
                                                                                                                                                                                            bodyMessage, buttonText,
                                                                                                                                                                                            () => GoBackCommand.Execute(null)
-                                                                                                                                                                                           , Fonts.HorizonTextSemiBold));
+                                                                                                                                                                                           , Fonts.FruMedium));
                                                                                                                 }
 
                                                                                                                 IsBusy = false;

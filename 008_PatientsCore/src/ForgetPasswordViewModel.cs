@@ -1,6 +1,5 @@
 using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
-using Localization.VConsult;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;

@@ -61,9 +61,9 @@ namespace PatientsCore
                 },
                 new GenericMethodRowViewModel<CommonLanguages>()
                 {
-                    Name = CommonLanguages.Italian.ToLocalizedName(),
-                    Item = CommonLanguages.Italian,
-                    Selected = _patientUserDataService.PatientUserLanguage.FromCultureInfo() == CommonLanguages.Italian
+                    Name = CommonLanguages.Italy.ToLocalizedName(),
+                    Item = CommonLanguages.Italy,
+                    Selected = _patientUserDataService.PatientUserLanguage.FromCultureInfo() == CommonLanguages.Italy
                 },
                 new GenericMethodRowViewModel<CommonLanguages>()
                 {

@@ -7,7 +7,7 @@ namespace PatientsCore
     public class MinimumAgeRequest : CommonRequest
     {
         public MinimumAgeRequest()
-             : base("children/adult-age", HttpMethod.Get, CommonRestRequestType.MinimumInformedConsentAge, null, "", null)
+             : base("children/adult-age", HttpMethod.Get, CommonRestRequestType.MinimumAgeAccessPermission, null, "", null)
         {
         }
 

@@ -6,7 +6,7 @@ namespace PatientsCore
     public class OrderDetailsRequestFromURL : CommonRequest
     {
         public OrderDetailsRequestFromURL(string URL, bool includeAdditionalReferenceValues, string lang)
-             : base(URL + "?includeAdditionalReferenceValues=" + includeAdditionalReferenceValues + "&lang=" + lang, HttpMethod.Get, CommonRestRequestType.LabManagement, null, "", null)
+             : base(URL + "?includeAdditionalReferenceValues=" + includeAdditionalReferenceValues + "&lang=" + lang, HttpMethod.Get, CommonRestRequestType.Authenticated, null, "", null)
         {
         }
     }

@@ -9,39 +9,39 @@ namespace PatientsCore
     {
         [Obsolete]
         public PatientAllOrdersRequest(string pacientId, int pageNumber, string language)
-                : base($"v1/patients/{pacientId}/orders/", HttpMethod.Get, CommonRestRequestType.ReportsLab, null, "")
+                : base($"v1/patients/{pacientId}/orders/", HttpMethod.Get, CommonRestRequestType.Authenticated, null, "")
         {
             if (Filters == null) Filters = new System.Collections.Generic.List<CommonRestFilter>();
 
             var pageSizeFilter = new CommonRestFilter();
-            pageSizeFilter.Key = CommonRestFilterKey.PAGESIZE;
+            pageSizeFilter.Key = CommonRestFilterKey.pageSize;
             pageSizeFilter.Value = PAGE_SIZE;
             Filters.Add(pageSizeFilter);
             var offsetFilter = new CommonRestFilter();
-            offsetFilter.Key = CommonRestFilterKey.OFFSET;
+            offsetFilter.Key = CommonRestFilterKey.page;
             offsetFilter.Value = pageNumber.ToString();
             Filters.Add(offsetFilter);
             var languageFilter = new CommonRestFilter();
-            languageFilter.Key = CommonRestFilterKey.LANG;
+            languageFilter.Key = CommonRestFilterKey.lang;
             languageFilter.Value = language;
             Filters.Add(languageFilter);
         }
 
         public PatientAllOrdersRequest(string pacientId, string vioNumber, int pageNumber, string language)
-                : base($"v1/patients/{pacientId}/patients/{vioNumber}/orders/", HttpMethod.Get, CommonRestRequestType.ReportsLab, null, "")
+                : base($"v1/patients/{pacientId}/patients/{vioNumber}/orders/", HttpMethod.Get, CommonRestRequestType.Authenticated, null, "")
         {
             if (Filters == null) Filters = new System.Collections.Generic.List<CommonRestFilter>();
 
             var pageSizeFilter = new CommonRestFilter();
-            pageSizeFilter.Key = CommonRestFilterKey.PAGESIZE;
+            pageSizeFilter.Key = CommonRestFilterKey.pageSize;
             pageSizeFilter.Value = PAGE_SIZE;
             Filters.Add(pageSizeFilter);
             var offsetFilter = new CommonRestFilter();
-            offsetFilter.Key = CommonRestFilterKey.OFFSET;
+            offsetFilter.Key = CommonRestFilterKey.page;
             offsetFilter.Value = pageNumber.ToString();
             Filters.Add(offsetFilter);
             var languageFilter = new CommonRestFilter();
-            languageFilter.Key = CommonRestFilterKey.LANG;
+            languageFilter.Key = CommonRestFilterKey.lang;
             languageFilter.Value = language;
             Filters.Add(languageFilter);
         }

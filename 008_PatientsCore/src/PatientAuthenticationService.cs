@@ -22,7 +22,7 @@ namespace PatientsCore
 
             CommonAuthTokenResponse loginResult = await _restService.PerformRequest<CommonAuthTokenResponse>(new PatientLoginRequest(userName, password));
 
-            if (loginResult != null && loginResult.ResponseState != CommonCore.Common.RestResponseState.Failed)
+            if (loginResult != null && loginResult.ResponseState != CommonCore.Common.RestResponseState.Error)
             {
                 _didLoggedInTime = DateTime.Now;
                 var language = _userDataService.PatientUserLanguage;
@@ -48,7 +48,7 @@ namespace PatientsCore
             var appStateChangeType = message.Type;
             switch (appStateChangeType)
             {
-                case AppStageChangedType.Startup:
+                case AppStageChangedType.Active:
                     var navigationService = MvvmCross.Mvx.IoCProvider.Resolve<ICommonNavigationService>();
 
                     var currentViewModePresenter = MvvmCross.Mvx.IoCProvider.Resolve<ICurrentViewModePresenter>();

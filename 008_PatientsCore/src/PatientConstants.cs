@@ -1,5 +1,3 @@
-using CommonCore.Utilities;
-using Localization.VConsult;
 
 namespace PatientsCore
 {
@@ -26,7 +24,7 @@ namespace PatientsCore
                     return PatientCoreApp.PatientAppLocalizationProvider.GetText(string.Empty, "SettingsViewModel", "French");
                 case CommonLanguages.German:
                     return PatientCoreApp.PatientAppLocalizationProvider.GetText(string.Empty, "SettingsViewModel", "German");
-                case CommonLanguages.Italian:
+                case CommonLanguages.Italy:
                     return PatientCoreApp.PatientAppLocalizationProvider.GetText(string.Empty, "SettingsViewModel", "Italy");
                 default:
                     return "?";

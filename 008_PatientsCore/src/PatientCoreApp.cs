@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using CommonCore;
 using CommonCore.Services.Interface;
-using CommonCore.Services.Interface.Fingerprint.Interfaces;
+using CommonCore.Services.Fingerprint.Interfaces;
 using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
 using Localization.Patient;
@@ -14,13 +14,10 @@ using MvvmCross.Views;
 using PatientsCore.Common;
 using PatientsCore.Services;
 using PatientsCore.Services.Implementation;
-using PatientsCore.Services.Interface;
 using PatientsCore.ViewModels.Implementation;
 using PatientsCore.ViewModels.Implementation.AccessPermission;
 using PatientsCore.ViewModels.Implementation.HomePage;
 using PatientsCore.ViewModels.Implementation.MyAccount;
-using PatientsCore.ViewModels.Implementation.OrderDetails;
-using PatientsCore.ViewModels.Implementation.TestResult;
 using PatientsCore.ViewModels.Interface;
 
 namespace PatientsCore

@@ -12,12 +12,12 @@ namespace PatientsCore
 
     public class PatientLoginRequest : CommonRequest
     {
-        public PatientLoginRequest(string userName, string password) : base("", HttpMethod.Get, CommonRestRequestType.AuthenticatePat)
+        public PatientLoginRequest(string userName, string password) : base("", HttpMethod.Get, CommonRestRequestType.Authentication)
         {
             Filters = new List<CommonRestFilter>()
             {
-                new CommonRestFilter(){ Key = CommonRestFilterKey.USERNAME, Value = userName},
-                new CommonRestFilter(){ Key = CommonRestFilterKey.PASSWORD, Value = password}
+                new CommonRestFilter(){ Key = CommonRestFilterKey.UserName, Value = userName},
+                new CommonRestFilter(){ Key = CommonRestFilterKey.Password, Value = password}
             };
         }
     }

@@ -8,7 +8,7 @@ namespace PatientsCore
     public class PhoneNumberRequest : CommonRequest
     {
         public PhoneNumberRequest()
-            : base("", HttpMethod.Get, CommonRestRequestType.PhoneNumber)
+            : base("", HttpMethod.Get, CommonRestRequestType.SelfService)
         {
         }
     }

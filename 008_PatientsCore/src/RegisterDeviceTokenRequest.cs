@@ -14,7 +14,7 @@ namespace PatientsCore
             }
         }
 
-        public RegisterDeviceTokenRequest(string deviceToken, string patientID, string language) : base($"v1/patient/devices/{deviceToken}/{patientID}?lang={language}", HttpMethod.Post, CommonRestRequestType.ReportsLab, null, "")
+        public RegisterDeviceTokenRequest(string deviceToken, string patientID, string language) : base($"v1/patient/devices/{deviceToken}/{patientID}?lang={language}", HttpMethod.Post, CommonRestRequestType.Authenticated, null, "")
         {
         }
     }

@@ -14,7 +14,7 @@ namespace PatientsCore
             }
         }
 
-        public RemoveDeviceTokenRequest(string deviceToken, string patientID) : base($"v1/patient/devices/{deviceToken}/{patientID}/remove", HttpMethod.Delete, CommonRestRequestType.ReportsLab, null, "")
+        public RemoveDeviceTokenRequest(string deviceToken, string patientID) : base($"v1/patient/devices/{deviceToken}/{patientID}/remove", HttpMethod.Delete, CommonRestRequestType.Authenticated, null, "")
         {
         }
     }

@@ -9,7 +9,7 @@ namespace PatientsCore
     public class ResetPasswordRequest : CommonRequest
     {
         public ResetPasswordRequest(string email, string language, string deviceToken)
-                : base("", HttpMethod.Post, CommonRestRequestType.Raw)
+                : base("", HttpMethod.Post, CommonRestRequestType.PasswordReset)
         {
             var payload = new Dictionary<string, string>();
             payload.Add("state", "patient_init_pw_reset_request");

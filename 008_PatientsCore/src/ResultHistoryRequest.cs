@@ -6,7 +6,7 @@ namespace PatientsCore
 {
     public class ResultHistoryRequest : CommonRequest
     {
-        public ResultHistoryRequest(string hateosURL, string language) : base($"{hateosURL}?&lang={language}", HttpMethod.Get, CommonRestRequestType.ReportsLab)
+        public ResultHistoryRequest(string hateosURL, string language) : base($"{hateosURL}?&lang={language}", HttpMethod.Get, CommonRestRequestType.Authenticated)
         {
         }
     }

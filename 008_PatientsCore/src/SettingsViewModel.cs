@@ -2,7 +2,6 @@ using CommonCore;
 using CommonCore.Services.Interface;
 using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
-using Localization.VConsult;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

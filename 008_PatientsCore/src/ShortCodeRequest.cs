@@ -8,7 +8,7 @@ namespace PatientsCore
     public class ShortCodeRequest : CommonRequest
     {
         public ShortCodeRequest(string shortCode)
-            : base($"short-codes/{shortCode}", HttpMethod.Get, CommonRestRequestType.ShortcodeSettings)
+            : base($"short-codes/{shortCode}", HttpMethod.Get, CommonRestRequestType.ShortCodeRegistration)
         {
         }
     }

@@ -1,6 +1,5 @@
 using System.Net.Http;
 using CommonCore.Rest;
-using CommonCore.Utilities;
 using Newtonsoft.Json;
 using PatientsCore.Common;
 
@@ -8,12 +7,12 @@ namespace PatientsCore
 {
     public class SpecialitiesSetRequest : CommonRequest
     {
-        public SpecialitiesSetRequest(): base(string.Empty , HttpMethod.Get, CommonRestRequestType.DoctorsAroundMeSpecialitiesSet, null, "", null)
+        public SpecialitiesSetRequest(): base(string.Empty , HttpMethod.Get, CommonRestRequestType.DamSpecialities, null, "", null)
         {
         }
 
         public string CustomEndPoint => PatientsGlobalsSettings.DoctorsAroundMeSpecialitiesSet.ToString();
 
-        public CommonRestRequestType CustomType => CommonRestRequestType.DoctorsAroundMeSpecialitiesSet;
+        public CommonRestRequestType CustomType => CommonRestRequestType.DamSpecialities;
     }
 }

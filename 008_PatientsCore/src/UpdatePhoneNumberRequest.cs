@@ -9,7 +9,7 @@ namespace PatientsCore
     public class UpdatePhoneNumberRequest : CommonRequest
     {
         public UpdatePhoneNumberRequest(string challengeCode)
-            : base("service=change-mobile", HttpMethod.Post, CommonRestRequestType.PhoneNumber)
+            : base("service=change-mobile", HttpMethod.Post, CommonRestRequestType.SelfService)
         {
             var param = new Dictionary<string, string>();
             param.Add("challenge", challengeCode);

@@ -8,7 +8,7 @@ namespace PatientsCore
     public class VerifyPhoneNumber : CommonRequest
     {
         public VerifyPhoneNumber(string patientID)
-            : base(string.Format("patients/{0}/verify-mobilenumber", patientID), HttpMethod.Get, CommonRestRequestType.PhoneNumberVerification)
+            : base(string.Format("patients/{0}/verify-mobilenumber", patientID), HttpMethod.Get, CommonRestRequestType.VerifyPhoneNumber)
         {
         }
     }

@@ -1,5 +1,4 @@
 using System.Text.RegularExpressions;
-using Localization.VConsult;
 
 namespace PatientsCore
 {

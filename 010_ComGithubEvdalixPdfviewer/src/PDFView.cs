@@ -46,7 +46,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='getCurrentPage' and count(parameter)=0]"
-		public virtual int CurrentPage {
+		public virtual unsafe int CurrentPage {
 			[Register ("getCurrentPage", "()I", "GetGetCurrentPageHandler")]
 			get {
 				const string __id = "getCurrentPage.()I";
@@ -60,7 +60,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='getCurrentXOffset' and count(parameter)=0]"
-		public virtual float CurrentXOffset {
+		public virtual unsafe float CurrentXOffset {
 			[Register ("getCurrentXOffset", "()F", "GetGetCurrentXOffsetHandler")]
 			get {
 				const string __id = "getCurrentXOffset.()F";
@@ -74,7 +74,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='getCurrentYOffset' and count(parameter)=0]"
-		public virtual float CurrentYOffset {
+		public virtual unsafe float CurrentYOffset {
 			[Register ("getCurrentYOffset", "()F", "GetGetCurrentYOffsetHandler")]
 			get {
 				const string __id = "getCurrentYOffset.()F";
@@ -102,7 +102,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='isAnnotationRendering' and count(parameter)=0]"
-		public virtual bool IsAnnotationRendering {
+		public virtual unsafe bool IsAnnotationRendering {
 			[Register ("isAnnotationRendering", "()Z", "GetIsAnnotationRenderingHandler")]
 			get {
 				const string __id = "isAnnotationRendering.()Z";
@@ -116,7 +116,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='isAntialiasing' and count(parameter)=0]"
-		public virtual bool IsAntialiasing {
+		public virtual unsafe bool IsAntialiasing {
 			[Register ("isAntialiasing", "()Z", "GetIsAntialiasingHandler")]
 			get {
 				const string __id = "isAntialiasing.()Z";
@@ -130,7 +130,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='isAutoSpacingEnabled' and count(parameter)=0]"
-		public virtual bool IsAutoSpacingEnabled {
+		public virtual unsafe bool IsAutoSpacingEnabled {
 			[Register ("isAutoSpacingEnabled", "()Z", "GetIsAutoSpacingEnabledHandler")]
 			get {
 				const string __id = "isAutoSpacingEnabled.()Z";
@@ -144,7 +144,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='isBestQuality' and count(parameter)=0]"
-		public virtual bool IsBestQuality {
+		public virtual unsafe bool IsBestQuality {
 			[Register ("isBestQuality", "()Z", "GetIsBestQualityHandler")]
 			get {
 				const string __id = "isBestQuality.()Z";
@@ -158,7 +158,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='isFitEachPage' and count(parameter)=0]"
-		public virtual bool IsFitEachPage {
+		public virtual unsafe bool IsFitEachPage {
 			[Register ("isFitEachPage", "()Z", "GetIsFitEachPageHandler")]
 			get {
 				const string __id = "isFitEachPage.()Z";
@@ -172,7 +172,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='isOnDualPageMode' and count(parameter)=0]"
-		public virtual bool IsOnDualPageMode {
+		public virtual unsafe bool IsOnDualPageMode {
 			[Register ("isOnDualPageMode", "()Z", "GetIsOnDualPageModeHandler")]
 			get {
 				const string __id = "isOnDualPageMode.()Z";
@@ -186,7 +186,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='isOnLandscapeOrientation' and count(parameter)=0]"
-		public virtual bool IsOnLandscapeOrientation {
+		public virtual unsafe bool IsOnLandscapeOrientation {
 			[Register ("isOnLandscapeOrientation", "()Z", "GetIsOnLandscapeOrientationHandler")]
 			get {
 				const string __id = "isOnLandscapeOrientation.()Z";
@@ -200,7 +200,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='isPageFlingEnabled' and count(parameter)=0]"
-		public virtual bool IsPageFlingEnabled {
+		public virtual unsafe bool IsPageFlingEnabled {
 			[Register ("isPageFlingEnabled", "()Z", "GetIsPageFlingEnabledHandler")]
 			get {
 				const string __id = "isPageFlingEnabled.()Z";
@@ -214,7 +214,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='isRecycled' and count(parameter)=0]"
-		public virtual bool IsRecycled {
+		public virtual unsafe bool IsRecycled {
 			[Register ("isRecycled", "()Z", "GetIsRecycledHandler")]
 			get {
 				const string __id = "isRecycled.()Z";
@@ -228,7 +228,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='isSwipeVertical' and count(parameter)=0]"
-		public virtual bool IsSwipeVertical {
+		public virtual unsafe bool IsSwipeVertical {
 			[Register ("isSwipeVertical", "()Z", "GetIsSwipeVerticalHandler")]
 			get {
 				const string __id = "isSwipeVertical.()Z";
@@ -242,7 +242,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='isZooming' and count(parameter)=0]"
-		public virtual bool IsZooming {
+		public virtual unsafe bool IsZooming {
 			[Register ("isZooming", "()Z", "GetIsZoomingHandler")]
 			get {
 				const string __id = "isZooming.()Z";
@@ -331,7 +331,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='getPageCount' and count(parameter)=0]"
-		public virtual int PageCount {
+		public virtual unsafe int PageCount {
 			[Register ("getPageCount", "()I", "GetGetPageCountHandler")]
 			get {
 				const string __id = "getPageCount.()I";
@@ -409,7 +409,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='getSpacingPx' and count(parameter)=0]"
-		public virtual int SpacingPx {
+		public virtual unsafe int SpacingPx {
 			[Register ("getSpacingPx", "()I", "GetGetSpacingPxHandler")]
 			get {
 				const string __id = "getSpacingPx.()I";
@@ -462,7 +462,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView']/method[@name='getZoom' and count(parameter)=0]"
-		public virtual float Zoom {
+		public virtual unsafe float Zoom {
 			[Register ("getZoom", "()F", "GetGetZoomHandler")]
 			get {
 				const string __id = "getZoom.()F";

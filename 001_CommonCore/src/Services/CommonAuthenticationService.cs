@@ -5,7 +5,7 @@ using CommonCore.Common;
 using CommonCore.Messages;
 using CommonCore.Services.Fingerprint;
 using CommonCore.Services.Interface;
-using CommonCore.Services.Interface.Fingerprint.Interfaces;
+using CommonCore.Services.Fingerprint.Interfaces;
 using CommonCore.ViewModels.Interface;
 using MvvmCross;
 using MvvmCross.Plugin.Messenger;
@@ -96,7 +96,7 @@ namespace CommonCore.Services
         {
             switch (message.Type)
             {
-                case AppStageChangedType.BecameActive:
+                case AppStageChangedType.Active:
                 {
                     var nav = Mvx.IoCProvider.Resolve<ICommonNavigationService>();
                     nav.GoHome();
@@ -148,7 +148,7 @@ namespace CommonCore.Services
                 var title = CommonCoreApp.LocalizationProvider.GetText(LocalizationTable.None, ScreenNames.LoginViewModel, CultureNames.BiometricLoginTitlePopUp);
                 var biometricAvilability = await Mvx.IoCProvider.Resolve<ICommonFingerprintAvailabilityService>().CheckFingerprintAvailabilityTypeAsync();
                 var bodyMessage = string.Empty;
-                if (_essentialService.GetDevicePlatform() == DeviceType.Phone)
+                if (_essentialService.GetDevicePlatform() == Platform.iOS)
                 {
 
                     if (biometricAvilability == AuthenticationType.Face)

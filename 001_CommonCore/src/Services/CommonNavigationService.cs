@@ -5,7 +5,6 @@ using CommonCore.Common;
 using CommonCore.Messages;
 using CommonCore.Services.Interface;
 using CommonCore.ViewModels.Interface;
-using CommonCore.ViewModels.Interface.Timeline;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Base;
@@ -38,7 +37,7 @@ namespace CommonCore.Services
             _messenger = messenger;
         }
 
-        public void SkipGoHome(bool _wentHome)
+        public void SkipGoHome(bool _wentHome = false)
         {
             wentHome = _wentHome;
         }

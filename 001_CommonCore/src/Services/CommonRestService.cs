@@ -115,7 +115,7 @@ namespace CommonCore.Services
 
             filterCharacter = "?";
 
-            if (requestType == CommonRestRequestType.Login)
+            if (requestType == CommonRestRequestType.Authentication)
             {
                 requestUri = _globalSettings.AuthBaseUri.ToString();
             }
@@ -193,7 +193,7 @@ namespace CommonCore.Services
 
             string filterUserName = "";
 
-            if (requestType == CommonRestRequestType.Login)
+            if (requestType == CommonRestRequestType.Authentication)
             {
                 ClearCookies();
 
@@ -211,7 +211,7 @@ namespace CommonCore.Services
             }
             else if (requestType == CommonRestRequestType.Registration || requestType == CommonRestRequestType.PasswordReset || requestType == CommonRestRequestType.NoncePasswordReset || requestType == CommonRestRequestType.NonceRegistration)
             {
-                if (_essentialService.GetDevicePlatform() == CommonDevicePlatform.Ios)
+                if (_essentialService.GetDevicePlatform() == Platform.iOS)
                 {
                     client.DefaultRequestHeaders.Add("X-Device-OS", "iOS");
                 }
@@ -272,7 +272,7 @@ namespace CommonCore.Services
 
                 if (response == null)
                 {
-                    if (requestType == CommonRestRequestType.Login)
+                    if (requestType == CommonRestRequestType.Authentication)
                     {
                         Crashes.TrackError(new Exception("no response url:"+ requestUri));
                         _analyticsService.ReportError("login_error", "no_response_from_server");
@@ -303,7 +303,7 @@ namespace CommonCore.Services
                 client.Dispose();
                 try
                 {
-                    if (requestType == CommonRestRequestType.Login)
+                    if (requestType == CommonRestRequestType.Authentication)
                     {
                         if (!response.Headers.Contains("Set-Cookie"))
                             return default;
@@ -405,7 +405,7 @@ namespace CommonCore.Services
                     case HttpStatusCode.Unauthorized:
                         try
                         {
-                            if (requestType != CommonRestRequestType.Login)
+                            if (requestType != CommonRestRequestType.Authentication)
                             {
                                 if (_numberOfRetriesToAuthenticate >= 3)
                                 {

@@ -6,7 +6,7 @@ namespace PatientsCore.Rest
 {
     public class GrantDoctorRequest : CommonRequest
     {
-        public GrantDoctorRequest(string pacientId) : base($"v1/patients/{pacientId}/granting-doctors/", HttpMethod.Get, CommonRestRequestType.BearerTokenRequest)
+        public GrantDoctorRequest(string pacientId) : base($"v1/patients/{pacientId}/granting-doctors/", HttpMethod.Get, CommonRestRequestType.Authenticated)
         {
         }
     }

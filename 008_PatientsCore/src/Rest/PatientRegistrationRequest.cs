@@ -10,7 +10,7 @@ namespace PatientsCore.Rest
     public class PatientRegistrationRequest : CommonRequest
     {
         public PatientRegistrationRequest(string email, string password, string mobileNumber, string language, string deviceToken)
-            : base("", HttpMethod.Post, CommonRestRequestType.NoTokenRequest)
+            : base("", HttpMethod.Post, CommonRestRequestType.Registration)
         {
             var payload = new Dictionary<string, string>
             {

@@ -9,7 +9,7 @@ namespace PatientsCore.Rest
     public class RegistrationNonceRequest : CommonRequest
     {
         public RegistrationNonceRequest()
-            : base("state=patient_registration_getnonce_request", HttpMethod.Get, CommonRestRequestType.ValidatedNonceOnlyRequest)
+            : base("state=patient_registration_getnonce_request", HttpMethod.Get, CommonRestRequestType.NonceRegistration)
         {
             
         }

@@ -9,7 +9,7 @@ namespace PatientsCore.Rest
     public class ResetPasswordNonceRequest : CommonRequest
     {
         public ResetPasswordNonceRequest()
-            : base("state=patient_pw_reset_getnonce_request", HttpMethod.Get, CommonRestRequestType.ResetPasswordNonceRequest)
+            : base("state=patient_pw_reset_getnonce_request", HttpMethod.Get, CommonRestRequestType.NoncePasswordReset)
         {
             
         }

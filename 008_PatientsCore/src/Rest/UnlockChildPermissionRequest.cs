@@ -11,7 +11,7 @@ namespace PatientsCore.Rest
     /// </summary>
     public class UnlockChildPermissionRequest : CommonRequest
     {
-        public UnlockChildPermissionRequest(string patientId, string accessPermissionId, string ahv, string dob) : base("access-permissions/unlock-child", HttpMethod.Post, CommonRestRequestType.BearerTokenRequest)
+        public UnlockChildPermissionRequest(string patientId, string accessPermissionId, string ahv, string dob) : base("access-permissions/unlock-child", HttpMethod.Post, CommonRestRequestType.UnlockPermisions)
         {
             var payloadObj = new Dictionary<string, string>();
             payloadObj.Add("patient-id", patientId);

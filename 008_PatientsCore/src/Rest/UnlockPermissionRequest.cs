@@ -11,7 +11,7 @@ namespace PatientsCore.Rest
     /// </summary>
     public class UnlockPermissionRequest : CommonRequest
     {
-        public UnlockPermissionRequest(string patientId, string accessPermissionId, string ahv, string dob) : base("access-permissions/unlock", HttpMethod.Post, CommonRestRequestType.BearerTokenRequest)
+        public UnlockPermissionRequest(string patientId, string accessPermissionId, string ahv, string dob) : base("access-permissions/unlock", HttpMethod.Post, CommonRestRequestType.UnlockPermisions)
         {
             var payloadObj = new Dictionary<string, string>();
             payloadObj.Add("patient-id", patientId);

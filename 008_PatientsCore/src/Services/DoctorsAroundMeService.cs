@@ -57,19 +57,19 @@ namespace PatientsCore.Services
 
                 missingTranslation = response.Entry.Where(o => o.Content.Properties.Language.ToLower() == "d").ToList();
 
-                if (language == CommonLanguages.EN)
+                if (language == CommonLanguages.English)
                 {
                     filtredSpecialities = response.Entry.Where(o => o.Content.Properties.Language.ToLower() == "e").ToList();
                 }
-                else if (language == CommonLanguages.FR)
+                else if (language == CommonLanguages.French)
                 {
                     filtredSpecialities = missingTranslation;
                 }
-                else if (language == CommonLanguages.NL)
+                else if (language == CommonLanguages.German)
                 {
                     filtredSpecialities =  response.Entry.Where(o => o.Content.Properties.Language.ToLower() == "f").ToList();
                 }
-                else if (language == CommonLanguages.IT)
+                else if (language == CommonLanguages.Italy)
                 {
                     filtredSpecialities =  response.Entry.Where(o => o.Content.Properties.Language.ToLower() == "i").ToList();
                 }

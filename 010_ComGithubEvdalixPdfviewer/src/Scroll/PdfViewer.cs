@@ -6,7 +6,7 @@ namespace Com.Github.Evdalix.Pdfviewer.Scroll
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.github.evdalix.pdfviewer.scroll']/class[@name='DefaultScrollHandle']"
 	[global::Android.Runtime.Register("com/github/evdalix/pdfviewer/scroll/DefaultScrollHandle", DoNotGenerateAcw=true)]
-	public class DefaultScrollHandle : global::Android.Widget.RelativeLayout, global::Com.Github.Evdalix.Pdfviewer.Scroll.IScrollHandle {
+	public partial class DefaultScrollHandle : global::Android.Widget.RelativeLayout, global::Com.Github.Evdalix.Pdfviewer.Scroll.IScrollHandle {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.github.evdalix.pdfviewer.scroll']/class[@name='DefaultScrollHandle']/field[@name='context']"
 		[Register ("context")] protected global::Android.Content.Context Ccontext {

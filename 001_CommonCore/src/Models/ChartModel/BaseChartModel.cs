@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CommonCore.Common;
+using Range = CommonCore.Common.Range;
 
 namespace CommonCore.Models.ChartModel
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CommonCore.ViewModels.Test;
 using CommonCore.Common;
 
 namespace CommonCore.Models.ChartModel

@@ -11,7 +11,6 @@ using System.Threading.Tasks;
 using CommonCore.Common;
 using CommonCore.Services.Fingerprint.Interfaces;
 using CommonCore.Services.Interface;
-using CommonCore.Services.Interface.Fingerprint.Interfaces;
 using MvvmCross;
 
 namespace CommonCore.Services.Fingerprint
@@ -77,7 +76,7 @@ namespace CommonCore.Services.Fingerprint
                 case FingerprintAvailability.NoFingerprint:
                     // Chooses the iOS text on iOS and the Android-suffixed text on every other
                     // platform; the Unknown case below makes the same choice.
-                    if (essentialService.GetDevicePlatform() == DevicePlatform.iOS)
+                    if (essentialService.GetDevicePlatform() == Platform.iOS)
                     {
                         message = CommonCoreApp.LocalizationProvider.GetText(string.Empty, "FingerprintAvailability", "BiometricSignature");
                     }
@@ -92,7 +91,7 @@ namespace CommonCore.Services.Fingerprint
                     });
                     break;
                 case FingerprintAvailability.Unknown:
-                    if (essentialService.GetDevicePlatform() == DevicePlatform.iOS)
+                    if (essentialService.GetDevicePlatform() == Platform.iOS)
                     {
                         message = CommonCoreApp.LocalizationProvider.GetText(string.Empty, "FingerprintAvailability", "NoMach");
                     }

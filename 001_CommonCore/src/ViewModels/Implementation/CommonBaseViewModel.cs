@@ -1,9 +1,7 @@
 using CommonCore.Common;
-using CommonCore.Logger;
 using CommonCore.Messages;
 using CommonCore.Services.Interface;
 using CommonCore.ViewModels.Interface;
-using Localization.RalbeVex;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Localization;

@@ -1,7 +1,6 @@
 using CommonCore.Services.Interface;
 using CommonCore.ViewModels.Interface;
 using MvvmCross.Commands;
-using Localization.RalbeVex;
 
 namespace CommonCore.ViewModels.Implementation
 {

@@ -3,7 +3,7 @@ using CommonCore.Models;
 using CommonCore.Services;
 using CommonCore.Services.Fingerprint;
 using CommonCore.Services.Interface;
-using CommonCore.Services.Interface.Fingerprint.Interfaces;
+using CommonCore.Services.Fingerprint.Interfaces;
 using CommonCore.ViewModels.Interface;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
@@ -112,7 +112,7 @@ namespace CommonCore.ViewModels.Implementation
         private void GetLoginMethods(AuthenticationType biometricAvilability, bool isPasswordSaved, LoginMethod loginMethod)
         {
             string warningString = string.Empty;
-            if (_essentialService.GetDevicePlatform() == DevicePlatform.iOS)
+            if (_essentialService.GetDevicePlatform() == Platform.iOS)
             {
                 if (biometricAvilability == AuthenticationType.Face)
                 {

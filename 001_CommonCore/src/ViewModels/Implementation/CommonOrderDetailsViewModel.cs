@@ -16,7 +16,6 @@ using MvvmCross;
 using Microsoft.Extensions.Logging;
 using Microsoft.AppCenter.Analytics;
 using CommonCore.Messages;
-using CommonCore.Services.Implementation;
 
 namespace CommonCore.ViewModels.Implementation
 {

@@ -16,7 +16,6 @@ using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;
 using Newtonsoft.Json;
-using CommonCore.Common.Loggers;
 using MvvmCross.Logging;
 
 namespace CommonCore.ViewModels.Implementation

@@ -1,5 +1,4 @@
 using CommonCore.Common;
-using CommonCore.Helpers;
 using CommonCore.Models;
 using CommonCore.Services.Interface;
 using MvvmCross;

@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using System.Globalization;
 using CommonCore;
 using CommonCore.Common;
-using CommonCore.CommonApp.AppProvider;
-using CommonCore.CommonApp.Providers.LocalizationProvider;
 using Newtonsoft.Json;
 
 namespace PatientsCore.Rest.MyAccount
 {
     public class PatientDetailsRequest : CommonCore.Rest.CommonRequest
     {
-        public PatientDetailsRequest(string patientID) : base("patientdetails/" + patientID, System.Net.Http.HttpMethod.Get, CommonCore.Rest.CommonRestRequestType.BearerTokenRequest)
+        public PatientDetailsRequest(string patientID) : base("patientdetails/" + patientID, System.Net.Http.HttpMethod.Get, CommonCore.Rest.CommonRestRequestType.PatientDetails)
         {
         }
     }

@@ -6,7 +6,7 @@ namespace PatientsCore.Rest.MyAccount
 {
     public class PatientAccountDeleteRequest : CommonRequest
     {
-        public PatientAccountDeleteRequest(string patientID) : base($"patients/{patientID}/revoke", HttpMethod.Delete, CommonRestRequestType.BearerTokenRequest)
+        public PatientAccountDeleteRequest(string patientID) : base($"patients/{patientID}/revoke", HttpMethod.Delete, CommonRestRequestType.PatientAccountDelete)
         {
 
         }

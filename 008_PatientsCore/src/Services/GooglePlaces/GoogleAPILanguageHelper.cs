@@ -1,7 +1,5 @@
 using System.Web;
 using CommonCore.Common;
-using CommonCore.Environment;
-using PatientsCore.Services.Interface.GooglePlaces;
 using Newtonsoft.Json.Linq;
 
 namespace PatientsCore.Services.GooglePlaces

@@ -7,7 +7,7 @@
  * caller's navigation. GetNonce stands apart and shares only the injected REST service.
  */
 using MvvmCross;
-using PatientCoreApp;
+using static PatientsCore.PatientCoreApp;
 using PatientsCore.Rest;
 using System;
 using System.Threading.Tasks;
@@ -66,7 +66,7 @@ namespace PatientsCore.Services.Implementation
 
                 // A null response counts as a failure here, which is why the checks below use
                 // null-conditional access.
-                if (resetPasswordResponse == null || resetPasswordResponse.PasswordResetCode != PasswordResetCode.Success)
+                if (resetPasswordResponse == null || resetPasswordResponse.PasswordResetCode != PasswordResetCode.PasswordResetAccepted)
                 {
                     // AccountNotFound gets its own titled alert, and every other non-success code
                     // falls through to the untitled generic message.
@@ -79,7 +79,7 @@ namespace PatientsCore.Services.Implementation
                         {
                             var iNativeAlertDialogService = Mvx.IoCProvider.Resolve<INativeAlertDialogService>();
                             iNativeAlertDialogService.ShowAlertDialog(title, bodyMessage, buttonText, () => goback.Execute(null),
-                            Fonts.HelveticaNowTextRegular);
+                            Fonts.FruNBook);
                         };
                     }
                     else
@@ -104,7 +104,7 @@ namespace PatientsCore.Services.Implementation
                         {
                             var iNativeAlertDialogService = Mvx.IoCProvider.Resolve<INativeAlertDialogService>();
                             iNativeAlertDialogService.ShowAlertDialog(string.Empty, bodyMessage, buttonText, () => goback.Execute(null), 
-                            Fonts.HelveticaNowTextRegular);
+                            Fonts.FruNBook);
                         };
                     }
                 }
@@ -118,7 +118,7 @@ namespace PatientsCore.Services.Implementation
                     var iNativeAlertDialogService = Mvx.IoCProvider.Resolve<INativeAlertDialogService>();
                     // Only dismissing the success alert finishes the reset, so the user stays
                     // logged in until then.
-                    iNativeAlertDialogService.ShowAlertDialog(title2, messageBody, ok, () => FinalizeResetProcess(onSuccessNavigation), Fonts.HelveticaNowTextRegular);
+                    iNativeAlertDialogService.ShowAlertDialog(title2, messageBody, ok, () => FinalizeResetProcess(onSuccessNavigation), Fonts.FruNBook);
                 };
             }
             catch(Exception ex)
@@ -132,7 +132,7 @@ namespace PatientsCore.Services.Implementation
                 {
                     var iNativeAlertDialogService = Mvx.IoCProvider.Resolve<INativeAlertDialogService>();
                     iNativeAlertDialogService.ShowAlertDialog(string.Empty, bodyMessage, buttonText, () => goback.Execute(null), 
-                    Fonts.HelveticaNowTextRegular);
+                    Fonts.FruNBook);
                 };
             }
         }

@@ -1,7 +1,6 @@
 using CommonCore.Rest;
 using CommonCore.Services.Interface;
 using PatientsCore.Rest.MyAccount;
-using PatientsCore.Services.Interface;
 using System.Threading.Tasks;
 
 namespace PatientsCore.Services.Implementation

@@ -1,12 +1,10 @@
 using CommonCore;
 using CommonCore.Models;
 using CommonCore.Rest;
-using CommonCore.Services.Implementation;
 using CommonCore.Services.Interface;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json.Linq;
 using PatientsCore.Rest;
-using PatientsCore.ViewModels.Doctors;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using PatientsCore.Common;
 using CommonCore;
-using CommonCore.Commons;
 using CommonCore.Common;
 using CommonCore.Services;
 using CommonCore.Services.Interface;

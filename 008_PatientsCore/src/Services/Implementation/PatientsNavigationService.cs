@@ -8,7 +8,6 @@ using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using MvvmCross.Views;
 using PatientsCore.Rest.MyAccount;
-using PatientsCore.Services.Interface;
 using PatientsCore.ViewModels.Implementation;
 using CommonCore;
 using CommonCore.Common;
@@ -36,7 +35,7 @@ namespace PatientsCore.Services.Implementation
 
         public override AppEnum AppName()
         {
-            return AppEnum.Patient;
+            return AppEnum.PatientApp;
         }
 
         public async override void GoHome(IDictionary<string,string> singleOrderParameters = null)

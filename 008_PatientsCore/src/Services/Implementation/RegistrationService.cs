@@ -2,15 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using MvvmCross;
-using PatientsCore.PatientsCount;
 using CommonCore;
 using CommonCore.Common;
 using CommonCore.Rest;
 using CommonCore.Services;
 using CommonCore.Services.Interface;
-using PatientsCore.Services.Interface;
 using PatientsCore.Rest;
-using CommonCore.Rest.Authentication;
 using System.Windows.Input;
 using Microsoft.AppCenter.Crashes;
 
@@ -98,7 +95,7 @@ namespace PatientsCore.Services.Implementation
                 var buttonText = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "RegistrationViewModel", "OK");
                 returnedAction = () =>
                 {
-                    Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(string.Empty, bodyMessage, buttonText, () => goback.Execute(null), Fonts.HelveticaNeue);
+                    Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(string.Empty, bodyMessage, buttonText, () => goback.Execute(null), Fonts.FruNBook);
                 };
             }
             return returnedAction;
@@ -117,7 +114,7 @@ namespace PatientsCore.Services.Implementation
                     var bodyMessage = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "RegistrationViewModel", "SendMailConfirmation");
                     return () =>
                     {
-                        Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(title, bodyMessage, buttonText, () => loginCommand.Execute(null), Fonts.HelveticaNeue);
+                        Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(title, bodyMessage, buttonText, () => loginCommand.Execute(null), Fonts.FruNBook);
                     };
                 }
                 else
@@ -135,7 +132,7 @@ namespace PatientsCore.Services.Implementation
                     var buttonText = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "RegistrationViewModel", "OK");
                     return () =>
                     {
-                        Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(title, bodyMessage, buttonText, () => loginCommand.Execute(null), Fonts.HelveticaNeue);
+                        Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(title, bodyMessage, buttonText, () => loginCommand.Execute(null), Fonts.FruNBook);
                     };
                 }
             }
@@ -150,7 +147,7 @@ namespace PatientsCore.Services.Implementation
                 var buttonText = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "RegistrationViewModel", "OK");
                 return () =>
                 {
-                    Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(title, bodyMessage, buttonText, () => goback.Execute(null),Fonts.HelveticaNeue);
+                    Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(title, bodyMessage, buttonText, () => goback.Execute(null),Fonts.FruNBook);
                 };
             }
         }

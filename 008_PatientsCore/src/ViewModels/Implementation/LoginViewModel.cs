@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Input;
 using CommonCore;
-using CommonCore.Commands;
 using CommonCore.Messages;
 using CommonCore.Rest;
 using CommonCore.Services.Interface;
-using CommonCore.Services.Interface.Fingerprint.Interfaces;
 using CommonCore.ViewModels.Interface;
-using CommonCore.Extensions;
 using CommonCore.Services.Fingerprint;
 using CommonCore.Services.Fingerprint.Interfaces;
 using MvvmCross;
@@ -16,9 +13,7 @@ using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using MvvmCross.Plugin.Messenger;
 using System.Threading.Tasks;
-using Localization.VConsult;
 using CommonCore.Common;
-using Localization.PatientApp;
 using Microsoft.Extensions.Logging;
 using Microsoft.AppCenter.Crashes;
 using System.Threading;
@@ -108,7 +103,7 @@ namespace PatientsCore.ViewModels.Implementation
         public bool ShouldDisplayInvalidLoginErrorMessage => !string.IsNullOrEmpty(InvalidLoginErrorMessage);
 
         public bool IsBiometricLogin => _patientUserDataService.LoginMethod == LoginMethod.Fingerprint
-           || _patientUserDataService.LoginMethod == LoginMethod.Biometrics;
+           || _patientUserDataService.LoginMethod == LoginMethod.FaceId;
 
         public bool IsAnyPatientRegistered => _patientUserDataService.IsAnyPatientRegistered || IsComingFromRegistrationScreen;
 
@@ -122,7 +117,7 @@ namespace PatientsCore.ViewModels.Implementation
         {
             get
             {
-                if (LoginMethodType == LoginMethod.Biometrics)
+                if (LoginMethodType == LoginMethod.FaceId)
                 {
                     return CommonCoreApp.LocalizationProvider.GetText(string.Empty, Screens.LoginViewModel, Commons.LoginFaceId);
                 }
@@ -484,7 +479,7 @@ namespace PatientsCore.ViewModels.Implementation
                     string message = string.Empty;
                     if (_essentialService.GetDevicePlatform() == Platform.iOS)
                     {
-                        if (_patientUserDataService.PatientLoginMethod == LoginMethod.Biometrics)
+                        if (_patientUserDataService.PatientLoginMethod == LoginMethod.FaceId)
                         {
                             message = CommonCoreApp.LocalizationProvider.GetText(string.Empty, Screens.LoginMethodSelectionViewModel, Commons.FaceIdWarning);
                         }
@@ -528,7 +523,7 @@ namespace PatientsCore.ViewModels.Implementation
         {
             switch (loginResponseError)
             {
-                case LoginResponseError.InvalidMail:
+                case LoginResponseError.AccountInactive:
                     var title = PatientCoreApp.PatientAppLocalizationProvider.GetText(string.Empty, Screens.RegistrationViewModel, Commons.ConfirmationPopUpTitle);
                     var buttonText = PatientCoreApp.PatientAppLocalizationProvider.GetText(string.Empty, Screens.RegistrationViewModel, "OK");
                     var bodyMessage = PatientCoreApp.PatientAppLocalizationProvider.GetText(string.Empty, Screens.RegistrationViewModel, Commons.SendMailConfirmationLoginView);
@@ -537,16 +532,16 @@ namespace PatientsCore.ViewModels.Implementation
                         Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(title, bodyMessage, buttonText);
                     });
                     break;
-                case LoginResponseError.InvalidPassword:
+                case LoginResponseError.InvalidCredentials:
                     InvalidLoginErrorMessage = PatientCoreApp.PatientAppLocalizationProvider.GetText(string.Empty, Screens.LoginViewModel, Commons.InvalidCredentialsErrorMessage);
                     break;
-                case LoginResponseError.WrongPassword:
+                case LoginResponseError.TooManyFailedAttempts:
                     InvalidLoginErrorMessage = PatientCoreApp.PatientAppLocalizationProvider.GetText(string.Empty, Screens.LoginViewModel, Commons.InvalidCredentialsErrorMessage);
                     break;
-                case LoginResponseError.InvalidEmail:
+                case LoginResponseError.AccountLocked:
                     InvalidLoginErrorMessage = PatientCoreApp.PatientAppLocalizationProvider.GetText(string.Empty, Screens.LoginViewModel, Commons.InvalidCredentialsErrorMessage);
                     break;
-                case LoginResponseError.Expired:
+                case LoginResponseError.AccountExpired:
                     var resetPasswordButton = PatientCoreApp.PatientAppLocalizationProvider.GetText(string.Empty, Screens.LoginViewModel, Commons.ChangePasswordPopUpButton);
                     var cancelButton = PatientCoreApp.PatientAppLocalizationProvider.GetText(string.Empty, Screens.MyAccountSettingsViewModel, Commons.DeleteAccountConfirmationDiscard);
                     bodyMessage = PatientCoreApp.PatientAppLocalizationProvider.GetText(string.Empty, Screens.LoginViewModel, Commons.AccountExpiredErrorMessage);

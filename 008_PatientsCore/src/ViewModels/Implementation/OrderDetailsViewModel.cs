@@ -11,7 +11,6 @@ using MvvmCross;
 using MvvmCross.Base;
 using Microsoft.AppCenter.Analytics;
 using MvvmCross.Commands;
-using PatientsCore.Services.Interface;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Collections.ObjectModel;
@@ -156,7 +155,7 @@ namespace PatientsCore.ViewModels.Implementation
 	                DocumentsList = new ObservableCollection<OrderDocument>();
 	                if(!string.IsNullOrWhiteSpace(OrderDetails?.OrderPDFLink))
 	                {
-		                DocumentsList.Add(new OrderDocument { Title = CommonCoreApp.LocalizationProvider.GetText("", "OrderDetailsViewModel", "Status"), Type = OrderDocumentType.Order, LanguagesList = GetListOfLanguages(), Action = PresentPDFCommand, DocumentURL = OrderDetails.OrderPDFLink });
+		                DocumentsList.Add(new OrderDocument { Title = CommonCoreApp.LocalizationProvider.GetText("", "OrderDetailsViewModel", "Status"), Type = OrderDocumentType.PDFOrder, LanguagesList = GetListOfLanguages(), Action = PresentPDFCommand, DocumentURL = OrderDetails.OrderPDFLink });
 	                }
 
 	                RaisePropertyChanged("DocumentsList");
@@ -211,7 +210,7 @@ namespace PatientsCore.ViewModels.Implementation
 				new DocumentsLanguageModel { LanguageAsString = english, Language = CommonLanguages.English },
 				new DocumentsLanguageModel { LanguageAsString = german, Language = CommonLanguages.German },
 				new DocumentsLanguageModel { LanguageAsString = french, Language = CommonLanguages.French },
-				new DocumentsLanguageModel { LanguageAsString = italian, Language = CommonLanguages.Italian }
+				new DocumentsLanguageModel { LanguageAsString = italian, Language = CommonLanguages.Italy }
 			};
 
 			listOfLanguages.Add(messageBoxList.FirstOrDefault(i => i != null && i.Language == defaultLanguageItem));
@@ -232,7 +231,7 @@ namespace PatientsCore.ViewModels.Implementation
             baseUrl = baseUrl?.Substring(0, baseUrl.Length - 1);
 
             baseUrl += pdfUrl;
-            baseUrl = typeItem2 == CommonLanguages.PatientLanguage ? baseUrl + "?pdfLang=" + UserDataService.PatientUserLanguage : baseUrl + "?pdfLang=" + typeItem2.ToCultureInfo();
+            baseUrl = typeItem2 == CommonLanguages.Undefined ? baseUrl + "?pdfLang=" + UserDataService.PatientUserLanguage : baseUrl + "?pdfLang=" + typeItem2.ToCultureInfo();
             return baseUrl;
         }
     }

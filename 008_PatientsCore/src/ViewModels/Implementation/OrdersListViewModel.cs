@@ -7,7 +7,6 @@ using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
 using Newtonsoft.Json;
 using PatientsCore.Rest.MyAccount;
-using PatientsCore.Services.Interface;
 using PatientsCore.ViewModels.Interface;
 using System.Collections.Generic;
 using System.Net;
@@ -44,7 +43,7 @@ namespace PatientsCore.ViewModels.Implementation
 				RaisePropertyChanged("PatientName");
 			}
 
-			Filter = new OrdersListFilter("", "", "", CommonRestSortKey.CommonOrderDate, CommonRestSortDirection.CommonDescending, 1);
+			Filter = new OrdersListFilter("", "", "", CommonRestSortKey.Date, CommonRestSortDirection.Descending, 1);
             IsBusy = false;
 		}
 

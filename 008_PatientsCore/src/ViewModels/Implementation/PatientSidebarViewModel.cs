@@ -5,7 +5,6 @@ using MvvmCross.ViewModels;
 using CommonCore.Services.Interface;
 using CommonCore.ViewModels.Interface;
 using CommonCore.ViewModels.Implementation;
-using CommonCore.Managers;
 using MvvmCross;
 using MvvmCross.Commands;
 using PatientsCore.ViewModels.Interface;
@@ -33,22 +32,22 @@ namespace PatientsCore.ViewModels.Implementation
             {
                 return new[]
                     {
-                        new CommonMenuEntry("MyAccount", new MvxCommand(() => GoToMyAccount()), SideBarEnum.CommonMyAccount),
-                        new CommonMenuEntry("AccessPerrmission", new MvxCommand(() => GoToAccessPermission()), SideBarEnum.CommonAccessPermission),
-                        new CommonMenuEntry("Settings", new MvxCommand(() => GoToSettings()), SideBarEnum.CommonSettings),
-                        new CommonMenuEntry("FindMyDoctor", new MvxCommand(() => GoToDoctorsAroundMe()), SideBarEnum.CommonFindDoctor),
-                        new CommonMenuEntry("ContactFaq", new MvxCommand(() => GoToContact()), SideBarEnum.CommonContactFaq),
-                        new CommonMenuEntry("AboutDorsaro", new MvxCommand(() => CommonCore.URLHelper.ShowPage(CommonCoreApp.LocalizationProvider.GetText("", "URLLink", "MyDorsaroInfo"), PatientCoreApp.PatientAppLocalizationProvider.GetText("", "SidebarViewModel", "AboutDorsaro"))), SideBarEnum.CommonAbout)
+                        new CommonMenuEntry("MyAccount", new MvxCommand(() => GoToMyAccount()), SideBarEnum.MyAccount),
+                        new CommonMenuEntry("AccessPerrmission", new MvxCommand(() => GoToAccessPermission()), SideBarEnum.AccessPerrmission),
+                        new CommonMenuEntry("Settings", new MvxCommand(() => GoToSettings()), SideBarEnum.Settings),
+                        new CommonMenuEntry("FindMyDoctor", new MvxCommand(() => GoToDoctorsAroundMe()), SideBarEnum.FindMyDoctor),
+                        new CommonMenuEntry("ContactFaq", new MvxCommand(() => GoToContact()), SideBarEnum.ContactFaq),
+                        new CommonMenuEntry("AboutDorsaro", new MvxCommand(() => CommonCore.URLHelper.ShowPage(CommonCoreApp.LocalizationProvider.GetText("", "URLLink", "MyDorsaroInfo"), PatientCoreApp.PatientAppLocalizationProvider.GetText("", "SidebarViewModel", "AboutDorsaro"))), SideBarEnum.About)
                     };
             }
             else
             {
                 return new[]
                     {
-                        new CommonMenuEntry("Settings", new MvxCommand(() => GoToSettings()), SideBarEnum.CommonSettings),
-                        new CommonMenuEntry("FindMyDoctor", new MvxCommand(() => GoToDoctorsAroundMe()), SideBarEnum.CommonFindDoctor),
-                        new CommonMenuEntry("ContactFaq", new MvxCommand(() => GoToContact()), SideBarEnum.CommonContactFaq),
-                        new CommonMenuEntry("AboutDorsaro", new MvxCommand(() => CommonCore.URLHelper.ShowPage(CommonCoreApp.LocalizationProvider.GetText("", "URLLink", "MyDorsaroInfo"), PatientCoreApp.PatientAppLocalizationProvider.GetText("", "SidebarViewModel", "AboutDorsaro"))), SideBarEnum.CommonAbout)
+                        new CommonMenuEntry("Settings", new MvxCommand(() => GoToSettings()), SideBarEnum.Settings),
+                        new CommonMenuEntry("FindMyDoctor", new MvxCommand(() => GoToDoctorsAroundMe()), SideBarEnum.FindMyDoctor),
+                        new CommonMenuEntry("ContactFaq", new MvxCommand(() => GoToContact()), SideBarEnum.ContactFaq),
+                        new CommonMenuEntry("AboutDorsaro", new MvxCommand(() => CommonCore.URLHelper.ShowPage(CommonCoreApp.LocalizationProvider.GetText("", "URLLink", "MyDorsaroInfo"), PatientCoreApp.PatientAppLocalizationProvider.GetText("", "SidebarViewModel", "AboutDorsaro"))), SideBarEnum.About)
                     };
             }
         }

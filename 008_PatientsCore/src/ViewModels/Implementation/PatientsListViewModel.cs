@@ -1,6 +1,5 @@
 using System;
 using PatientsCore.Rest.MyAccount;
-using PatientsCore.Services.Interface;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using MvvmCross.Commands;

@@ -5,7 +5,6 @@ using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
-using PatientsCore.Constants;
 using PatientsCore.ViewModels.Implementation.Settings;
 using Localization.Patient;
 using CommonCore.ViewModels.Implementation;
@@ -13,7 +12,7 @@ using CommonCore.ViewModels.Interface;
 using CommonCore;
 using CommonCore.Services.Interface;
 using CommonCore.Services;
-using CommonCore.CommonCoreApp;
+using static CommonCore.CommonCoreApp;
 
 namespace PatientsCore.ViewModels.Implementation
 {

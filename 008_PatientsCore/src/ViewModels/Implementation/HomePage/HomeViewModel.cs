@@ -4,13 +4,11 @@ using System.Threading.Tasks;
 using CommonCore;
 using CommonCore.Messages;
 using CommonCore.Services.Interface;
-using CommonCore.Utils;
 using CommonCore.ViewModels.Implementation.HomePage;
 using CommonCore.ViewModels.Interface;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;
-using PatientsCore.Messages;
 using PatientsCore.ViewModels.Implementation.AccessPermission;
 using PatientsCore.ViewModels.Interface;
 

@@ -8,14 +8,13 @@ using MvvmCross.Commands;
 using CommonCore.ViewModels.Implementation;
 using Localization.Patient;
 using PatientsCore.Rest.MyAccount;
-using PatientsCore.Services.Interface;
 using CommonCore;
 using PatientsCore.ViewModels.Interface;
 using CommonCore.ViewModels.Interface;
 using CommonCore.Services.Interface;
 using CommonCore.Common;
 using PatientsCore.Rest;
-using CommonCore.CommonCoreApp;
+using static CommonCore.CommonCoreApp;
 
 namespace PatientsCore.ViewModels.Implementation.MyAccount
 {
@@ -43,7 +42,7 @@ namespace PatientsCore.ViewModels.Implementation.MyAccount
             Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(title, message, confirmButtonText, discardButtonText, () =>
             {
                 DoDeleteAccountCommand.Execute(null);
-            }, null, Fonts.HK_Grotesk_Bold);
+            }, null, Fonts.FruBold);
         });
 
         public ICommand DoDeleteAccountCommand => _doDeleteAccountCommand ??= new MvxAsyncCommand(async () =>
@@ -64,17 +63,17 @@ namespace PatientsCore.ViewModels.Implementation.MyAccount
                 {
                     string message = LocalizationProvider.GetText("Connectivity", "InternalServerConnectionErrorMessage");
                     string buttonText = LocalizationProvider.GetText("Connectivity", "OK");
-                    lock (CommonGlobalStateSettings.SyncLocker)
+                    lock (CommonCoreApp.CommonGlobalStateSettings.SyncLocker)
                     {
-                        if(!CommonGlobalStateSettings.NetworkErrorIsShow)
+                        if(!CommonCoreApp.CommonGlobalStateSettings.NetworkErrorIsShow)
                         {
-                            CommonGlobalStateSettings.NetworkErrorIsShow = true;
+                            CommonCoreApp.CommonGlobalStateSettings.NetworkErrorIsShow = true;
                             InvokeOnMainThread(() =>
                             {
                                 Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(string.Empty, message, buttonText, () =>
                                 {
-                                    CommonGlobalStateSettings.NetworkErrorIsShow = false;
-                                }, Fonts.HK_Grotesk_Bold);
+                                    CommonCoreApp.CommonGlobalStateSettings.NetworkErrorIsShow = false;
+                                }, Fonts.FruBold);
                             });
                         }
                     }

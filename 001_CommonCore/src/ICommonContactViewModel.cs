@@ -1,0 +1,11 @@
+/*
+ * The contact screen.
+ */
+using MvvmCross.ViewModels;
+
+namespace CommonCore
+{
+    public interface ICommonContactViewModel : IMvxViewModel
+    {
+    }
+}

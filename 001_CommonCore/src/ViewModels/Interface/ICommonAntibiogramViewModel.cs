@@ -1,0 +1,9 @@
+/*
+ * The antibiogram of a result.
+ */
+namespace CommonCore.ViewModels.Interface
+{
+    public interface ICommonAntibiogramViewModel
+    {
+    }
+}

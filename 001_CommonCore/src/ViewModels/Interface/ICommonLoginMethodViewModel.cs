@@ -1,0 +1,9 @@
+/*
+ * The choice of login method.
+ */
+namespace CommonCore.ViewModels.Interface
+{
+    public interface ICommonLoginMethodViewModel
+    {
+    }
+}

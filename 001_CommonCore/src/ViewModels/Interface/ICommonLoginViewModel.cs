@@ -1,0 +1,11 @@
+/*
+ * The login screen.
+ */
+using MvvmCross.ViewModels;
+
+namespace CommonCore.ViewModels.Interface
+{
+    public interface ICommonLoginViewModel : IMvxViewModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * Marks the view models of full screens.
+ */
+namespace CommonCore.ViewModels.Interface
+{
+    public interface ICommonScreenViewModel
+    {
+    }
+}

@@ -1,0 +1,11 @@
+/*
+ * The settings screen.
+ */
+using MvvmCross.ViewModels;
+
+namespace CommonCore.ViewModels.Interface
+{
+    public interface ICommonSettingsViewModel : IMvxViewModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * The side menu.
+ */
+namespace CommonCore.ViewModels.Interface
+{
+    public interface ICommonSidebarViewModel
+    {
+    }
+}

@@ -1,0 +1,11 @@
+/*
+ * Contract of the home screen, the one navigation goes to once the patient is logged in.
+ */
+using MvvmCross.ViewModels;
+
+namespace PatientsCore
+{
+    public interface IHomeViewModel : IMvxViewModel
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Android/Java platform (Android.Content): nothing here has Android.
+namespace Android.Content
+{
+    public abstract class Context : Java.Lang.Object
+    {
+    }
+}

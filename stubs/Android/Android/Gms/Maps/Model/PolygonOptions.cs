@@ -1,0 +1,7 @@
+// Stand-in for the Android/Java platform (Android.Gms.Maps.Model): nothing here has Android.
+namespace Android.Gms.Maps.Model
+{
+    public sealed class PolygonOptions : Java.Lang.Object
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Android/Java platform (Android.Graphics): nothing here has Android.
+namespace Android.Graphics
+{
+    public class Point : Java.Lang.Object
+    {
+    }
+}

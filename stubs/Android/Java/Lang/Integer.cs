@@ -1,0 +1,7 @@
+// Stand-in for the Android/Java platform (Java.Lang): nothing here has Android.
+namespace Java.Lang
+{
+    public class Integer : Java.Lang.Object
+    {
+    }
+}

@@ -10,7 +10,7 @@ namespace PatientsCore.ViewModels.Interface
 {
     public interface IPatientsListViewModel : IMvxViewModel, IOnNavigatedTo
     {
-        bool IsRefreshing { get; set; }
+        bool IsRefreshing { get; }
 
         ICommand RefreshCommand { get; }
     }

@@ -15,6 +15,7 @@ using Xunit;
 
 namespace Dorsaro.Tests
 {
+    [Collection("App")]
     public class CoreRulesTests
     {
         [Theory]

@@ -95,7 +95,7 @@ namespace PatientsCore
                 return true;
             }
 
-            string pattern = string.Format("[{0}]", PatientConstants.AhvNumberPrefix) + "[.](\\d{4})[.](\\d{4})[.](\\d{2})";
+            string pattern = string.Format("^{0}", PatientConstants.AhvNumberPrefix) + "[.](\\d{4})[.](\\d{4})[.](\\d{2})";
 
             return !string.IsNullOrEmpty(ahv) && Regex.Match(ahv, pattern).Success;
         }

@@ -10,11 +10,8 @@ namespace PatientsCore
 {
     public abstract class PatientBaseViewModel<TParam> : CommonBaseViewModel<TParam> where TParam : class
     {
-        private readonly MvxSubscriptionToken _languageChangedToken;
-
         public PatientBaseViewModel()
         {
-            _languageChangedToken = Messenger.Subscribe<LanguageChangedMessage>(async o => await OnLanguageChangedAsync(o));
         }
 
         public override string this[string index] => PatientCoreApp.PatientAppLocalizationProvider.GetText(index);
@@ -34,7 +31,6 @@ namespace PatientsCore
 
         public override void Dispose()
         {
-            Messenger.Unsubscribe<LanguageChangedMessage>(_languageChangedToken);
             base.Dispose();
         }
     }

@@ -10,11 +10,8 @@ namespace PatientsCore
 {
     public class PatientBaseViewModel : CommonBaseViewModel
     {
-        private readonly MvxSubscriptionToken _languageChangedToken;
-
         public PatientBaseViewModel()
         {
-            _languageChangedToken = Messenger.Subscribe<LanguageChangedMessage>(async o => await OnLanguageChangedAsync(o));
         }
 
         public override string this[string index]
@@ -46,7 +43,6 @@ namespace PatientsCore
 
         public override void Dispose()
         {
-            Messenger.Unsubscribe<LanguageChangedMessage>(_languageChangedToken);
             base.Dispose();
         }
     }

@@ -63,11 +63,11 @@ namespace PatientsCore.Services
                 }
                 else if (language == CommonLanguages.French)
                 {
-                    filtredSpecialities = missingTranslation;
+                    filtredSpecialities =  response.Entry.Where(o => o.Content.Properties.Language.ToLower() == "f").ToList();
                 }
                 else if (language == CommonLanguages.German)
                 {
-                    filtredSpecialities =  response.Entry.Where(o => o.Content.Properties.Language.ToLower() == "f").ToList();
+                    filtredSpecialities = missingTranslation;
                 }
                 else if (language == CommonLanguages.Italy)
                 {

@@ -136,7 +136,7 @@ namespace CommonCore.ViewModels.Implementation
             {
                 if (!string.IsNullOrEmpty(DoctorItem.Id))
                 {
-                    return DoctorName + (DoctorItem.HideId ? " (" + DoctorItem.Id + ")" : string.Empty);
+                    return DoctorName + (DoctorItem.HideId ? string.Empty : " (" + DoctorItem.Id + ")");
                 }
                 return DoctorName;
             }

@@ -35,6 +35,7 @@ namespace PatientsCore.ViewModels.Implementation
         public PatientsRootViewModel(ICommonNavigationService commonNavigationService)
         {
             _commonNavigationService = commonNavigationService;
+            Logger = Mvx.IoCProvider.Resolve<ILogger<PatientsRootViewModel>>();
         }
 
         public IMvxViewModel NewContentVM()

@@ -17,8 +17,10 @@ using MvvmCross.Views;
 using Dorsaro.Droid.Common;
 using Dorsaro.Droid.Common.Views.OrderDetails.Modals.ResultHistory;
 using Dorsaro.Droid.Patients.Presenter;
+#if !START_PATH_ONLY
 using Dorsaro.Droid.Patients.Views.GoodByeView;
 using Dorsaro.Droid.Patients.Views.OrderDetails;
+#endif
 using PatientsCore.Services;
 using Dorsaro.Droid.Patients.Services;
 using System;
@@ -41,7 +43,9 @@ namespace Dorsaro.Droid.Patients
     {
         protected override IMvxAndroidViewPresenter CreateViewPresenter()
         {
-            return new PatientPresenter(AndroidViewAssemblies);
+            var presenter = new PatientPresenter(AndroidViewAssemblies);
+            Mvx.IoCProvider.RegisterSingleton<ICurrentViewModePresenter>(presenter);
+            return presenter;
         }
 
         protected override IMvxViewsContainer InitializeViewLookup(IDictionary<Type, Type> viewModelViewLookup,
@@ -49,7 +53,9 @@ namespace Dorsaro.Droid.Patients
         {
             var container = base.InitializeViewLookup(viewModelViewLookup, iocProvider);
 
+#if !START_PATH_ONLY
             container?.Add(typeof(CommonGoodByeViewModel), typeof(GoodByeView));
+#endif
 
             return container;
         }
@@ -57,7 +63,9 @@ namespace Dorsaro.Droid.Patients
         protected override void InitializeFirstChance(IMvxIoCProvider iocProvider)
         {
             base.InitializeFirstChance(iocProvider);
+#if !START_PATH_ONLY
             iocProvider.RegisterType<IResultHistoryDialog, ResultHistoryDialog>();
+#endif
             iocProvider.RegisterType<ILocationService, LocationService>();
         }
 
@@ -66,12 +74,12 @@ namespace Dorsaro.Droid.Patients
             base.InitializeLastChance(iocProvider);
             var languageServce = iocProvider.Resolve<ILanguageService>();
             var language = languageServce.GetLanguage();
-            if (language == CommonLanguages.Unknown) {
+            if (language == CommonLanguages.Undefined) {
                 var culture = CultureInfo.CurrentUICulture;
                 var langCode = culture.TwoLetterISOLanguageName;
                 var determinedLanguage = CommonLanguagesMethodHelpers.FromCultureInfo(langCode);
-                if (determinedLanguage == CommonLanguages.Unknown) {
-                    languageServce.ChangeLanguage(CommonLanguages.en);
+                if (determinedLanguage == CommonLanguages.Undefined) {
+                    languageServce.ChangeLanguage(CommonLanguages.English);
                 }
                 else {
                     languageServce.ChangeLanguage(determinedLanguage);
@@ -80,6 +88,7 @@ namespace Dorsaro.Droid.Patients
             else {
                 languageServce.ChangeLanguage(language);
             }
+            Android.Util.Log.Debug("Dorsaro", "[Setup] Language is " + languageServce.GetLanguage());
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using Android.Util;
 using AndroidX.Fragment.App;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
@@ -9,15 +10,35 @@ using MvvmCross.ViewModels;
 using Dorsaro.Droid.Common.Interfaces;
 using Dorsaro.Droid.Common.Presenter;
 using Dorsaro.Droid.Common.Views;
+#if !START_PATH_ONLY
 using Dorsaro.Droid.Common.Views.EmptyScreen;
+#endif
+using PatientsCore;
+using CommonCore.ViewModels.Interface;
 
 namespace Dorsaro.Droid.Patients.Presenter
 {
-    public class PatientPresenter : VPresenter
+    public class PatientPresenter : VPresenter, ICurrentViewModePresenter
     {
+        /// <summary>
+        /// The view model of the last screen the presenter was asked to show (every screen is shown
+        /// in the root activity; the root view model itself is not a screen).
+        /// </summary>
+        public IMvxViewModel CurrentViewModel { get; private set; }
+
         public PatientPresenter(IEnumerable<Assembly> androidViewAssemblies) : base(androidViewAssemblies)
         {
                    
+        }
+
+        public override Task<bool> Show(MvxViewModelRequest request)
+        {
+            if (request is MvxViewModelInstanceRequest instanceRequest && !(instanceRequest.ViewModelInstance is ICommonRootViewModel))
+            {
+                CurrentViewModel = instanceRequest.ViewModelInstance;
+            }
+
+            return base.Show(request);
         }
 
         public override void ShowFragment(FragmentManager fragmentManager, MvxFragmentPresentationAttribute attribute, MvxViewModelRequest request, Fragment fragmentView, MvvmCross.Platforms.Android.Views.IMvxFragmentView fragment, string fragmentName)
@@ -31,7 +52,11 @@ namespace Dorsaro.Droid.Patients.Presenter
                     OnBeforeFragmentChanging(fragmenttransaction, fragmentView, attribute, request);
 
                     var isFromPushNotification = request.PresentationValues != null && request.PresentationValues.Keys.Contains("IsFromPushNotification");
-                    if ((fragment is IRootFragment || (fragment is EmptyScreenView emptyScreenView && !emptyScreenView.CanGoBack)) || isFromPushNotification)
+                    if ((fragment is IRootFragment
+#if !START_PATH_ONLY
+                         || (fragment is EmptyScreenView emptyScreenView && !emptyScreenView.CanGoBack)
+#endif
+                        ) || isFromPushNotification)
                     {
                         fragmentManager.ExecutePendingTransactions();
                         if (!fragmentManager.IsStateSaved)
@@ -48,6 +73,7 @@ namespace Dorsaro.Droid.Patients.Presenter
                         }
                     }
 
+#if !START_PATH_ONLY
                     if (fragment is Views.Home.HomeView || fragment is Views.PatientsList.PatientsListView || fragment is Views.OrdersListView.OrdersListView)
                     {
                         fragmentManager.ExecutePendingTransactions();
@@ -71,6 +97,7 @@ namespace Dorsaro.Droid.Patients.Presenter
                             }
                         }
                     }
+#endif
                        
 
                     fragmenttransaction.AddToBackStack(fragmentName);

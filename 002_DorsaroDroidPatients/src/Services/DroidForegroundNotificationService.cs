@@ -1,5 +1,6 @@
 using Android.App;
 using Dorsaro.Droid.Common.Services;
+using Dorsaro.Droid.Patients.Views;
 
 namespace Dorsaro.Droid.Patients.Services
 {

@@ -13,17 +13,13 @@ using Android.Views;
 using AndroidX.Core.App;
 using CommonCore;
 using CommonCore.Common;
-using CommonCore.Resources.Localization;
-using Microsoft.Maui.Media;
 using MvvmCross;
 using MvvmCross.Plugin.Messenger;
 using PatientsCore;
-using PatientsCore.Implementation;
 using PatientsCore.ViewModels.Implementation;
 using Serilog;
 using Dorsaro.Droid.Common.Services;
 using Dorsaro.Droid.Common.Views;
-using Dorsaro.Droid.Common.Views.Base;
 using Dorsaro.Droid.Patients.Views;
 using static Android.Locations.LocationManager;
 
@@ -131,7 +127,7 @@ namespace Dorsaro.Droid.Patients.Services
                     .ShowAlertDialog(string.Empty, bodyMessage,
                         buttonTextOk,
                         buttonTextCancel, action,
-                        null, Fonts.SourceSansProBold));
+                        null, Fonts.FruBold));
 
             }
         }
@@ -441,9 +437,9 @@ namespace Dorsaro.Droid.Patients.Services
                 var currentLanguage = Mvx.IoCProvider.Resolve<ILanguageService>()
                     .GetLanguage();
                 var language = "en";
-                if (currentLanguage == CommonLanguages.FR) language = "fr";
-                if (currentLanguage == CommonLanguages.DE) language = "de";
-                if(currentLanguage == CommonLanguages.IT) language = "it";
+                if (currentLanguage == CommonLanguages.French) language = "fr";
+                if (currentLanguage == CommonLanguages.German) language = "de";
+                if(currentLanguage == CommonLanguages.Italy) language = "it";
                 if (VApplicationServices.CurrentActivity != null)
                 {
                     var geocoder = new Geocoder(VApplicationServices.CurrentActivity, new Java.Util.Locale(language));
@@ -535,7 +531,7 @@ namespace Dorsaro.Droid.Patients.Services
                 _messenger = messenger;
             }
 
-            public void OnLocationChanged(Location location)
+            public void OnLocationChanged(Android.Locations.Location location)
             {
                 try
                 {
@@ -623,7 +619,7 @@ namespace Dorsaro.Droid.Patients.Services
                 VApplicationServices.MainHandler?.Post(() => Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(title, bodyMessage,
                         buttonTextOk,
                         buttonTextCancel, action,
-                        null, Fonts.SourceSansProBold));
+                        null, Fonts.FruBold));
                 return false;
             }
 
@@ -645,7 +641,7 @@ namespace Dorsaro.Droid.Patients.Services
                     buttonTextOk,
                     buttonTextCancel,
                     null,
-                    null, Fonts.SourceSansProBold));
+                    null, Fonts.FruBold));
         }
     }
 }

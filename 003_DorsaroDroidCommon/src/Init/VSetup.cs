@@ -17,7 +17,6 @@ using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Binding.Bindings.Target;
 using MvvmCross.Binding.Bindings.Target.Construction;
-using MvvmCross.Binding.Combiners;
 using MvvmCross.Exceptions;
 using MvvmCross.IoC;
 using MvvmCross.Logging;
@@ -26,7 +25,6 @@ using MvvmCross.Platforms.Android.Core;
 using MvvmCross.Platforms.Android.Presenters;
 using MvvmCross.Presenters;
 using MvvmCross.ViewModels;
-using MvvmCross.Views.Presentation;
 using Serilog;
 using Serilog.Extensions.Logging;
 using Dorsaro.Droid.Common.Bindings;
@@ -75,7 +73,7 @@ namespace Dorsaro.Droid.Common.Init
             Mvx.IoCProvider.RegisterType<ICommonAnalyticsService, AnalyticsService>();
             Mvx.IoCProvider.RegisterType<IEssentialService, EssentialService>();
             Mvx.IoCProvider.RegisterType<ICommonFirebaseTokenProvider, FirebaseTokenProvider>();
-            Mvx.IoCProvider.RegisterType<IFingerprintService, FingerprintImplementation>();
+            Mvx.IoCProvider.RegisterType<IFingerprintService, FingerprintService>();
 
             return registration;
         }

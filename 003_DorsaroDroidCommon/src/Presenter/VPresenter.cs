@@ -27,7 +27,6 @@ using AndroidX.CoordinatorLayout.Widget;
 using Dorsaro.Droid.Common.Interfaces;
 using MvvmCross.Platforms.Android.Core;
 using AndroidX.AppCompat.App;
-using MvvmCross.Views.Presentation;
 using Android.OS;
 using MvvmCross.Platforms.Android.Views.Fragments;
 using MvvmCross.Navigation;

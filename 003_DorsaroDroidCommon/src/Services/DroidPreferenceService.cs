@@ -6,7 +6,7 @@
  */
 using System.Text.Json;
 using Android.App;
-using CommonCore.Services;
+using CommonCore.Services.Interface;
 
 namespace Dorsaro.Droid.Common.Services
 {

@@ -230,7 +230,7 @@ namespace Dorsaro.Droid.Patients.Views.AccessPermission
                 if (ahvEdit != null)
                 {
                     ahvEdit.Text = PatientConstants.AhvNumberPrefix;
-                    selectionStart += PatientConstants.AhvNumberPrefix.Length + 1;
+                    selectionStart += PatientConstants.AhvNumberPrefix.Length;
                     ahvEdit.SetSelection(selectionStart);
                 }
             }

@@ -55,6 +55,7 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe
             set
             {
                 _doctorsList = value;
+                _needToLoadMoreDoctors = true;
             }
         }
 
@@ -241,7 +242,6 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe
                                 _needToLoadMoreDoctors = false;
                                 this.ViewModel?.GetMoreDoctors?.Execute(null);
                             }
-                            _needToLoadMoreDoctors = true;
                         }
                     }
                 }

@@ -22,6 +22,11 @@ namespace Dorsaro.Droid.Patients.Views.EmptyScreen
         Common.Views.EmptyScreen.CommonEmptyScreenViewManager _commonEmptyScreenViewManager;
         #endregion
 
+        /// <summary>
+        /// Whether the screen was opened to be left with back; otherwise the presenter clears the back stack.
+        /// </summary>
+        public bool CanGoBack => ViewModel?.CanGoBack ?? false;
+
         #region Overrides
 
         /// <summary>

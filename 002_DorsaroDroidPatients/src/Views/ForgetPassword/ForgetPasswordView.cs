@@ -16,6 +16,8 @@ using PatientsCore;
 using Dorsaro.Droid.Common.Filters;
 using Dorsaro.Droid.Common.Helpers;
 using Dorsaro.Droid.Common.Services;
+using Dorsaro.Droid.Common.Views;
+using PatientsCore.ViewModels.Implementation;
 using Google.Android.Material.TextField;
 using VColors = Dorsaro.Droid.Common.Helpers.VColors;
 using BorderTintBinding = Dorsaro.Droid.Common.Bindings.BorderTintBinding;

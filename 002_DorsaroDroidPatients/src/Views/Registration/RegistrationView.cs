@@ -368,7 +368,7 @@ namespace Dorsaro.Droid.Patients.Views.Registration
         {
             e.Handled = false;
             var checkbableImage = (CheckableImageButton)sender;
-            var editText = checkbableImage == _togglePasswordButton ? _passwordConfirmEditor : _passwordEditor;
+            var editText = checkbableImage == _togglePasswordButton ? _passwordEditor : _passwordConfirmEditor;
 
             if (editText?.Text != null)
             {
@@ -470,7 +470,7 @@ namespace Dorsaro.Droid.Patients.Views.Registration
                 ViewModel.CheckEmailCommand.Execute(null);
                 ViewModel.CheckConfirmPasswordCommand.Execute(null);
                 ViewModel.CheckPasswordCommand.Execute(null);
-                ViewModel.CheckPasswordCommand.Execute(null);
+                ViewModel.CheckPhoneCommand.Execute(null);
 
                 if (!ViewModel.IsTermsAndConditionsAgreed)
                 {

@@ -8,6 +8,7 @@
 using Android.Runtime;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
+using Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum;
 using Java.Interop;
 using System;
 

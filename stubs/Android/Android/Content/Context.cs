@@ -1,7 +1,7 @@
 // Stand-in for the Android/Java platform (Android.Content): nothing here has Android.
 namespace Android.Content
 {
-    public abstract class Context : Java.Lang.Object
+    public abstract partial class Context : Java.Lang.Object
     {
     }
 }

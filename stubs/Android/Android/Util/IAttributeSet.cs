@@ -2,7 +2,7 @@
 namespace Android.Util
 {
     /// <summary>The attributes of a view read from layout XML.</summary>
-    public interface IAttributeSet
+    public partial interface IAttributeSet
     {
     }
 }

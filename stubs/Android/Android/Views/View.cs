@@ -4,7 +4,7 @@ using Android.Runtime;
 
 namespace Android.Views
 {
-    public class View : Java.Lang.Object
+    public partial class View : Java.Lang.Object
     {
         protected View(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)

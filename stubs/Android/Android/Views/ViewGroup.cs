@@ -4,7 +4,7 @@ using Android.Runtime;
 
 namespace Android.Views
 {
-    public abstract class ViewGroup : Android.Views.View
+    public abstract partial class ViewGroup : Android.Views.View
     {
         protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)

@@ -4,7 +4,7 @@ using Android.Runtime;
 
 namespace Android.Widget
 {
-    public class RelativeLayout : Android.Views.ViewGroup
+    public partial class RelativeLayout : Android.Views.ViewGroup
     {
         protected RelativeLayout(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)

@@ -4,7 +4,7 @@ using Android.Runtime;
 
 namespace Java.Lang
 {
-    public class Exception : Throwable
+    public partial class Exception : Throwable
     {
         public Exception(IntPtr handle, JniHandleOwnership transfer)
             : base(handle, transfer)

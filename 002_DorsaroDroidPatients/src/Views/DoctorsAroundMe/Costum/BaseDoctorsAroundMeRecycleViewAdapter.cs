@@ -7,7 +7,7 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum
     using AndroidX.RecyclerView.Widget;
     using MvvmCross;
     using PatientsCore;
-    using PatientsCore.PatientCoreApp;
+    using static PatientsCore.PatientCoreApp;
     using Serilog;
 
     public abstract class BaseDoctorsAroundMeRecycleViewAdapter : RecyclerView.Adapter
@@ -73,6 +73,10 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum
         protected BaseDoctorsAroundMeRecycleViewAdapter()
         {
             _data = new ObservableCollection<DoctorsAMViewModel>();
+        }
+
+        protected BaseDoctorsAroundMeRecycleViewAdapter(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
         }
 
         public void SetObserver(IDoctorsAroundMeItemClickObserver observer) {

@@ -208,7 +208,7 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum
             _context = context;
 
             _specialityInfoText = itemView.FindViewById<TextView>(Resource.Id.speciality_info_text_view);
-            _specialityHeaderLinearLayout = itemView.FindViewById<LinearLayout>(Resource.Id.specialityRecyclerView);
+            _specialityHeaderLinearLayout = itemView.FindViewById<LinearLayout>(Resource.Id.specialityHeaderLinearLayout);
             _cityHeaderLinearLayout = itemView.FindViewById<LinearLayout>(Resource.Id.cityHeaderLinearLayout);
             
             _locationInfoTextView = itemView.FindViewById<TextView>(Resource.Id.current_city_text_view);
@@ -248,7 +248,7 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum
             {
                 _citiesSearchButton.Click += CitiesSearchButton_Click;
             }
-            _specialityListViewAdapter = new SpecialityListViewAdapter(specialityItemClick: id => { SpecialityItemClick(id); }, context: context.LayoutInflaterHolder.LayoutInflater, dataSet: _specialitiesList?.ToList());
+            _specialityListViewAdapter = new SpecialityListViewAdapter(itemClickAction: id => { SpecialityItemClick(id); }, inflater: context.LayoutInflaterHolder.LayoutInflater, data: _specialitiesList?.ToList());
             _specialityRecyclerView?.SetAdapter(_specialityListViewAdapter);
             var layoutManager = new LinearLayoutManager(Application.Context);
             _specialityRecyclerView?.SetLayoutManager(layoutManager);

@@ -1,0 +1,11 @@
+namespace Dorsaro.Droid.Common.Services.Fingerprint.Contract
+{
+    public enum FingerprintAuthenticationHelp
+    {
+        MovedTooFast,
+        MovedTooSlow,
+        Partial,
+        Insufficient,
+        Dirty
+    }
+}

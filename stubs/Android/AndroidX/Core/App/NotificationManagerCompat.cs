@@ -1,0 +1,27 @@
+// Stand-in for AndroidX Core (AndroidX.Core.App): nothing here has Android.
+// On Android 13 and later an app's notifications are on only once it holds POST_NOTIFICATIONS.
+using Android.Content;
+using Android.Content.PM;
+
+namespace AndroidX.Core.App
+{
+    public sealed class NotificationManagerCompat : Java.Lang.Object
+    {
+        private readonly Context _context;
+
+        private NotificationManagerCompat(Context context)
+        {
+            _context = context;
+        }
+
+        public static NotificationManagerCompat From(Context context)
+        {
+            return new NotificationManagerCompat(context);
+        }
+
+        public bool AreNotificationsEnabled()
+        {
+            return _context.CheckSelfPermission("android.permission.POST_NOTIFICATIONS") == Permission.Granted;
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.App;
+using Android.OS;
+using AndroidHost;
+using BackendStandIn;
+using Dorsaro.Droid.Patients;
+using Microsoft.AspNetCore.Builder;
+
+namespace Dorsaro.Tests
+{
+    // Starts the app as the Android host does, beside a fresh backend stand-in, and looks at it on
+    // its main thread. Tests using it share the "App" collection: the app's container is global.
+    public sealed class AppHarness : IDisposable
+    {
+        private readonly WebApplication _backend;
+
+        public Application Application { get; }
+
+        public AppHarness(bool withBackend = true)
+        {
+            if (withBackend)
+            {
+                _backend = Backend.Create();
+                _backend.StartAsync().GetAwaiter().GetResult();
+            }
+
+            Application = AndroidLauncher.Launch(typeof(MainApplication).Assembly);
+        }
+
+        public static T OnMainThreadWhenFound<T>(Func<T> probe)
+            where T : class
+        {
+            var watch = Stopwatch.StartNew();
+            while (watch.Elapsed < TimeSpan.FromSeconds(20))
+            {
+                var found = OnMainThread(probe);
+                if (found != null)
+                    return found;
+                Thread.Sleep(50);
+            }
+
+            throw new TimeoutException("The app didn't get there within 20 s");
+        }
+
+        public static T OnMainThread<T>(Func<T> action)
+        {
+            var result = new TaskCompletionSource<T>();
+            new Handler(Looper.MainLooper).Post(() =>
+            {
+                try
+                {
+                    result.SetResult(action());
+                }
+                catch (Exception e)
+                {
+                    result.SetException(e);
+                }
+            });
+            return result.Task.GetAwaiter().GetResult();
+        }
+
+        public void Dispose()
+        {
+            _backend?.StopAsync().GetAwaiter().GetResult();
+            _backend?.DisposeAsync().AsTask().GetAwaiter().GetResult();
+        }
+    }
+}

@@ -8,6 +8,7 @@ using AndroidHost;
 using BackendStandIn;
 using Dorsaro.Droid.Patients;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Dorsaro.Tests
 {
@@ -18,6 +19,9 @@ namespace Dorsaro.Tests
         private readonly WebApplication _backend;
 
         public Application Application { get; }
+
+        // The backend stand-in's live state, to read what it holds (e.g. the SMS code it sent).
+        public State BackendState => _backend.Services.GetRequiredService<State>();
 
         public AppHarness(bool withBackend = true)
         {

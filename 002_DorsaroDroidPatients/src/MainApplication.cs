@@ -17,10 +17,8 @@ using MvvmCross.Views;
 using Dorsaro.Droid.Common;
 using Dorsaro.Droid.Common.Views.OrderDetails.Modals.ResultHistory;
 using Dorsaro.Droid.Patients.Presenter;
-#if !START_PATH_ONLY
 using Dorsaro.Droid.Patients.Views.GoodByeView;
 using Dorsaro.Droid.Patients.Views.OrderDetails;
-#endif
 using PatientsCore.Services;
 using Dorsaro.Droid.Patients.Services;
 using System;
@@ -53,9 +51,7 @@ namespace Dorsaro.Droid.Patients
         {
             var container = base.InitializeViewLookup(viewModelViewLookup, iocProvider);
 
-#if !START_PATH_ONLY
             container?.Add(typeof(CommonGoodByeViewModel), typeof(GoodByeView));
-#endif
 
             return container;
         }
@@ -63,9 +59,7 @@ namespace Dorsaro.Droid.Patients
         protected override void InitializeFirstChance(IMvxIoCProvider iocProvider)
         {
             base.InitializeFirstChance(iocProvider);
-#if !START_PATH_ONLY
             iocProvider.RegisterType<IResultHistoryDialog, ResultHistoryDialog>();
-#endif
             iocProvider.RegisterType<ILocationService, LocationService>();
         }
 

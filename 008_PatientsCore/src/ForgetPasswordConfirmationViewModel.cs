@@ -88,7 +88,7 @@ namespace PatientsCore
 
                                                                                                                 if (fail)
                                                                                                                 {
-                                                                                                                    var bodyMessage = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "CommonEmptyScreenViewModel", "DeviceValidationFailedErrorMessageBody");
+                                                                                                                    var bodyMessage = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "ForgetPasswordConfirmationViewModel", "GenericErrorMessage");
                                                                                                                     var buttonText = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "RegistrationViewModel", "OK");
 
                                                                                                                     // then show error

@@ -426,6 +426,7 @@ namespace CommonCore.Services
                                     }
 
                                     var result = await RestRequest<T>(requestMethod, requestType, url, serializedData, restFilters, enpoint);
+                                    _numberOfRetriesToAuthenticate = 0;
                                     clientHandler.Dispose();
                                     client.Dispose();
                                     response.Dispose();

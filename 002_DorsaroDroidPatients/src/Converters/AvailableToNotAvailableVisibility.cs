@@ -1,7 +1,5 @@
 using Android.Views;
 using MvvmCross.Converters;
-using MvvmCross.Platforms.Android.Converters;
-using PatientsCore.PatientModel;
 using System;
 using System.Globalization;
 

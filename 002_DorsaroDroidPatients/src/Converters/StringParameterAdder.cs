@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using MvvmCross.Converters;
-using MvvmCross.Platforms.Android.Converters;
 
 namespace Dorsaro.Droid.Patients.Converters
 {

@@ -10,9 +10,7 @@ using MvvmCross.ViewModels;
 using Dorsaro.Droid.Common.Interfaces;
 using Dorsaro.Droid.Common.Presenter;
 using Dorsaro.Droid.Common.Views;
-#if !START_PATH_ONLY
-using Dorsaro.Droid.Common.Views.EmptyScreen;
-#endif
+using Dorsaro.Droid.Patients.Views.EmptyScreen;
 using PatientsCore;
 using CommonCore.ViewModels.Interface;
 
@@ -52,11 +50,7 @@ namespace Dorsaro.Droid.Patients.Presenter
                     OnBeforeFragmentChanging(fragmenttransaction, fragmentView, attribute, request);
 
                     var isFromPushNotification = request.PresentationValues != null && request.PresentationValues.Keys.Contains("IsFromPushNotification");
-                    if ((fragment is IRootFragment
-#if !START_PATH_ONLY
-                         || (fragment is EmptyScreenView emptyScreenView && !emptyScreenView.CanGoBack)
-#endif
-                        ) || isFromPushNotification)
+                    if ((fragment is IRootFragment || (fragment is EmptyScreenView emptyScreenView && !emptyScreenView.CanGoBack)) || isFromPushNotification)
                     {
                         fragmentManager.ExecutePendingTransactions();
                         if (!fragmentManager.IsStateSaved)
@@ -73,7 +67,6 @@ namespace Dorsaro.Droid.Patients.Presenter
                         }
                     }
 
-#if !START_PATH_ONLY
                     if (fragment is Views.Home.HomeView || fragment is Views.PatientsList.PatientsListView || fragment is Views.OrdersListView.OrdersListView)
                     {
                         fragmentManager.ExecutePendingTransactions();
@@ -97,7 +90,6 @@ namespace Dorsaro.Droid.Patients.Presenter
                             }
                         }
                     }
-#endif
                        
 
                     fragmenttransaction.AddToBackStack(fragmentName);

@@ -11,13 +11,11 @@ using PatientsCore;
 using PatientsCore.ViewModels.Implementation;
 using Dorsaro.Droid.Common.Bindings;
 using Dorsaro.Droid.Common.Views;
-#if !START_PATH_ONLY
 using Dorsaro.Droid.Patients.Views.ConfirmPhoneNumber;
 using Dorsaro.Droid.Patients.Views.DoctorsAroundMe;
 using Dorsaro.Droid.Patients.Views.LoginMethods;
 using Dorsaro.Droid.Patients.Views.OrderDetails;
 using Dorsaro.Droid.Patients.Views.Registration;
-#endif
 
 namespace Dorsaro.Droid.Patients.Views
 {
@@ -30,13 +28,11 @@ namespace Dorsaro.Droid.Patients.Views
             // HACK: Because each time I temporarily deactivate an Auth the Map is set to another position.
             // To avoid this I reset Map-Position manually.
             // It's located here because this Method is always executed before the next Page is displayed
-#if !START_PATH_ONLY
             if (currentFragment is DoctorsAroundMeView)
             {
                 var fragment = currentFragment as DoctorsAroundMeView;
                 fragment?.ViewModel?.ResetInstance();
             }
-#endif
         };
 
         protected override void TranslateNavigationMenu()
@@ -141,10 +137,8 @@ namespace Dorsaro.Droid.Patients.Views
             {
                 Microsoft.AppCenter.Android.AppCenter.Start(Application, "APPCENTER_APP_SECRET");
 
-#if !START_PATH_ONLY
                 var appVersion = Common.Helpers.ApplicationInformation.ApplicationInfo();
                 Microsoft.AppCenter.Analytics.Analytics.TrackEvent("AppStarted", new System.Collections.Generic.Dictionary<string, string> { { "AppVersion", appVersion } });
-#endif
             }
             catch (Exception ex)
             {
@@ -164,7 +158,6 @@ namespace Dorsaro.Droid.Patients.Views
 
         public override void NavigationFallback(string fragmentTag)
         {
-#if !START_PATH_ONLY
             var loginMethodView = MvvmCross.Platforms.Android.Views.MvxFragmentExtensions.FragmentJavaName(typeof(LoginMethodView));
             var confirmPhoneNumberView = MvvmCross.Platforms.Android.Views.MvxFragmentExtensions.FragmentJavaName(typeof(ConfirmPhoneNumberView));
             var registrationView = MvvmCross.Platforms.Android.Views.MvxFragmentExtensions.FragmentJavaName(typeof(RegistrationView));
@@ -187,7 +180,6 @@ namespace Dorsaro.Droid.Patients.Views
                 commonNavigationService.GoHome();
             }
             else
-#endif
             {
                 Finish();
             }

@@ -41,7 +41,7 @@ namespace Dorsaro.Droid.Common.Widget
             {
                 if (Context != null)
                 {
-                    var typedArray = Context.ObtainStyledAttributes(attrs, Resource.Styleable.VTextView, 0, 0);
+                    var typedArray = Context.ObtainStyledAttributes(attrs, Resource.Styleable.VEditText, 0, 0);
                     int fontStyle = typedArray.GetInt(Resource.Styleable.VEditText_editFontStyle, 0);
 
                     typeface = FontSelector.Select(fontStyle);

@@ -250,6 +250,39 @@ namespace MvvmCross.Binding.Bindings.Target
         }
     }
 
+    /// <summary>Whether a compound button (e.g. a check box) is checked; a tap goes back to the source (two-way).</summary>
+    internal sealed class MvxCompoundButtonCheckedTargetBinding : MvxTargetBinding
+    {
+        public MvxCompoundButtonCheckedTargetBinding(CompoundButton target)
+            : base(target)
+        {
+        }
+
+        public override Type TargetValueType => typeof(bool);
+
+        public override MvxBindingMode DefaultMode => MvxBindingMode.TwoWay;
+
+        public override void SetValue(object value)
+        {
+            ((CompoundButton)Target).Checked = value is bool isChecked && isChecked;
+        }
+
+        public override void SubscribeToEvents()
+        {
+            ((CompoundButton)Target).CheckedChange += OnCheckedChange;
+        }
+
+        public override void Dispose()
+        {
+            ((CompoundButton)Target).CheckedChange -= OnCheckedChange;
+        }
+
+        private void OnCheckedChange(object sender, CompoundButton.CheckedChangeEventArgs e)
+        {
+            FireValueChanged(e.IsChecked);
+        }
+    }
+
     /// <summary>An event of the target (e.g. Click): raising it runs the ICommand the source gives, when it can execute.</summary>
     internal sealed class MvxEventCommandTargetBinding : MvxTargetBinding
     {
@@ -300,7 +333,8 @@ namespace MvvmCross.Binding.Bindings.Target.Construction
     }
 
     // A target name is first looked up among the custom factories (for the target's type or a base
-    // type), then taken as "Text" of a text view, then as an event, then as a property.
+    // type), then taken as "Text" of a text view or "Checked" of a compound button, then as an
+    // event, then as a property.
     internal sealed class MvxTargetBindingFactoryRegistry : IMvxTargetBindingFactoryRegistry
     {
         private readonly Dictionary<(Type, string), Func<object, IMvxTargetBinding>> _factories = new Dictionary<(Type, string), Func<object, IMvxTargetBinding>>();
@@ -321,6 +355,9 @@ namespace MvvmCross.Binding.Bindings.Target.Construction
 
             if (targetName == "Text" && target is TextView textView)
                 return new MvxTextViewTextTargetBinding(textView);
+
+            if (targetName == "Checked" && target is CompoundButton compoundButton)
+                return new MvxCompoundButtonCheckedTargetBinding(compoundButton);
 
             var eventInfo = target.GetType().GetEvent(targetName);
             if (eventInfo != null)

@@ -108,7 +108,7 @@ namespace MvvmCross.Binding.BindingContext
         {
             var description = new MvxBindingDescription();
             _descriptions.Add((childTarget, description));
-            return new MvxFluentBindingDescription<TChildTarget, TSource>(description);
+            return new MvxFluentBindingDescription<TChildTarget, TSource>(description, () => ApplyOne(childTarget, description));
         }
 
         public void Apply()
@@ -117,16 +117,31 @@ namespace MvvmCross.Binding.BindingContext
                 _owner.BindingContext.RegisterBinding(target, description);
             _descriptions.Clear();
         }
+
+        // One binding of the set, applied on its own (the description's Apply).
+        private void ApplyOne(object target, MvxBindingDescription description)
+        {
+            if (_descriptions.Remove((target, description)))
+                _owner.BindingContext.RegisterBinding(target, description);
+        }
     }
 
     public class MvxFluentBindingDescription<TTarget, TSource>
         where TTarget : class
     {
         private readonly MvxBindingDescription _description;
+        private readonly Action _apply;
 
-        public MvxFluentBindingDescription(MvxBindingDescription description)
+        public MvxFluentBindingDescription(MvxBindingDescription description, Action apply = null)
         {
             _description = description;
+            _apply = apply;
+        }
+
+        /// <summary>Makes this binding now, without the rest of its set.</summary>
+        public void Apply()
+        {
+            _apply?.Invoke();
         }
 
         public MvxFluentBindingDescription<TTarget, TSource> For(string targetPropertyName)

@@ -162,6 +162,14 @@ namespace MvvmCross.IoC
         }
     }
 
+    /// <summary>
+    /// MvvmCross's injector of properties into constructed objects; the container here fills
+    /// constructors only, and the app only makes one (to keep it from the linker).
+    /// </summary>
+    public class MvxPropertyInjector
+    {
+    }
+
     public class ServiceTypeAndImplementationTypePair
     {
         public ServiceTypeAndImplementationTypePair(List<Type> serviceTypes, Type implementationType)

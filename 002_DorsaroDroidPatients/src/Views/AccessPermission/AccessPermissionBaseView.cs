@@ -10,9 +10,7 @@ using Android.Text.Style;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
-using Common.DroidX;
 using CommonCore;
-using CommonCore.LocalizationProvider;
 using MvvmCross.Binding.BindingContext;
 using PatientsCore;
 using PatientsCore.ViewModels;
@@ -126,7 +124,7 @@ namespace Dorsaro.Droid.Patients.Views.AccessPermission
         {
             if (e?.ActionId == ImeAction.Done)
             {
-                var imm = (InputMethodManager?) (sender as View)?.Context?.GetSystemService(Activity.InputMethodService);
+                var imm = (InputMethodManager?) (sender as View)?.Context?.GetSystemService(Android.App.Activity.InputMethodService);
                 imm?.HideSoftInputFromWindow((sender as View)?.WindowToken, HideSoftInputFlags.None);
                 (sender as View)?.ClearFocus();
                 FragmentView?.RequestFocus();
@@ -141,7 +139,7 @@ namespace Dorsaro.Droid.Patients.Views.AccessPermission
         
         protected void accessPermissionView_FocusChange(object? sender, View.FocusChangeEventArgs e)
         {
-            var imm = (InputMethodManager?) (sender as View)?.Context?.GetSystemService(Activity.InputMethodService);
+            var imm = (InputMethodManager?) (sender as View)?.Context?.GetSystemService(Android.App.Activity.InputMethodService);
             imm?.HideSoftInputFromWindow((sender as View)?.WindowToken, HideSoftInputFlags.None);
         }
         

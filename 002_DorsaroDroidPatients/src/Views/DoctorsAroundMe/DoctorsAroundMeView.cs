@@ -12,14 +12,11 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe
     using Android.Widget;
     using AndroidX.RecyclerView.Widget;
     using CommonCore.ViewModels.Implementation;
-    using Dorsaro.Droid.Common.App;
-    using Dorsaro.Droid.Common.Droid.CustomViews.Containers;
     using Dorsaro.Droid.Common.Interfaces;
     using Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum;
     using Java.Interop;
     using MvvmCross.Binding.BindingContext;
     using MvvmCross.Platforms.Android.Binding.BindingContext;
-    using MvvmCross.Platforms.Android.Binding.Views;
     using Serilog;
 
     [Register("patientsdroid.views.DoctorsAroundMeView")]

@@ -127,7 +127,7 @@ namespace Dorsaro.Droid.Patients.Views.ForgetPassword
                 // the command below runs either way.
                 RootActivity<PatientsRootViewModel, SplashScreen>.HideKeyboard(Activity);
             }
-            ViewModel.DoPasswordResetConfirmation.Execute();
+            ViewModel.DoPasswordResetConfirmation.Execute(null);
         }
 
         #endregion

@@ -23,6 +23,7 @@ using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Dorsaro.Droid.Common.Helpers;
 using Google.Android.Material.Tabs;
 using Dorsaro.Droid.Common.Interfaces;
+using Dorsaro.Droid.Common.Widget;
 using Dorsaro.Droid.Common.Widget.CustomHomeElements;
 using PatientsCore.ViewModels.Implementation.HomePage;
 using AndroidX.RecyclerView.Widget;
@@ -221,7 +222,7 @@ namespace Dorsaro.Droid.Patients.Views.Home
                 try
                 {
                     var gridItem = _homeListAdapter.GetItem(e.Position);
-                    gridItem?.Action?.Execute();
+                    gridItem?.Action?.Execute(null);
                 }
                 catch (System.Exception exception)
                 {

@@ -13,17 +13,14 @@ using Google.Android.Material.FloatingActionButton;
 using Dorsaro.Droid.Common;
 using Dorsaro.Droid.Common.Dialogs;
 using Dorsaro.Droid.Common.Helpers;
-using Dorsaro.Droid.Common.Views.FilterTitle;
 using Dorsaro.Droid.Common.Views.OrderDetails;
 using CommonCore.Models;
-using CommonCore.Services.Analysis;
 using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Commands;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
-using Localization.VConsult;
 using Resource = Dorsaro.Droid.Patients.Resource;
 
 namespace Dorsaro.Droid.Patients.Views.OrderDetails

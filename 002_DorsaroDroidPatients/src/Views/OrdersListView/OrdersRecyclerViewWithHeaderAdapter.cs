@@ -1,7 +1,6 @@
 using Dorsaro.Droid.Common.Views.OrdersList;
 using Android.App;
 using Android.Views;
-using Dorsaro.Droid.Common.Views.OrdersList.CommonComponents;
 using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
@@ -43,7 +42,7 @@ namespace Dorsaro.Droid.Patients.Views.OrdersListView
       if (OrderRowName != null)
       {
         OrderRowName.Text = model?.OrderItem?.OrderingDoctor?.FullName ?? string.Empty;
-        OrderRowName.Typeface = model?.OrderItem?.Read == true ? Helpers.BoolToLightBoldFont(true) : Helpers.BoolToLightBoldFont(false);
+        OrderRowName.Typeface = model?.OrderItem?.Read == true ? Common.Views.OrdersList.Helpers.BoolToLightBoldFont(true) : Common.Views.OrdersList.Helpers.BoolToLightBoldFont(false);
       }
     }
   }

@@ -7,7 +7,6 @@ using Android.Views;
 using Dorsaro.Droid.Common;
 using Dorsaro.Droid.Common.Adapters;
 using Dorsaro.Droid.Common.Interfaces;
-using Dorsaro.Droid.Common.Views.Controls.HeaderWithButtonView;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using PatientsCore.ViewModels.Implementation;

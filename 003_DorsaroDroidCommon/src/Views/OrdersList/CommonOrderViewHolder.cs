@@ -7,7 +7,6 @@ using Dorsaro.Droid.Common.Adapters;
 using Dorsaro.Droid.Common.Helpers;
 using Android.Widget;
 using Android.Views;
-using Dorsaro.Droid.Common.Views.Fonts;
 
 namespace Dorsaro.Droid.Common.Views.OrdersList
 {
@@ -60,14 +59,14 @@ namespace Dorsaro.Droid.Common.Views.OrdersList
                 {
                     OrderValidity.Text = _model.OrderItem?.Validity ?? string.Empty;
                     OrderValidity.Typeface = Helpers.BoolToLightBoldFont(_model.OrderItem?.Read ?? false);
-                    OrderValidity.SetTextColor(VColors.ToAndroidColor(Helpers.SeverityToColorWithGreen(_model.OrderItem?.ResultSeverity ?? Severity.Clean)));
+                    OrderValidity.SetTextColor(VColors.ToAndroidColor(Helpers.SeverityToColorWithGreen(_model.OrderItem?.ResultSeverity ?? Severity.Default)));
                 }
 
                 if (OrderSmallValidity != null)
                 {
                     OrderSmallValidity.Text = _model.OrderItem?.ValidityAbbreviated ?? string.Empty;
                     OrderSmallValidity.Typeface = Helpers.BoolToLightBoldFont(_model.OrderItem?.Read ?? false);
-                    OrderSmallValidity.SetTextColor(VColors.ToAndroidColor(Helpers.SeverityToColorWithGreen(_model.OrderItem?.ResultSeverity ?? Severity.Clean)));
+                    OrderSmallValidity.SetTextColor(VColors.ToAndroidColor(Helpers.SeverityToColorWithGreen(_model.OrderItem?.ResultSeverity ?? Severity.Default)));
                 }
             }
         }

@@ -2,11 +2,9 @@ using Android.Content;
 using Dorsaro.Droid.Common.Helpers;
 using CommonCore.Models;
 using Color = System.Drawing.Color;
-using Dorsaro.Droid.Common.Activities;
 using Android.Graphics;
 using Android.Views;
 using Android.Widget;
-using Google.Android.Material.TextView;
 using AndroidX.RecyclerView.Widget;
 using Android.Graphics.Drawables;
 
@@ -21,11 +19,18 @@ namespace Dorsaro.Droid.Common.Views.OrdersList
 			return FontHelper.FruNMedium;
 		}
 
+		public static Typeface LevelToBoldFont(ReportItem value)
+		{
+			if (value.Level == 1)
+				return FontHelper.FruNMedium;
+			return FontHelper.FruNBook;
+		}
+
 		public static Color SeverityToColorWithGreen(Severity value) {
 			switch (value) {
-				case Severity.Red: return VColors.VRed;
-				case Severity.Orange: return VColors.VOrange;
-				case Severity.Green: return VColors.VNewGray;
+				case Severity.Dangerous: return VColors.VRed;
+				case Severity.Worrying: return VColors.VOrange;
+				case Severity.Normal: return VColors.VNewGray;
 				default: return Color.Black;
 			}
 		}

@@ -3,7 +3,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Color = System.Drawing.Color;
-using Dorsaro.Droid.Common.Activities;
 using AndroidX.RecyclerView.Widget;
 
 namespace Dorsaro.Droid.Common.Views.OrdersList

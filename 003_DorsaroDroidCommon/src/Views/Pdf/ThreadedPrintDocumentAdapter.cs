@@ -1,5 +1,4 @@
 using Android.Content;
-using Android.Graphics.Pdf;
 using Android.OS;
 using Android.Print;
 using Java.Util.Concurrent;

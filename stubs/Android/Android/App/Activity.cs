@@ -20,6 +20,7 @@ namespace Android.App
     public class Activity : ContextWrapper
     {
         private View _contentView;
+        private Window _window;
 
         public Activity()
         {
@@ -40,6 +41,8 @@ namespace Android.App
 
         public virtual LayoutInflater LayoutInflater => LayoutInflater.From(this);
 
+        public Window Window => _window ??= new Window(this);
+
         public virtual MenuInflater MenuInflater => new MenuInflater(this);
 
         internal IBinder WindowToken { get; } = new Binder();
@@ -56,6 +59,7 @@ namespace Android.App
         public virtual void SetContentView(View view)
         {
             _contentView = view;
+            Window.SetContentView(view);
         }
 
         public View FindViewById(int id)

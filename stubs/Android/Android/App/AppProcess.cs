@@ -77,6 +77,7 @@ namespace Android.App
                         Context.InputMethodService => new InputMethodManager(),
                         Context.ConnectivityService => new ConnectivityManager(),
                         Context.LocationService => new LocationManager(),
+                        Context.PrintService => new Android.Print.PrintManager(FilesDir),
                         _ => null,
                     };
                     _services[name] = service;

@@ -8,7 +8,7 @@ using Android.Widget;
 
 namespace Android.App
 {
-    public class Dialog : Java.Lang.Object
+    public class Dialog : Java.Lang.Object, IDialogInterface
     {
         public Dialog(Context context)
         {
@@ -46,7 +46,15 @@ namespace Android.App
         public void Dismiss()
         {
             IsShowing = false;
+            Dismissed?.Invoke(this, EventArgs.Empty);
         }
+
+        public void Cancel()
+        {
+            Dismiss();
+        }
+
+        internal event EventHandler Dismissed;
     }
 
     public class AlertDialog : Dialog

@@ -14,6 +14,7 @@ namespace Android.Content
         public const string InputMethodService = "input_method";
         public const string LocationService = "location";
         public const string ConnectivityService = "connectivity";
+        public const string PrintService = "print";
 
         protected Context()
         {
@@ -35,6 +36,15 @@ namespace Android.Content
         public virtual Resources.Theme Theme { get; } = new Resources.Theme();
 
         public virtual Java.IO.File FilesDir => AppProcess.Current.FilesDir;
+
+        /// <summary>The values the layout element gives to these attributes (attr resource ids), in that order.</summary>
+        public TypedArray ObtainStyledAttributes(Android.Util.IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes)
+        {
+            var values = new string[attrs.Length];
+            for (var i = 0; i < attrs.Length; i++)
+                values[i] = set?.GetAttributeValue(null, Resources.Table.NameOf(attrs[i], "attr"));
+            return new TypedArray(values);
+        }
 
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
         {

@@ -5,13 +5,20 @@ using Android.App;
 
 namespace Android.Content
 {
-    public class Intent : Java.Lang.Object
+    public class Intent : Java.Lang.Object, Android.OS.IParcelable
     {
         public const string ActionMain = "android.intent.action.MAIN";
         public const string ActionView = "android.intent.action.VIEW";
         public const string ActionDial = "android.intent.action.DIAL";
+        public const string ActionSend = "android.intent.action.SEND";
+        public const string ActionChooser = "android.intent.action.CHOOSER";
+        public const string ExtraStream = "android.intent.extra.STREAM";
+        public const string ExtraSubject = "android.intent.extra.SUBJECT";
+        public const string ExtraIntent = "android.intent.extra.INTENT";
+        public const string ExtraTitle = "android.intent.extra.TITLE";
 
         private readonly Dictionary<string, string> _extras = new Dictionary<string, string>();
+        private readonly Dictionary<string, Android.OS.IParcelable> _parcelableExtras = new Dictionary<string, Android.OS.IParcelable>();
 
         public Intent(string action)
         {
@@ -35,6 +42,8 @@ namespace Android.Content
         public Android.Net.Uri Data { get; private set; }
 
         public string Package { get; private set; }
+
+        public string Type { get; private set; }
 
         public ActivityFlags Flags { get; set; }
 
@@ -62,6 +71,27 @@ namespace Android.Content
         {
             _extras[name] = value;
             return this;
+        }
+
+        public Intent PutExtra(string name, Android.OS.IParcelable value)
+        {
+            _parcelableExtras[name] = value;
+            return this;
+        }
+
+        public Intent SetType(string type)
+        {
+            Type = type;
+            return this;
+        }
+
+        /// <summary>An intent that lets the user pick the app to handle target.</summary>
+        public static Intent CreateChooser(Intent target, string title)
+        {
+            var chooser = new Intent(ActionChooser);
+            chooser.PutExtra(ExtraIntent, target);
+            chooser.PutExtra(ExtraTitle, title);
+            return chooser;
         }
 
         public string GetStringExtra(string name)

@@ -1,5 +1,6 @@
 // Stand-in for the Android platform (Android.Locations): nothing here has Android.
 // The stand-in device has no location hardware: no provider, so no location ever comes.
+using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Android.Content;
@@ -55,9 +56,40 @@ namespace Android.Locations
 
     public class Location : Java.Lang.Object
     {
+        private const double EarthRadiusMeters = 6371008.8;
+
         public double Latitude { get; set; }
 
         public double Longitude { get; set; }
+
+        /// <summary>
+        /// The distance in meters between two points on the earth (great circle), into results[0],
+        /// and the initial bearing in degrees into results[1] when the array has room for it.
+        /// </summary>
+        public static void DistanceBetween(double startLatitude, double startLongitude, double endLatitude, double endLongitude, float[] results)
+        {
+            if (results == null || results.Length < 1)
+                throw new Java.Lang.IllegalArgumentException("results is null or has length < 1");
+
+            var phi1 = ToRadians(startLatitude);
+            var phi2 = ToRadians(endLatitude);
+            var deltaPhi = phi2 - phi1;
+            var deltaLambda = ToRadians(endLongitude - startLongitude);
+            var a = Math.Sin(deltaPhi / 2) * Math.Sin(deltaPhi / 2) + Math.Cos(phi1) * Math.Cos(phi2) * Math.Sin(deltaLambda / 2) * Math.Sin(deltaLambda / 2);
+            results[0] = (float)(EarthRadiusMeters * 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a)));
+
+            if (results.Length > 1)
+            {
+                var y = Math.Sin(deltaLambda) * Math.Cos(phi2);
+                var x = Math.Cos(phi1) * Math.Sin(phi2) - Math.Sin(phi1) * Math.Cos(phi2) * Math.Cos(deltaLambda);
+                results[1] = (float)(Math.Atan2(y, x) * 180 / Math.PI);
+            }
+        }
+
+        private static double ToRadians(double degrees)
+        {
+            return degrees * Math.PI / 180;
+        }
     }
 
     public class Address : Java.Lang.Object

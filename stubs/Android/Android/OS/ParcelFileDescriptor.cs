@@ -3,5 +3,12 @@ namespace Android.OS
 {
     public class ParcelFileDescriptor : Java.Lang.Object
     {
+        /// <summary>An open file: here a file on the host, at that path.</summary>
+        internal ParcelFileDescriptor(string path)
+        {
+            FileDescriptor = new Java.IO.FileDescriptor(path);
+        }
+
+        public Java.IO.FileDescriptor FileDescriptor { get; }
     }
 }

@@ -54,6 +54,8 @@ namespace Android.Runtime
 
         public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) => throw NoJava(nameof(CallObjectMethod));
 
+        public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => throw NoJava(nameof(CallObjectMethod));
+
         public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => throw NoJava(nameof(CallNonvirtualObjectMethod));
     }
 }

@@ -18,6 +18,8 @@ namespace Android.Util
 
         public static int Error(string tag, string msg) => Write('E', tag, msg);
 
+        public static int Error(string tag, string format, params object[] args) => Write('E', tag, string.Format(format, args));
+
         private static int Write(char priority, string tag, string msg)
         {
             var line = $"{DateTime.Now:MM-dd HH:mm:ss.fff} {priority}/{tag}: {msg}";

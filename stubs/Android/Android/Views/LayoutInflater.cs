@@ -75,12 +75,29 @@ namespace Android.Views
             var withAttributes = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) });
             var instance = withAttributes != null
                 ? withAttributes.Invoke(BindingFlags.DoNotWrapExceptions, null, new object[] { Context, attrs }, null)
-                : type.GetConstructor(new[] { typeof(Context) })?.Invoke(BindingFlags.DoNotWrapExceptions, null, new object[] { Context }, null);
+                : type.GetConstructor(new[] { typeof(Context) })?.Invoke(BindingFlags.DoNotWrapExceptions, null, new object[] { Context }, null)
+                    ?? JavaPeer(type, attrs);
 
             return instance as View ?? throw new InflateException($"Error inflating class {name}: it has no (Context[, IAttributeSet]) constructor");
         }
 
         private static ResourceTable Table => ((Resources)Application.Context.Resources).Table;
+
+        // A binding of a Java view class whose only constructor is the peer one: on Android, Java
+        // makes such a view from the layout and .NET wraps it. Here it is made as a peer (no
+        // Java object, no Context) with the id and visibility the layout gives it.
+        private static View JavaPeer(Type type, IAttributeSet attrs)
+        {
+            var peer = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), typeof(JniHandleOwnership) }, null);
+            if (peer == null || attrs is not XmlAttributeSet set)
+                return null;
+
+            var view = (View)peer.Invoke(BindingFlags.DoNotWrapExceptions, null, new object[] { IntPtr.Zero, JniHandleOwnership.DoNotTransfer }, null);
+            view.Id = set.GetId("id");
+            if (set.GetAndroidValue("visibility") is "gone" or "invisible")
+                view.Visibility = set.GetAndroidValue("visibility") == "gone" ? ViewStates.Gone : ViewStates.Invisible;
+            return view;
+        }
 
         private View CreateViewFromTag(View parent, XElement element, string layoutName)
         {

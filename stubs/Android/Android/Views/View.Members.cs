@@ -75,8 +75,9 @@ namespace Android.Views
         /// <summary>Runs the click listeners, as a tap does; true when there was one.</summary>
         public bool PerformClick()
         {
+            var listened = RunClickListener();
             if (Click == null)
-                return false;
+                return listened;
 
             Click(this, EventArgs.Empty);
             return true;

@@ -36,6 +36,12 @@ namespace Android.Views
             AddView(child, -1);
         }
 
+        public virtual void AddView(View child, LayoutParams @params)
+        {
+            child.LayoutParameters = @params;
+            AddView(child);
+        }
+
         public virtual void AddView(View child, int index)
         {
             if (child.Parent != null)

@@ -24,6 +24,11 @@ namespace Android.Webkit
 
         internal IDictionary<string, string> Headers { get; private set; }
 
+        public void LoadUrl(string url)
+        {
+            LoadUrl(url, null);
+        }
+
         public void LoadUrl(string url, IDictionary<string, string> additionalHttpHeaders)
         {
             Url = url;

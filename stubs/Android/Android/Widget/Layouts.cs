@@ -28,7 +28,11 @@ namespace Android.Widget
         public LinearLayout(Context context, IAttributeSet attrs)
             : base(context, attrs)
         {
+            if ((attrs as XmlAttributeSet)?.GetAndroidValue("orientation") == "vertical")
+                Orientation = Orientation.Vertical;
         }
+
+        public Orientation Orientation { get; set; }
     }
 
     public partial class RelativeLayout
@@ -41,6 +45,22 @@ namespace Android.Widget
         public RelativeLayout(Context context, IAttributeSet attrs)
             : base(context, attrs)
         {
+        }
+
+        /// <summary>Where a child goes, by rules relative to its parent; the rules are only kept.</summary>
+        public new class LayoutParams : MarginLayoutParams
+        {
+            private readonly System.Collections.Generic.Dictionary<LayoutRules, int> _rules = new System.Collections.Generic.Dictionary<LayoutRules, int>();
+
+            public LayoutParams(int w, int h)
+                : base(w, h)
+            {
+            }
+
+            public void AddRule(LayoutRules verb, int subject)
+            {
+                _rules[verb] = subject;
+            }
         }
     }
 
@@ -58,6 +78,10 @@ namespace Android.Widget
         }
 
         internal int ImageResource { get; private set; }
+
+        public Android.Content.Res.ColorStateList ImageTintList { get; set; }
+
+        public Android.Graphics.PorterDuff.Mode ImageTintMode { get; set; }
 
         public void SetImageResource(int resId)
         {

@@ -29,6 +29,16 @@ namespace Android.Widget
                 _text = new Java.Lang.String(text);
         }
 
+        public TextView(Context context, IAttributeSet attrs, int defStyleAttr)
+            : this(context, attrs)
+        {
+        }
+
+        public TextView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes)
+            : this(context, attrs)
+        {
+        }
+
         public string Text
         {
             get => _text.ToString();
@@ -48,10 +58,23 @@ namespace Android.Widget
         public void SetText(ICharSequence text, BufferType type)
         {
             var before = _text.ToString();
-            _text = text ?? new Java.Lang.String(string.Empty);
+            var next = Filter(text ?? new Java.Lang.String(string.Empty), before);
+            if (before == next.ToString())
+                return;
+
+            foreach (var watcher in _watchers.ToList())
+                watcher.BeforeTextChanged(_text, 0, before.Length, next.Length());
+            _text = next;
             var after = _text.ToString();
-            if (before != after)
-                TextChanged?.Invoke(this, new TextChangedEventArgs(after.ToList(), 0, before.Length, after.Length));
+            MoveSelection(0, 0);
+            TextChanged?.Invoke(this, new TextChangedEventArgs(after.ToList(), 0, before.Length, after.Length));
+            foreach (var watcher in _watchers.ToList())
+                watcher.OnTextChanged(_text, 0, before.Length, after.Length);
+
+            var editable = new EditableText(after);
+            AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(editable));
+            foreach (var watcher in _watchers.ToList())
+                watcher.AfterTextChanged(editable);
         }
 
         public enum BufferType
@@ -71,6 +94,21 @@ namespace Android.Widget
 
         public EditText(Context context, IAttributeSet attrs)
             : base(context, attrs)
+        {
+        }
+
+        public EditText(Context context, IAttributeSet attrs, int defStyleAttr)
+            : base(context, attrs, defStyleAttr)
+        {
+        }
+
+        public EditText(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes)
+            : base(context, attrs, defStyleAttr, defStyleRes)
+        {
+        }
+
+        protected EditText(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer)
+            : base(javaReference, transfer)
         {
         }
     }

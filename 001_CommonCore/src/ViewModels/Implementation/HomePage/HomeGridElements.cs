@@ -10,6 +10,14 @@ namespace CommonCore.ViewModels.Implementation.HomePage
         Settings,
         FindDoctor,
         ContactFaq,
-        AboutDorsaro
+        AboutDorsaro,
+        // Cards the Android home adapters have icons for; the patients' home menu shows none of them.
+        NavUpcomingAppointment,
+        NavResults,
+        NavInfoCenter,
+        Vitals,
+        NavDiseases,
+        NavMedication,
+        NavHealthRecords
     }
 }

@@ -15,7 +15,6 @@ using Android.Content;
 using Android.Views.InputMethods;
 using Dorsaro.Droid.Common.Services;
 using MvvmCross;
-using PatientsApp.Modules;
 
 namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum
 {

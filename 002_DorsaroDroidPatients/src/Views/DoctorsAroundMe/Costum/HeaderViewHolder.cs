@@ -16,7 +16,6 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using AndroidX.Core.Content;
 using AndroidX.RecyclerView.Widget;
-using Common.DroidX.Listener;
 using CH.Dorsaro.Patient.Dam.Doctorslist;
 using Google.Android.Material.TextField;
 using MvvmCross.Commands;

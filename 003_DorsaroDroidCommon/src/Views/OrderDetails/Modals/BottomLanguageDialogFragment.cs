@@ -9,13 +9,12 @@ using Android.Views;
 using Android.Widget;
 using CommonCore;
 using CommonCore.Models;
-using CommonCore.ViewModels.OrderDetails;
+using AndroidX.Fragment.App;
 using Google.Android.Material.BottomSheet;
 using MvvmCross;
 using MvvmCross.Platforms.Android;
 using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.ViewModels;
-using Dorsaro.Droid.Bindings;
 using Dorsaro.Droid.Common.Dialogs;
 using Dorsaro.Droid.Common.Services;
 using Debug = System.Diagnostics.Debug;
@@ -48,9 +47,6 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails.Modals
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            this.SetStyle(DialogFragmentStyle.NoInputMethod, Resource.Style.ModalBottomSheetDialog);
-            this.SetStyle(DialogFragmentStyle.NoTitle, Resource.Style.ModalBottomSheetDialog);
-            this.SetStyle(DialogFragmentStyle.NoFrame, Resource.Style.ModalBottomSheetDialog);
             this.SetStyle(DialogFragmentStyle.Normal, Resource.Style.ModalBottomSheetDialog);
         }
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
@@ -138,7 +134,7 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails.Modals
         {
 #pragma warning disable CS0618
             Android.Util.Log.Info("Pdflang", $"Show");
-            var parentFragmentManager = VApplicationServices.CurrentActivity?.SupportFragmentManager;
+            var parentFragmentManager = (VApplicationServices.CurrentActivity as AndroidX.Fragment.App.FragmentActivity)?.SupportFragmentManager;
             try
             {
                 if (VApplicationServices.CurrentActivity != null && !VApplicationServices.CurrentActivity.IsFinishing)

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Android.Content;
 using Android.Views;
@@ -6,6 +8,7 @@ using CommonCore;
 using CommonCore.Models;
 using CommonCore.ViewModels.Implementation;
 using Java.Lang;
+using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Dorsaro.Droid.Common.Adapters;
 using Dorsaro.Droid.Common.Dialogs;
@@ -106,8 +109,8 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails.Modals
                     switch (item.Type)
                     {
 
-                        case OrderDocumentType.Report:
-                        case OrderDocumentType.Invoice:
+                        case OrderDocumentType.PDFOrder:
+                        case OrderDocumentType.PDFOrderCumulative:
                             bottomSheet = new BottomLanguageDialogFragment(item, this);
                             bottomSheet.Show();
                             break;

@@ -39,7 +39,7 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails.ResultHolders
                                     .text_15dp);
 
                         if (textSize != null) _analiseName.SetTextSize(ComplexUnitType.Px, textSize.Value);
-                        _analiseName.Typeface = Helpers.LevelToBoldFont(value);
+                        _analiseName.Typeface = OrdersList.Helpers.LevelToBoldFont(value);
                         _analiseName.SetTextColor(VColors.ToAndroidColor(VColors.VNewGray));
                     }
 

@@ -19,6 +19,17 @@ namespace Android.Content.PM
             return found;
         }
 
+        /// <summary>The installed package of that name (only this app): its version is the app assembly's.</summary>
+        public PackageInfo GetPackageInfo(string packageName, int flags)
+        {
+            var app = Android.App.AppProcess.Current;
+            if (packageName != app.PackageName)
+                throw new NameNotFoundException(packageName);
+
+            var version = app.Resources.Table.Assemblies[0].GetName().Version ?? new System.Version(0, 0);
+            return new PackageInfo(packageName, version.ToString(), version.Build < 0 ? 0 : version.Build);
+        }
+
         public IList<ResolveInfo> QueryIntentActivities(Intent intent, ResolveInfoFlags flags)
         {
             return QueryIntentActivities(intent, (PackageInfoFlags)flags.Value);
@@ -38,6 +49,14 @@ namespace Android.Content.PM
                 return new ResolveInfoFlags(value);
             }
         }
+
+        public class NameNotFoundException : Java.Lang.Exception
+        {
+            public NameNotFoundException(string name)
+                : base(name)
+            {
+            }
+        }
     }
 
     public class ResolveInfo : Java.Lang.Object
@@ -55,5 +74,17 @@ namespace Android.Content.PM
 {
     public class PackageInfo : Java.Lang.Object
     {
+        internal PackageInfo(string packageName, string versionName, long versionCode)
+        {
+            PackageName = packageName;
+            VersionName = versionName;
+            LongVersionCode = versionCode;
+        }
+
+        public string PackageName { get; }
+
+        public string VersionName { get; }
+
+        public long LongVersionCode { get; }
     }
 }

@@ -20,6 +20,49 @@ namespace Android.Content.Res
 
         internal ResourceTable Table { get; }
 
+        public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics();
+
+        /// <summary>The system's resources; here the running app's, which show the same display.</summary>
+        public static Resources System => Android.App.Application.Context?.Resources;
+
+        /// <summary>The id of the resource of that type and name, or 0 when there is none.</summary>
+        public int GetIdentifier(string name, string defType, string defPackage)
+        {
+            try
+            {
+                return Table.IdOf(defType, name);
+            }
+            catch (NotFoundException)
+            {
+                return 0;
+            }
+        }
+
+        /// <summary>A dimension resource (values/*.xml, e.g. "16dp") in pixels on this screen.</summary>
+        public float GetDimension(int id)
+        {
+            var value = Table.Value("dimen", Table.NameOf(id, "dimen"));
+            var match = global::System.Text.RegularExpressions.Regex.Match(value, "^(-?[0-9.]+)([a-z]*)$");
+            var unit = match.Groups[2].Value switch
+            {
+                "dp" or "dip" => Android.Util.ComplexUnitType.Dip,
+                "sp" => Android.Util.ComplexUnitType.Sp,
+                "pt" => Android.Util.ComplexUnitType.Pt,
+                "in" => Android.Util.ComplexUnitType.In,
+                "mm" => Android.Util.ComplexUnitType.Mm,
+                _ => Android.Util.ComplexUnitType.Px,
+            };
+            return Android.Util.TypedValue.ApplyDimension(unit, float.Parse(match.Groups[1].Value, global::System.Globalization.CultureInfo.InvariantCulture), DisplayMetrics);
+        }
+
+        /// <summary>The dimension rounded to whole pixels; a size that is not 0 is at least 1 pixel.</summary>
+        public int GetDimensionPixelSize(int id)
+        {
+            var value = GetDimension(id);
+            var size = (int)(value + 0.5f);
+            return size != 0 ? size : value == 0 ? 0 : value > 0 ? 1 : -1;
+        }
+
         public Android.Graphics.Drawables.Drawable GetDrawable(int id, Theme theme)
         {
             return GetDrawable(id);
@@ -119,6 +162,23 @@ namespace Android.Content.Res
 
                 return id;
             }
+        }
+
+        /// <summary>The value of a resource declared in a values/*.xml file, e.g. &lt;dimen name="x"&gt;16dp&lt;/dimen&gt;.</summary>
+        public string Value(string type, string name)
+        {
+            foreach (var assembly in Assemblies)
+            {
+                foreach (var resourceName in assembly.GetManifestResourceNames().Where(n => n.Replace('\\', '/').StartsWith("Resources/values/", StringComparison.Ordinal)))
+                {
+                    using var stream = assembly.GetManifestResourceStream(resourceName);
+                    var element = XDocument.Load(stream).Root?.Elements(type).FirstOrDefault(e => (string)e.Attribute("name") == name);
+                    if (element != null)
+                        return element.Value.Trim();
+                }
+            }
+
+            throw new Resources.NotFoundException($"No {type} resource named {name} in values/ of the app or its libraries");
         }
 
         public XDocument LoadXml(string type, string name)

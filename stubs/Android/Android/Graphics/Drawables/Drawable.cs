@@ -2,7 +2,7 @@
 // The stand-in draws nothing: a drawable is the blank image of a drawable resource.
 namespace Android.Graphics.Drawables
 {
-    public class Drawable : Java.Lang.Object
+    public partial class Drawable : Java.Lang.Object
     {
         internal Drawable(int resourceId)
         {
@@ -10,5 +10,21 @@ namespace Android.Graphics.Drawables
         }
 
         internal int ResourceId { get; }
+
+        /// <summary>A blank image is one pixel square.</summary>
+        public int IntrinsicWidth => 1;
+
+        public int IntrinsicHeight => 1;
+
+        public Rect Bounds { get; } = new Rect();
+
+        public void SetBounds(int left, int top, int right, int bottom)
+        {
+            Bounds.Set(left, top, right, bottom);
+        }
+
+        public void Draw(Canvas canvas)
+        {
+        }
     }
 }

@@ -23,5 +23,17 @@ namespace AndroidX.Core.App
         {
             return _context.CheckSelfPermission("android.permission.POST_NOTIFICATIONS") == Permission.Granted;
         }
+
+        /// <summary>Posts the notification; with notifications off it is dropped, as on Android.</summary>
+        public void Notify(int id, Android.App.Notification notification)
+        {
+            if (!AreNotificationsEnabled())
+            {
+                Android.Util.Log.Warn("NotificationManager", $"Notifications are off: notification {id} is not shown");
+                return;
+            }
+
+            Android.Util.Log.Info("NotificationManager", $"Notification {id}: {notification.Title} - {notification.Text}");
+        }
     }
 }

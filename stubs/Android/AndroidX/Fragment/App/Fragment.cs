@@ -58,6 +58,20 @@ namespace AndroidX.Fragment.App
         {
         }
 
+        public virtual void OnViewStateRestored(Bundle savedInstanceState)
+        {
+        }
+
+        /// <summary>Not called here: the stand-in device's configuration never changes.</summary>
+        public virtual void OnConfigurationChanged(Configuration newConfig)
+        {
+        }
+
+        /// <summary>There is no long press here to open a context menu, so this changes nothing.</summary>
+        public void RegisterForContextMenu(View view)
+        {
+        }
+
         public virtual void OnStart()
         {
         }
@@ -101,6 +115,7 @@ namespace AndroidX.Fragment.App
                 View = view;
                 container?.AddView(view);
                 OnViewCreated(view, null);
+                OnViewStateRestored(null);
             }
 
             OnViewMade();

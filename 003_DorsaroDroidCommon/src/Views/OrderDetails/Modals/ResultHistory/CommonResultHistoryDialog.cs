@@ -1,14 +1,16 @@
+using System;
 using Android.Content.Res;
 using Android.Graphics;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
 using CommonCore;
-using CommonCore.Helpers;
 using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
+using MvvmCross.Binding.BindingContext;
 using MvvmCross.Commands;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
+using Dorsaro.Droid.Common.Adapters;
 using Dorsaro.Droid.Common.Dialogs;
 using Dorsaro.Droid.Common.Helpers;
 
@@ -158,7 +160,7 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails.Modals.ResultHistory
             ShouldShowGraphTab = true;
             var bindingSetOwner = new BindingContextOwner(_context);
 
-            if (_isAllAnalyses)
+            if (!_isAllAnalyses)
             {
                 var set = bindingSetOwner
                     .CreateBindingSet<IMvxBindingContextOwner,

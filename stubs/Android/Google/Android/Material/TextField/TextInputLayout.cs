@@ -19,5 +19,10 @@ namespace Google.Android.Material.TextField
 
         /// <summary>The colour (ARGB) of the box outline.</summary>
         public int BoxStrokeColor { get; set; }
+
+        /// <summary>The error text shown under the field.</summary>
+        public string Error { get; set; }
+
+        public bool ErrorEnabled { get; set; }
     }
 }

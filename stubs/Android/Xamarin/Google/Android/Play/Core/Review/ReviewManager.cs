@@ -1,8 +1,10 @@
 // Stand-in for Google Play Core in-app review (Xamarin.Google.Android.Play.Core.Review): nothing here has Android.
-// The stand-in device has no Play Store, so a review flow can't be requested.
+// The stand-in device has no Play Store: like Play Core's fake review manager, the flow is granted
+// and completes without a store and without showing anything; each launched flow is logged.
 using Android.App;
 using Android.Content;
 using Android.Runtime;
+using Android.Util;
 using Xamarin.Google.Android.Play.Core.Tasks;
 
 namespace Xamarin.Google.Android.Play.Core.Review
@@ -30,12 +32,13 @@ namespace Xamarin.Google.Android.Play.Core.Review
     {
         public Task RequestReviewFlow()
         {
-            return CompletedTask.FromException(new Java.Lang.Exception("Review Error Code: -1: the Play Store app is not installed"));
+            return CompletedTask.FromResult(new ReviewInfo());
         }
 
         public Task LaunchReviewFlow(Activity activity, ReviewInfo reviewInfo)
         {
-            return CompletedTask.FromException(new Java.Lang.Exception("Review Error Code: -1: the Play Store app is not installed"));
+            Log.Info("PlayCore", "review flow launched on " + activity.GetType().Name);
+            return CompletedTask.FromResult(null);
         }
     }
 }

@@ -10,7 +10,10 @@ using CommonCore.Common;
 using CommonCore.Models;
 using CommonCore.Rest;
 using CommonCore.Services.Interface;
+using MvvmCross;
+using MvvmCross.IoC;
 using PatientsCore;
+using PatientsCore.Common;
 using PatientsCore.Rest;
 using PatientsCore.Rest.DoctorsAroundMe.Doctors;
 using PatientsCore.Rest.DoctorsAroundMe.Specialities;
@@ -22,8 +25,16 @@ using SpecialitiesFeed = PatientsCore.Rest.DoctorsAroundMe.Specialities.Feed;
 
 namespace Dorsaro.Tests
 {
+    [Collection("App")]
     public class PatientsCoreRulesTests
     {
+        public PatientsCoreRulesTests()
+        {
+            // Requests read the backend addresses from the container.
+            MvxIoCProvider.Initialize();
+            Mvx.IoCProvider.RegisterSingleton<ICommonGlobalSettings>(new PatientsGlobalsSettings());
+        }
+
         private const string FeedStart = "<feed xmlns=\"http://www.w3.org/2005/Atom\" xmlns:d=\"http://schemas.microsoft.com/ado/2007/08/dataservices\" xmlns:m=\"http://schemas.microsoft.com/ado/2007/08/dataservices/metadata\">";
 
         [Fact]

@@ -1,6 +1,6 @@
 /*
- * Shows the page of ModalViewModal's URL (news articles, the "about" and FAQ links opened through
- * URLHelper.ShowPage) in a web view.
+ * Shows the page at ModalViewModal's URL (opened by HomeViewModel.OpenNews and URLHelper.ShowPage)
+ * in a web view.
  */
 using Android.OS;
 using Android.Runtime;

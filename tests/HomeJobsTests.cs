@@ -1,0 +1,214 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Views;
+using Android.Webkit;
+using Android.Widget;
+using AndroidX.Fragment.App;
+using AndroidX.RecyclerView.Widget;
+using AndroidX.SwipeRefreshLayout.Widget;
+using AndroidX.ViewPager2.Widget;
+using CommonCore;
+using CommonCore.ViewModels.Implementation;
+using CommonCore.ViewModels.Interface;
+using Dorsaro.Droid.Common.Dialogs;
+using Dorsaro.Droid.Common.Services;
+using Dorsaro.Droid.Common.Widget;
+using Dorsaro.Droid.Patients.Views;
+using Dorsaro.Droid.Patients.Views.Home;
+using Dorsaro.Droid.Patients.Views.Modal;
+using Dorsaro.Droid.Patients.Views.OrdersListView;
+using Dorsaro.Droid.Patients.Views.PatientsList;
+using MvvmCross;
+using PatientsCore;
+using PatientsCore.ViewModels.Implementation;
+using PatientsCore.ViewModels.Interface;
+using Xunit;
+using CommonResource = Dorsaro.Droid.Common.Resource;
+using PatientsResource = Dorsaro.Droid.Patients.Resource;
+
+namespace Dorsaro.Tests
+{
+    // Home with its news, a news article, the way from home to the results, the patients list and
+    // the paged orders list, in the started app against the backend stand-in, as the views drive them.
+    [Collection("App")]
+    public class HomeJobsTests
+    {
+        private const string Anna = "anna.muster@example.ch";
+        private const string AnnaPassword = "Labor2024!";
+        private const string Beat = "beat.beispiel@example.ch";
+        private const string BeatPassword = "Beispiel#2024";
+
+        [Fact]
+        public async Task HomeShowsTheMenuAndTheCurrentNewsNewestFirst()
+        {
+            using var app = new AppHarness();
+            var home = await LogInAndGoHome(app, Anna, AnnaPassword);
+
+            var news = AppHarness.OnMainThreadWhenFound(() => home.NewsList is { Count: > 0 } list ? list : null);
+            // The expired flu campaign and the item without an expiry date are left out.
+            Assert.Equal(new[] { "Ihre Befunde als PDF", "Neue Öffnungszeiten der Probenannahme" }, news.Select(n => n.NewsAppTitle));
+            var pager = AppHarness.OnMainThreadWhenFound(() => home.View.FindViewById<ViewPager2>(PatientsResource.Id.statusIndicatorsVp) is { Adapter.ItemCount: 2 } vp ? vp : null);
+            Assert.Equal(ViewStates.Visible, AppHarness.OnMainThread(() => pager.Visibility));
+            var tiles = AppHarness.OnMainThreadWhenFound(() => home.View.FindViewById<RecyclerView>(PatientsResource.Id.HomeRecyclerView) is { ChildCount: 6 } grid ? grid : null);
+            Assert.Equal(home.ViewModel.MenuList.Select(m => m.Name), AppHarness.OnMainThread(() => Enumerable.Range(0, 6).Select(i => Text(tiles.GetChildAt(i))).ToList()));
+
+            // The last tile, "about", opens its page through URLHelper.ShowPage.
+            AppHarness.OnMainThread(() => tiles.GetChildAt(5).PerformClick());
+            var modal = AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<ModalView>().LastOrDefault(v => v.View != null));
+            Assert.Same(Shown<ModalViewModal>(), modal.ViewModel);
+        }
+
+        [Fact]
+        public async Task OpeningANewsArticleShowsItWithTheAppsCredentialsAndPutsItLast()
+        {
+            using var app = new AppHarness();
+            var home = await LogInAndGoHome(app, Anna, AnnaPassword);
+            var pager = AppHarness.OnMainThreadWhenFound(() => home.View.FindViewById<ViewPager2>(PatientsResource.Id.statusIndicatorsVp) is { Adapter.ItemCount: 2 } vp ? vp : null);
+
+            // The pager makes the first page's fragment and shows it; the user taps its card.
+            var page = AppHarness.OnMainThread(() => ((HomeFragmentStateAdapter)pager.Adapter).CreateFragment(0));
+            AppHarness.OnMainThread(() => home.ChildFragmentManager.BeginTransaction().Add(page, "f0").Commit());
+            var card = AppHarness.OnMainThreadWhenFound(() => page.View?.FindViewById(CommonResource.Id.carouselCard));
+            AppHarness.OnMainThread(() => card.PerformClick());
+
+            var dialog = AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<WebViewAlertDialog>().SingleOrDefault(d => d.Dialog?.IsShowing == true));
+            var webView = (WebView)Internal(dialog.Dialog, typeof(Dialog), "ContentView");
+            var request = new HttpRequestMessage(HttpMethod.Get, webView.Url);
+            request.Headers.TryAddWithoutValidation("Authorization", ((IDictionary<string, string>)Internal(webView, typeof(WebView), "Headers"))["Authorization"]);
+            var article = await (await new HttpClient().SendAsync(request)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
+            Assert.Contains("Ihre Befunde als PDF", article);
+
+            await home.ViewModel.UpdateNewsListCommand.ExecuteAsync();
+            Assert.Equal("Ihre Befunde als PDF", home.ViewModel.NewsList.Last().NewsAppTitle);
+        }
+
+        [Fact]
+        public async Task APatientWithAChildGetsThePatientsListWhichRefreshesAndAddsAChild()
+        {
+            using var app = new AppHarness();
+            var home = await LogInAndGoHome(app, Anna, AnnaPassword);
+
+            await home.ViewModel.NavigateToDoctorsList.ExecuteAsync();
+
+            var list = PatientsRows();
+            Assert.Contains(AppHarness.OnMainThread(() => Rows(list)), r => r.Contains("Anna"));
+            // A new access permission (to her son's results) shows after pulling the list down.
+            lock (app.BackendState)
+            {
+                app.BackendState.Accounts.Single(a => a.Email == Anna).Grants.Add(new BackendStandIn.Grant { Vio = "70010003", Doctor = "D100" });
+            }
+            var swipe = AppHarness.OnMainThread(() => Fragments().OfType<PatientsListView>().Last().View.FindViewById<SwipeRefreshLayout>(PatientsResource.Id.common_swipe_list_view_swiperefreshlayout));
+            AppHarness.OnMainThread(() => { swipe.PerformRefresh(); return 0; });
+            AppHarness.OnMainThreadWhenFound(() => !swipe.Refreshing && Rows(list).Any(r => r.Contains("Noah")) ? list : null);
+
+            AppHarness.OnMainThread(() => { All<Button>(list).Last().PerformClick(); return 0; });
+            Shown<IAccessPermissionChildViewModel>();
+        }
+
+        [Fact]
+        public async Task APatientWithoutChildrenGetsHisOrdersAndWithNoneYetTheEmptyScreen()
+        {
+            using (var app = new AppHarness())
+            {
+                var home = await LogInAndGoHome(app, Beat, BeatPassword);
+                await home.ViewModel.NavigateToDoctorsList.ExecuteAsync();
+                Assert.Equal("Beispiel, Beat", Shown<OrdersListViewModel>().PatientName);
+            }
+
+            using (var app = new AppHarness())
+            {
+                lock (app.BackendState)
+                {
+                    app.BackendState.Accounts.Single(a => a.Email == Beat).Grants.Clear();
+                }
+                var home = await LogInAndGoHome(app, Beat, BeatPassword);
+                await home.ViewModel.NavigateToDoctorsList.ExecuteAsync();
+                Shown<CommonEmptyScreenViewModel>();
+            }
+        }
+
+        [Fact]
+        public async Task TheOrdersListPagesOnAtItsEndRefreshesToTheFirstPageAndOpensAnOrder()
+        {
+            using var app = new AppHarness();
+            var home = await LogInAndGoHome(app, Anna, AnnaPassword);
+            await home.ViewModel.NavigateToDoctorsList.ExecuteAsync();
+            var patients = PatientsRows();
+            AppHarness.OnMainThread(() => Enumerable.Range(0, patients.ChildCount).Select(patients.GetChildAt).First(r => Text(r).Contains("Anna")).PerformClick());
+            var view = AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<OrdersListView>().LastOrDefault(v => v.View != null));
+            var list = AppHarness.OnMainThread(() => view.View.FindViewById<RecyclerView>(CommonResource.Id.common_card_recycler_view_list));
+            var orders = Shown<OrdersListViewModel>();
+
+            // The header and the first page of 50; reaching the end loads the other 4, pulling the
+            // list down starts again at the first page.
+            ShownRows(list, 51);
+            AppHarness.OnMainThread(() => { view.OrdersListViewManager.GetMoreOrdersCommand.Execute(null); return 0; });
+            ShownRows(list, 55);
+            AppHarness.OnMainThread(() => { view.View.FindViewById<SwipeRefreshLayout>(CommonResource.Id.common_swipe_list_view_swiperefreshlayout).PerformRefresh(); return 0; });
+            ShownRows(list, 51);
+            AppHarness.OnMainThread(() => { view.OrdersListViewManager.GetMoreOrdersCommand.Execute(null); return 0; });
+            ShownRows(list, 55);
+
+            AppHarness.OnMainThread(() => list.GetChildAt(54).PerformClick());
+            var details = (CommonOrderDetailsViewModel)Shown<ICommonOrderDetailsViewModel>();
+            Assert.Equal(orders.Orders.Last().OrderItem.RequestNumber, details.OrderDetailRequestNumber);
+        }
+
+        private static async Task<HomeView> LogInAndGoHome(AppHarness app, string email, string password)
+        {
+            AppHarness.OnMainThreadWhenFound(() => VApplicationServices.CurrentActivity is PatientRootView view && view.Application == app.Application && view.ViewModel != null ? view : null);
+            var login = (LoginViewModel)Shown<ICommonLoginViewModel>();
+            // The patient reads German (the German news hold the item without an expiry date), and
+            // her phone number is confirmed, so logging in leads home.
+            Mvx.IoCProvider.Resolve<IPatientUserDataService>().UpdateLanguage(CommonLanguages.German);
+            lock (app.BackendState)
+            {
+                app.BackendState.Accounts.Single(a => a.Email == email).MobileVerified = true;
+            }
+            login.Email = email;
+            login.Password = password;
+            await login.LoginCommand.ExecuteAsync();
+            Shown<PatientsCore.ViewModels.Implementation.HomePage.HomeViewModel>();
+            return AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<HomeView>().LastOrDefault(v => v.View != null));
+        }
+
+        private static RecyclerView PatientsRows() =>
+            AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<PatientsListView>().LastOrDefault()?.View?.FindViewById<RecyclerView>(PatientsResource.Id.common_swipe_recyclerview) is { } list && Rows(list).Any(r => r.Contains("Lena")) ? list : null);
+
+        private static void ShownRows(RecyclerView list, int count) => AppHarness.OnMainThreadWhenFound(() => list.ChildCount == count ? list : null);
+
+        private static T Shown<T>()
+            where T : class
+        {
+            return AppHarness.OnMainThreadWhenFound(() => Mvx.IoCProvider.Resolve<ICurrentViewModePresenter>().CurrentViewModel as T);
+        }
+
+        private static IEnumerable<Fragment> Fragments() => ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments;
+
+        private static object Internal(object owner, System.Type type, string property) =>
+            type.GetProperty(property, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        private static List<string> Rows(RecyclerView list) => Enumerable.Range(0, list.ChildCount).Select(i => Text(list.GetChildAt(i))).ToList();
+
+        private static string Text(View view) => string.Join(" | ", All<TextView>(view).Where(t => t.Visibility == ViewStates.Visible).Select(t => t.Text));
+
+        private static IEnumerable<T> All<T>(View view)
+            where T : View
+        {
+            if (view is T found)
+                yield return found;
+            if (view is ViewGroup group)
+            {
+                for (var i = 0; i < group.ChildCount; i++)
+                {
+                    foreach (var child in All<T>(group.GetChildAt(i)))
+                        yield return child;
+                }
+            }
+        }
+    }
+}

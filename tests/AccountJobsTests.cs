@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using AndroidX.Fragment.App;
+using CommonCore;
+using CommonCore.Models;
+using CommonCore.ViewModels.Implementation;
+using CommonCore.ViewModels.Interface;
+using Dorsaro.Droid.Common.Dialogs;
+using Dorsaro.Droid.Common.Services;
+using Dorsaro.Droid.Patients;
+using Dorsaro.Droid.Patients.Views;
+using Dorsaro.Droid.Patients.Views.Login;
+using MvvmCross;
+using PatientsCore;
+using PatientsCore.ViewModels.Implementation;
+using PatientsCore.ViewModels.Implementation.HomePage;
+using PatientsCore.ViewModels.Implementation.Language;
+using PatientsCore.ViewModels.Implementation.MyAccount;
+using PatientsCore.ViewModels.Implementation.Settings;
+using PatientsCore.ViewModels.Interface;
+using Xunit;
+
+namespace Dorsaro.Tests
+{
+    // Account details, deleting the account, settings, language, the side menu and the store
+    // review, driven through the view models the started app registers, as its views drive them.
+    [Collection("App")]
+    public class AccountJobsTests
+    {
+        private static PatientRootView Start(AppHarness app)
+        {
+            var root = AppHarness.OnMainThreadWhenFound(() => VApplicationServices.CurrentActivity is PatientRootView view && view.Application == app.Application && view.ViewModel != null ? view : null);
+            LoginScreen();
+            return root;
+        }
+
+        // The login screen once its view is up (the view resets the form when it comes up).
+        private static void LoginScreen()
+        {
+            var login = Shown<LoginViewModel>();
+            AppHarness.OnMainThreadWhenFound(() => ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments.OfType<LoginView>().FirstOrDefault(view => view.View != null && view.ViewModel == login));
+        }
+
+        private static void Tap(PatientRootView root, int menuItem)
+        {
+            AppHarness.OnMainThread(() => root.NavigationView.PerformItemSelected(menuItem));
+        }
+
+        private static async Task LogIn()
+        {
+            var login = (LoginViewModel)Mvx.IoCProvider.Resolve<ICommonLoginViewModel>();
+            login.Email = "anna.muster@example.ch";
+            login.Password = "Labor2024!";
+            await login.LoginCommand.ExecuteAsync();
+        }
+
+        private static async Task<HomeViewModel> LogInAndGoHome()
+        {
+            await LogIn();
+            return Shown<HomeViewModel>();
+        }
+
+        private static T Shown<T>()
+            where T : class
+        {
+            return AppHarness.OnMainThreadWhenFound(() => Mvx.IoCProvider.Resolve<ICurrentViewModePresenter>().CurrentViewModel as T);
+        }
+
+        [Fact]
+        public async Task AccountDetailsShowTheSeededPatientsData()
+        {
+            using var app = new AppHarness();
+            Start(app);
+            var home = await LogInAndGoHome();
+
+            await home.NavigateToMyAccount.ExecuteAsync();
+            var details = Shown<MyAccountDetailsViewModel>();
+
+            AppHarness.OnMainThreadWhenFound(() => details.EmailAddress);
+            Assert.Equal("anna.muster@example.ch", details.EmailAddress);
+            Assert.Equal("MY-4711-0001", details.MyZalberoId);
+            Assert.Equal("+41 79 123 45 67", details.MobileNumber);
+        }
+
+        [Fact]
+        public async Task AfterDeletingTheAccountItCanNoLongerLogIn()
+        {
+            using var app = new AppHarness();
+            Start(app);
+            var home = await LogInAndGoHome();
+            await home.NavigateToMyAccount.ExecuteAsync();
+            var details = Shown<MyAccountDetailsViewModel>();
+            AppHarness.OnMainThread(() => { details.GoToAccountSettingsCommand.Execute(null); return 0; });
+            var settings = Shown<MyAccountSettingsViewModel>();
+
+            var confirm = NewDialogAfter(() => settings.DeleteAccountCommand.Execute(null));
+            AppHarness.OnMainThread(() => ((AlertDialog)confirm.Dialog).GetButton((int)DialogButtonType.Positive).PerformClick());
+
+            LoginScreen();
+            await LogIn();
+            Assert.False(Mvx.IoCProvider.Resolve<IPatientAuthenticationService>().IsCurrentUserAuthenticated);
+        }
+
+        [Fact]
+        public async Task SwitchingToFrenchChangesTheTextsOnceAndSendsThePushTokenInFrench()
+        {
+            using var app = new AppHarness();
+            var root = Start(app);
+            await LogInAndGoHome();
+            Tap(root, Resource.Id.nav_menu_setting);
+            var settings = Shown<SettingsViewModel>();
+            Assert.Contains(settings.SettingsList, row => row.Type == SettingsElements.ChangePhoneNumber);
+            var raised = 0;
+            settings.PropertyChanged += (sender, e) => raised += e.PropertyName == string.Empty ? 1 : 0;
+
+            AppHarness.OnMainThread(() => { settings.SettingsList.Single(row => row.Type == SettingsElements.LanguageChange).Action.Execute(null); return 0; });
+            var languages = Shown<LanguageSettingsViewModel>();
+            AppHarness.OnMainThreadWhenFound(() => languages.Languages);
+            await languages.SelectLanguageCommand.ExecuteAsync(languages.Languages.Single(language => language.Item == CommonLanguages.French));
+
+            Assert.Equal("Méthode de connexion", settings.SettingsList[0].Name);
+            Assert.Equal("Paramètres", settings.ViewTitle);
+            Assert.Equal(1, AppHarness.OnMainThread(() => raised));
+            AppHarness.OnMainThreadWhenFound(() => app.BackendState.AccountByEmail("anna.muster@example.ch").Language == "fr" ? settings : null);
+        }
+
+        [Fact]
+        public void SideMenuOpensSettingsDoctorsAndContactWhileTheHiddenLinksOpenNothing()
+        {
+            using var app = new AppHarness();
+            var root = Start(app);
+
+            Tap(root, Resource.Id.nav_menu_setting);
+            var settings = Shown<SettingsViewModel>();
+            Assert.Equal(new[] { SettingsElements.LoginMethod, SettingsElements.LanguageChange }, settings.SettingsList.Select(row => row.Type));
+            Tap(root, Resource.Id.nav_menu_doctors_around_me);
+            Shown<IDoctorsAroundMeViewModel>();
+
+            NewDialogAfter(() => root.NavigationView.PerformItemSelected(Resource.Id.nav_menu_privacy));
+            Tap(root, Resource.Id.nav_menu_contact_faq);
+            var contact = Shown<CommonContactViewModel>();
+            AppHarness.OnMainThread(() => { contact.GoToContactFaqCommand.Execute(null); return 0; });
+            Assert.Empty(Shown<ModalViewModal>().URL);
+        }
+
+        [Fact]
+        public void LeavingResultHistoryRequestsTheStoreReviewOnceADay()
+        {
+            using var app = new AppHarness();
+            Start(app);
+            var history = (CommonResultHistoryViewModel)Mvx.IoCProvider.Resolve<ICommonResultHistoryViewModel>();
+            var log = new StringWriter();
+            var console = Console.Out;
+            Console.SetOut(TextWriter.Synchronized(log));
+            try
+            {
+                AppHarness.OnMainThread(() => { history.OnNavigatedFrom(); return 0; });
+                AppHarness.OnMainThread(() => { history.OnNavigatedFrom(); return 0; });
+                AppHarness.OnMainThread(() => 0);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+
+            Assert.Single(log.ToString().Split('\n'), line => line.Contains("review flow launched"));
+        }
+
+        private static VAlertDialog NewDialogAfter(Action action)
+        {
+            var before = AppHarness.OnMainThread(() => Dialogs().ToList());
+            AppHarness.OnMainThread(() => { action(); return 0; });
+            return AppHarness.OnMainThreadWhenFound(() => Dialogs().FirstOrDefault(dialog => !before.Contains(dialog)));
+        }
+
+        private static IEnumerable<VAlertDialog> Dialogs()
+        {
+            return ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments.OfType<VAlertDialog>().Where(dialog => dialog.Dialog?.IsShowing == true);
+        }
+    }
+}

@@ -6,7 +6,9 @@ using Android.App;
 using Android.OS;
 using AndroidHost;
 using BackendStandIn;
+using Dorsaro.Droid.Common.Services;
 using Dorsaro.Droid.Patients;
+using Dorsaro.Droid.Patients.Views;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -32,6 +34,9 @@ namespace Dorsaro.Tests
             }
 
             Application = AndroidLauncher.Launch(typeof(MainApplication).Assembly);
+
+            // Until this app's root view is up, the current activity may still be an earlier app's.
+            OnMainThreadWhenFound(() => VApplicationServices.CurrentActivity is PatientRootView view && view.Application == Application && view.ViewModel != null ? view : null);
         }
 
         public static T OnMainThreadWhenFound<T>(Func<T> probe)

@@ -73,7 +73,7 @@ namespace Dorsaro.Droid.Common.Init
             Mvx.IoCProvider.RegisterType<ICommonAnalyticsService, AnalyticsService>();
             Mvx.IoCProvider.RegisterType<IEssentialService, EssentialService>();
             Mvx.IoCProvider.RegisterType<ICommonFirebaseTokenProvider, FirebaseTokenProvider>();
-            Mvx.IoCProvider.RegisterType<IFingerprintService, FingerprintService>();
+            Mvx.IoCProvider.RegisterType<IFingerprintService, FingerprintImplementation>();
 
             return registration;
         }

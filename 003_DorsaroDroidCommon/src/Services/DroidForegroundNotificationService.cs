@@ -6,9 +6,7 @@
 using Android.App;
 using Android.Content;
 using AndroidX.Core.App;
-using CommonCore.Services.Interface;
 using Firebase.Messaging;
-using MvvmCross;
 using MvvmCross.Platforms.Android.Views;
 
 namespace Dorsaro.Droid.Common.Services
@@ -19,7 +17,8 @@ namespace Dorsaro.Droid.Common.Services
 
         public override void OnNewToken(string token)
         {
-            Mvx.IoCProvider.Resolve<ICommonNativeUserPrefrencesService>().SetUserPreference("FirebaseMToken", token);
+            // Firebase may call this before the app's setup has filled the container.
+            new DroidUserPreferenceService().SetUserPreference("FirebaseMToken", token);
         }
 
         public override void OnMessageReceived(RemoteMessage message)

@@ -165,7 +165,7 @@ namespace PatientsCore.Services
                 return new ObservableCollection<CityDAMViewModel>(fullList);
             }
             
-            if (query.StartsWith(oldQuery))
+            if (!string.IsNullOrEmpty(oldQuery) && query.StartsWith(oldQuery))
             {
                 return new ObservableCollection<CityDAMViewModel>(filtredList.Where(p => p.Name.StartsWith(query, StringComparison.InvariantCultureIgnoreCase)).ToList());
             }

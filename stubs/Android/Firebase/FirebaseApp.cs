@@ -7,14 +7,25 @@ namespace Firebase
     {
         private static FirebaseApp _default;
 
-        private FirebaseApp()
+        private readonly Context _application;
+
+        private FirebaseApp(Context application)
         {
+            _application = application;
         }
 
-        /// <summary>Makes the default Firebase app the first time; later calls return it.</summary>
+        /// <summary>
+        /// Makes the default Firebase app the first time in the app's process (a fresh install, so
+        /// Firebase Messaging hands the app a new device token); later calls return it.
+        /// </summary>
         public static FirebaseApp InitializeApp(Context context)
         {
-            return _default ??= new FirebaseApp();
+            if (_default?._application != context.ApplicationContext)
+            {
+                _default = new FirebaseApp(context.ApplicationContext);
+                Messaging.FirebaseMessagingService.HandNewToken(context.ApplicationContext);
+            }
+            return _default;
         }
     }
 }

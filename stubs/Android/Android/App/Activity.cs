@@ -129,6 +129,10 @@ namespace Android.App
         {
         }
 
+        protected virtual void OnRestart()
+        {
+        }
+
         protected virtual void OnResume()
         {
         }
@@ -176,6 +180,8 @@ namespace Android.App
 
         internal void PerformStart()
         {
+            if (State == ActivityState.Stopped)
+                OnRestart();
             State = ActivityState.Started;
             OnStart();
         }

@@ -3,7 +3,7 @@
 // Android runs it. A started activity is created, started and resumed, then the one below it is
 // paused and stopped (and destroyed if it is finishing or NoHistory). An activity whose
 // LaunchMode is SingleTop, started while an instance of it is on top, gets the intent in
-// OnNewIntent instead.
+// OnNewIntent instead. An intent for another app of the device (DeviceApps) is handed to it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,6 +23,14 @@ namespace Android.App
 
         public void Start(Intent intent, Activity from)
         {
+            var otherApp = intent.ComponentType == null ? DeviceApps.Resolve(intent) : null;
+            if (otherApp != null)
+            {
+                Log.Info("ActivityTaskManager", $"START {intent} from {from?.GetType().Name ?? "the app"} to {otherApp}");
+                DeviceApps.Start(intent);
+                return;
+            }
+
             if (intent.ComponentType == null || !typeof(Activity).IsAssignableFrom(intent.ComponentType))
                 throw new ActivityNotFoundException($"No Activity found to handle {intent}");
 

@@ -1,6 +1,6 @@
 // Stand-in for the Android platform (Android.App): nothing here has Android.
 // The running app's process: what the system keeps for it (package, files, preferences, system
-// services, granted permissions) and its activities.
+// services, granted permissions), its activities and the intents it handed to other apps.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,6 +21,7 @@ namespace Android.App
         private readonly Dictionary<string, SharedPreferences> _preferences = new Dictionary<string, SharedPreferences>();
         private readonly Dictionary<string, Java.Lang.Object> _services = new Dictionary<string, Java.Lang.Object>();
         private readonly HashSet<string> _deniedPermissions = new HashSet<string>();
+        private readonly HashSet<string> _grantedPermissions = new HashSet<string>();
         private readonly Lazy<Resources> _resources;
         private readonly Lazy<Java.IO.File> _filesDir;
 
@@ -50,6 +51,9 @@ namespace Android.App
         public Java.IO.File FilesDir => _filesDir.Value;
 
         public ActivityStack Activities { get; } = new ActivityStack();
+
+        /// <summary>The intents this app started for the device's other apps (DeviceApps), in order.</summary>
+        public List<Intent> IntentsForOtherApps { get; } = new List<Intent>();
 
         public static void Begin(Application application)
         {
@@ -87,26 +91,45 @@ namespace Android.App
             }
         }
 
-        // No one is there to grant a runtime permission: every one the app asks for is denied.
+        // A person answers the system's dialog for the location permissions and grants them (the
+        // activity is paused while the dialog is up). No one is there for any other runtime
+        // permission: it is denied.
         public Permission CheckPermission(string permission)
         {
-            return Permission.Denied;
+            lock (_grantedPermissions)
+                return _grantedPermissions.Contains(permission) ? Permission.Granted : Permission.Denied;
         }
 
         public void RequestPermissions(Activity activity, string[] permissions, int requestCode)
         {
+            var asked = false;
             var results = new Permission[permissions.Length];
             for (var i = 0; i < permissions.Length; i++)
             {
                 results[i] = CheckPermission(permissions[i]);
-                if (results[i] == Permission.Denied)
+                if (results[i] == Permission.Denied && (permissions[i] == Manifest.Permission.AccessFineLocation || permissions[i] == Manifest.Permission.AccessCoarseLocation))
+                {
+                    lock (_grantedPermissions)
+                        _grantedPermissions.Add(permissions[i]);
+                    results[i] = Permission.Granted;
+                    asked = true;
+                }
+                else if (results[i] == Permission.Denied)
                 {
                     lock (_deniedPermissions)
                         _deniedPermissions.Add(permissions[i]);
                 }
             }
 
-            Looper.MainLooper.Post(() => activity.OnRequestPermissionsResult(requestCode, permissions, results));
+            Looper.MainLooper.Post(() =>
+            {
+                var dialog = asked && activity.State == ActivityState.Resumed;
+                if (dialog)
+                    activity.PerformPause();
+                activity.OnRequestPermissionsResult(requestCode, permissions, results);
+                if (dialog)
+                    activity.PerformResume();
+            });
         }
 
         public bool WasDenied(string permission)

@@ -1,7 +1,13 @@
 // Stand-in for the Android platform (Android.Locations): nothing here has Android.
-// The stand-in device has no location hardware: no provider, so no location ever comes.
+// The stand-in device's position is a setting of this machine: the environment variable
+// ANDROID_STANDIN_LOCATION = "latitude;longitude;place" (e.g. "46.948;7.4474;Bern"). When it is
+// set, the "gps" provider is on and reports that position once a second to each listener until it
+// is removed, and the geocoder names that place. When it isn't, there is no provider: no location
+// ever comes.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.OS;
@@ -11,28 +17,63 @@ namespace Android.Locations
 {
     public class LocationManager : Java.Lang.Object
     {
+        private const string GpsProvider = "gps";
+
+        private readonly Dictionary<ILocationListener, Timer> _updates = new Dictionary<ILocationListener, Timer>();
+
         internal LocationManager()
         {
         }
 
+        /// <summary>The setting's parts (latitude, longitude, place), or null when it isn't set.</summary>
+        internal static string[] Setting => Environment.GetEnvironmentVariable("ANDROID_STANDIN_LOCATION")?.Split(';');
+
         public IList<string> GetProviders(bool enabledOnly)
         {
-            return new List<string>();
+            return Setting == null ? new List<string>() : new List<string> { GpsProvider };
         }
 
         public bool IsProviderEnabled(string provider)
         {
-            return false;
+            return provider == GpsProvider && Setting != null;
         }
 
         public void RequestLocationUpdates(string provider, long minTimeMs, float minDistanceM, ILocationListener listener, Looper looper)
         {
-            throw new Java.Lang.IllegalArgumentException($"provider \"{provider}\" doesn't exist");
+            if (!IsProviderEnabled(provider))
+                throw new Java.Lang.IllegalArgumentException($"provider \"{provider}\" doesn't exist");
+
+            var handler = new Handler(looper);
+            lock (_updates)
+            {
+                RemoveUpdates(listener);
+                _updates[listener] = new Timer(_ => handler.Post(() => Report(listener)), null, 1000, 1000);
+            }
         }
 
-        /// <summary>Nothing to remove: no listener is ever registered (no provider exists).</summary>
         public void RemoveUpdates(ILocationListener listener)
         {
+            lock (_updates)
+            {
+                if (_updates.Remove(listener, out var timer))
+                    timer.Dispose();
+            }
+        }
+
+        private void Report(ILocationListener listener)
+        {
+            var setting = Setting;
+            lock (_updates)
+            {
+                if (setting == null || !_updates.ContainsKey(listener))
+                    return;
+            }
+
+            listener.OnLocationChanged(new Location
+            {
+                Latitude = double.Parse(setting[0], CultureInfo.InvariantCulture),
+                Longitude = double.Parse(setting[1], CultureInfo.InvariantCulture),
+            });
         }
     }
 
@@ -101,7 +142,7 @@ namespace Android.Locations
         public string FeatureName { get; set; }
     }
 
-    /// <summary>The stand-in device has no geocoding service: no address is ever found.</summary>
+    /// <summary>The geocoder knows one place, the location setting's: it names it; without the setting it finds nothing.</summary>
     public sealed class Geocoder : Java.Lang.Object
     {
         public Geocoder(Context context, Java.Util.Locale locale)
@@ -110,7 +151,8 @@ namespace Android.Locations
 
         public IList<Address> GetFromLocation(double latitude, double longitude, int maxResults)
         {
-            return new List<Address>();
+            var setting = LocationManager.Setting;
+            return setting == null || maxResults < 1 ? new List<Address>() : new List<Address> { new Address { Locality = setting[2] } };
         }
 
         public Task<IList<Address>> GetFromLocationAsync(double latitude, double longitude, int maxResults)

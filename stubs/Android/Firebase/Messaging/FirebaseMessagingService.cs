@@ -1,6 +1,11 @@
 // Stand-in for Firebase Cloud Messaging (Firebase.Messaging): nothing here has Android.
-// Firebase hands the app its device token and its push messages; there is no Firebase here, so
-// nothing does.
+// Firebase hands the app its device token and its push messages. Here, as on a fresh install, the
+// app's messaging service gets a new token once Firebase starts; no push messages come.
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -20,6 +25,17 @@ namespace Firebase.Messaging
 
         public virtual void OnMessageReceived(RemoteMessage message)
         {
+        }
+
+        /// <summary>Makes the device token and hands it to the app's [Service] messaging service, off the main thread.</summary>
+        internal static void HandNewToken(Context application)
+        {
+            var serviceType = application.GetType().Assembly.GetTypes().SingleOrDefault(type => typeof(FirebaseMessagingService).IsAssignableFrom(type) && type.GetCustomAttribute<ServiceAttribute>(false) != null);
+            if (serviceType == null)
+                return;
+
+            var token = Convert.ToHexString(RandomNumberGenerator.GetBytes(8)).ToLowerInvariant() + ":APA91b" + Convert.ToBase64String(RandomNumberGenerator.GetBytes(96)).Replace('+', '-').Replace('/', '_').TrimEnd('=');
+            Task.Run(() => ((FirebaseMessagingService)Activator.CreateInstance(serviceType)).OnNewToken(token));
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the Android platform (Android.Content.PM): nothing here has Android.
-// The stand-in device has only this app installed: an intent resolves when it names one of the
-// app's activities.
+// An intent resolves when it names one of the app's activities, or when one of the device's
+// other apps (Android.App.DeviceApps) handles it.
 using System.Collections.Generic;
 
 namespace Android.Content.PM
@@ -16,6 +16,8 @@ namespace Android.Content.PM
             var found = new List<ResolveInfo>();
             if (intent.ComponentType != null)
                 found.Add(new ResolveInfo(intent.ComponentType.FullName));
+            else if (Android.App.DeviceApps.Resolve(intent) is string otherApp)
+                found.Add(new ResolveInfo(otherApp));
             return found;
         }
 

@@ -1,0 +1,45 @@
+// Stand-in for the Android platform (Android.App): nothing here has Android.
+// The other apps on the stand-in device and what they handle: the dialer (dial tel:), a browser
+// (view http:, https:) and Maps (view geo:, google.navigation:). They don't run here: an intent
+// the app starts for one of them is kept, in order, and can be read back from Started.
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+
+namespace Android.App
+{
+    public static class DeviceApps
+    {
+        private static readonly (string Package, string Action, string[] Schemes)[] Apps =
+        {
+            ("com.android.dialer", Intent.ActionDial, new[] { "tel" }),
+            ("com.android.browser", Intent.ActionView, new[] { "http", "https" }),
+            ("com.google.android.apps.maps", Intent.ActionView, new[] { "geo", "google.navigation" }),
+        };
+
+        /// <summary>The intents the running app started for other apps, in order.</summary>
+        public static IReadOnlyList<Intent> Started
+        {
+            get
+            {
+                lock (AppProcess.Current.IntentsForOtherApps)
+                    return AppProcess.Current.IntentsForOtherApps.ToList();
+            }
+        }
+
+        /// <summary>The package of the app that handles the intent (within its Package, if set), or null.</summary>
+        internal static string Resolve(Intent intent)
+        {
+            var data = intent.Data?.ToString();
+            var scheme = data != null && data.Contains(':') ? data.Substring(0, data.IndexOf(':')) : null;
+            return Apps.FirstOrDefault(a => a.Action == intent.Action && a.Schemes.Contains(scheme)
+                && (intent.Package == null || intent.Package == a.Package)).Package;
+        }
+
+        internal static void Start(Intent intent)
+        {
+            lock (AppProcess.Current.IntentsForOtherApps)
+                AppProcess.Current.IntentsForOtherApps.Add(intent);
+        }
+    }
+}

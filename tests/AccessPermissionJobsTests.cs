@@ -109,10 +109,7 @@ namespace Dorsaro.Tests
         {
             AppHarness.OnMainThreadWhenFound(() => VApplicationServices.CurrentActivity is PatientRootView view && view.Application == app.Application && view.ViewModel != null ? view : null);
             var login = Shown<LoginViewModel>();
-            AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<LoginView>().FirstOrDefault(view => view.View != null && view.ViewModel == login));
-            login.Email = email;
-            login.Password = password;
-            await login.LoginCommand.ExecuteAsync();
+            await AppHarness.LogIn(login, email, password);
 
             await Shown<HomeViewModel>().NavigateToAccessPermission.ExecuteAsync();
             return OnScreen<AccessPermissionView, AccessPermissionViewModel>();

@@ -54,9 +54,7 @@ namespace Dorsaro.Tests
         private static async Task LogIn()
         {
             var login = (LoginViewModel)Mvx.IoCProvider.Resolve<ICommonLoginViewModel>();
-            login.Email = "anna.muster@example.ch";
-            login.Password = "Labor2024!";
-            await login.LoginCommand.ExecuteAsync();
+            await AppHarness.LogIn(login, "anna.muster@example.ch", "Labor2024!");
         }
 
         private static async Task<HomeViewModel> LogInAndGoHome()

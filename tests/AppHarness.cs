@@ -1,15 +1,19 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
 using Android.OS;
 using AndroidHost;
+using AndroidX.Fragment.App;
 using BackendStandIn;
 using Dorsaro.Droid.Common.Services;
 using Dorsaro.Droid.Patients;
 using Dorsaro.Droid.Patients.Views;
+using Dorsaro.Droid.Patients.Views.Login;
 using Microsoft.AspNetCore.Builder;
+using PatientsCore.ViewModels.Implementation;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Dorsaro.Tests
@@ -37,6 +41,19 @@ namespace Dorsaro.Tests
 
             // Until this app's root view is up, the current activity may still be an earlier app's.
             OnMainThreadWhenFound(() => VApplicationServices.CurrentActivity is PatientRootView view && view.Application == Application && view.ViewModel != null ? view : null);
+        }
+
+        // Types into the login screen and taps login on the main thread, as LoginView does, once
+        // the screen is up (coming up, it clears what was typed).
+        public static Task LogIn(LoginViewModel login, string email, string password)
+        {
+            OnMainThreadWhenFound(() => ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments.OfType<LoginView>().FirstOrDefault(view => view.View != null && view.ViewModel == login));
+            return OnMainThread(() =>
+            {
+                login.Email = email;
+                login.Password = password;
+                return login.LoginCommand.ExecuteAsync();
+            });
         }
 
         public static T OnMainThreadWhenFound<T>(Func<T> probe)
@@ -73,6 +90,9 @@ namespace Dorsaro.Tests
 
         public void Dispose()
         {
+            // Work the app has timed (the good-bye screen goes home after 1.7 s) runs while this
+            // app's container is still the current one, not in the next test's app.
+            Thread.Sleep(2000);
             _backend?.StopAsync().GetAwaiter().GetResult();
             _backend?.DisposeAsync().AsTask().GetAwaiter().GetResult();
         }

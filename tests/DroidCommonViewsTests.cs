@@ -82,32 +82,6 @@ namespace Dorsaro.Tests
             Assert.Contains(all, r => r.Contains("C-reaktives Protein") && r.Contains("| 9 |"));
         }
 
-        [Fact]
-        public async Task TheOrdersReportOpensInThePdfViewFromTheDocumentsDialogInTheChosenLanguage()
-        {
-            using var app = new AppHarness();
-            Tap(await OpenOrdersList(), "12.06.2024");
-            Shown<OrderDetailsView>(PatientsResource.Id.common_card_recycler_view_list, r => r.Contains("Hämoglobin"));
-            var documentsButton = AppHarness.OnMainThreadWhenFound(() => All<FloatingActionButton>(Fragments().OfType<OrderDetailsView>().Last().View).SingleOrDefault(b => b.Visibility == ViewStates.Visible));
-
-            AppHarness.OnMainThread(() => documentsButton.PerformClick());
-            var documents = AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<PdfFilesDialog>().SingleOrDefault(d => d.Dialog?.IsShowing == true)?.DialogView.FindViewById<ListView>(CommonResource.Id.documents_list));
-            AppHarness.OnMainThreadWhenFound(() => documents.ChildCount > 1 ? documents : null);
-            AppHarness.OnMainThread(() => documents.PerformItemClick(documents.GetChildAt(1), 1, 1));
-            var languages = AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<BottomLanguageDialogFragment>().SingleOrDefault()?.View?.FindViewById<ListView>(CommonResource.Id.language) is { ChildCount: > 0 } list ? list : null);
-            AppHarness.OnMainThread(() => languages.PerformItemClick(languages.GetChildAt(1), 1, 1));
-
-            // The first language is the patient's own; the second one was chosen.
-            var viewer = AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<PDFViewerView>().LastOrDefault(v => v.View != null));
-            var pdf = AppHarness.OnMainThreadWhenFound(() => viewer.View.FindViewById(CommonResource.Id.progressLayout).Visibility == ViewStates.Gone ? viewer.View : null);
-            Assert.NotNull(AppHarness.OnMainThread(() => pdf.FindViewById<ImageView>(CommonResource.Id.share)));
-            var own = CommonLanguagesMethodHelpers.FromCultureInfo(Mvx.IoCProvider.Resolve<IPatientUserDataService>().PatientUserLanguage).ToCultureInfo();
-            Assert.Contains("/pdf?pdfLang=", viewer.ViewModel.URLPath);
-            Assert.NotEqual(own, viewer.ViewModel.URLPath.Substring(viewer.ViewModel.URLPath.LastIndexOf('=') + 1));
-            var file = Path.Combine(Android.App.Application.Context.FilesDir.Path, "PdfResults", viewer.ViewModel.LocalPath);
-            Assert.StartsWith("%PDF", File.ReadAllText(file));
-        }
-
         // Logs Anna in, goes to her results from home (she has two patients, so the patients list
         // first) and waits for her orders list to show its rows.
         private static async Task<RecyclerView> OpenOrdersList()

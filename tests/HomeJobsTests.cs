@@ -169,15 +169,13 @@ namespace Dorsaro.Tests
             {
                 app.BackendState.Accounts.Single(a => a.Email == email).MobileVerified = true;
             }
-            login.Email = email;
-            login.Password = password;
-            await login.LoginCommand.ExecuteAsync();
+            await AppHarness.LogIn(login, email, password);
             Shown<PatientsCore.ViewModels.Implementation.HomePage.HomeViewModel>();
             return AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<HomeView>().LastOrDefault(v => v.View != null));
         }
 
         private static RecyclerView PatientsRows() =>
-            AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<PatientsListView>().LastOrDefault()?.View?.FindViewById<RecyclerView>(PatientsResource.Id.common_swipe_recyclerview) is { } list && Rows(list).Any(r => r.Contains("Lena")) ? list : null);
+            AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<PatientsListView>().Select(f => f.View?.FindViewById<RecyclerView>(PatientsResource.Id.common_swipe_recyclerview)).FirstOrDefault(list => list != null && Rows(list).Any(r => r.Contains("Lena"))));
 
         private static void ShownRows(RecyclerView list, int count) => AppHarness.OnMainThreadWhenFound(() => list.ChildCount == count ? list : null);
 

@@ -45,9 +45,7 @@ namespace Dorsaro.Tests
         // Typed in, then tapped on the main thread as LoginView does (after the form's own updates).
         private static Task LogIn(LoginViewModel login, string password)
         {
-            login.Email = Email;
-            login.Password = password;
-            return AppHarness.OnMainThread(() => login.LoginCommand.ExecuteAsync());
+            return AppHarness.LogIn(login, Email, password);
         }
 
         private static T Shown<T>()

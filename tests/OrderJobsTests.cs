@@ -125,9 +125,7 @@ namespace Dorsaro.Tests
 
             OpenNotification(app);
             var login = (LoginViewModel)AppHarness.OnMainThreadWhenFound(() => Screen() as ICommonLoginViewModel);
-            login.Email = "anna.muster@example.ch";
-            login.Password = "Labor2024!";
-            await login.LoginCommand.ExecuteAsync();
+            await AppHarness.LogIn(login, "anna.muster@example.ch", "Labor2024!");
 
             var details = AppHarness.OnMainThreadWhenFound(() => Screen() as OrderDetailsViewModel is { LabResultsVMs.Count: > 0 } d ? d : null);
             Assert.Equal(Order, details.OrderDetails.RequestNumber);

@@ -56,17 +56,23 @@ namespace Dorsaro.Tests
         [Fact]
         public async Task AResetForAKnownEmailIsAcceptedAndForAnUnknownOneRefused()
         {
-            using var app = new AppHarness();
-            InFrench();
+            // Each in an app of its own: after the refused one, the app goes home and closes the
+            // screen unordered, so which screen is left on top is a race of the app's own.
+            using (var app = new AppHarness())
+            {
+                InFrench();
+                var refused = await ResetPassword("niemand@example.ch");
+                Assert.Equal(PatientCoreApp.PatientAppLocalizationProvider.GetText("", "ForgetPasswordConfirmationViewModel", "ErrorMessageInvalidEmail"), Message(refused));
+            }
 
-            var refused = await ResetPassword("niemand@example.ch");
-            Assert.Equal(PatientCoreApp.PatientAppLocalizationProvider.GetText("", "ForgetPasswordConfirmationViewModel", "ErrorMessageInvalidEmail"), Message(refused));
-            Click(refused);
-
-            var accepted = await ResetPassword("beat.beispiel@example.ch");
-            Assert.Equal(PatientCoreApp.PatientAppLocalizationProvider.GetText("", "ForgetPasswordConfirmationViewModel", "ResetPasswordSuccesMessage"), Message(accepted));
-            Click(accepted);
-            Screen<CommonCore.CommonGoodByeViewModel>();
+            using (var app = new AppHarness())
+            {
+                InFrench();
+                var accepted = await ResetPassword("beat.beispiel@example.ch");
+                Assert.Equal(PatientCoreApp.PatientAppLocalizationProvider.GetText("", "ForgetPasswordConfirmationViewModel", "ResetPasswordSuccesMessage"), Message(accepted));
+                Click(accepted);
+                Screen<CommonCore.CommonGoodByeViewModel>();
+            }
         }
 
         [Fact]

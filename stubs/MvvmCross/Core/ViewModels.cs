@@ -147,24 +147,10 @@ namespace MvvmCross.ViewModels
         }
 
         /// <summary>
-        /// The view model registered under its own type, else the one registered under one of its
-        /// interfaces if that is of this type, else a new one built by the container.
+        /// A new view model for each navigation by type, built by the container.
         /// </summary>
         public IMvxViewModel LoadViewModel(Type viewModelType)
         {
-            if (_iocProvider.CanResolve(viewModelType))
-                return (IMvxViewModel)_iocProvider.Resolve(viewModelType);
-
-            foreach (var serviceType in viewModelType.GetInterfaces())
-            {
-                if (serviceType == typeof(IMvxViewModel) || !_iocProvider.CanResolve(serviceType))
-                    continue;
-
-                var registered = _iocProvider.Resolve(serviceType);
-                if (viewModelType.IsInstanceOfType(registered))
-                    return (IMvxViewModel)registered;
-            }
-
             return (IMvxViewModel)_iocProvider.IoCConstruct(viewModelType);
         }
     }

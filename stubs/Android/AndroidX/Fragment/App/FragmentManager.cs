@@ -1,7 +1,9 @@
 // Stand-in for AndroidX Fragment (AndroidX.Fragment.App): nothing here has Android.
-// Runs committed transactions on the main thread (later, or at once with
-// ExecutePendingTransactions), keeps the back stack, and keeps its fragments at the state of
-// their activity (or parent fragment).
+// Runs committed transactions and back stack pops on the main thread, in the order they were
+// asked for (later, or at once with ExecutePendingTransactions), keeps the back stack, and keeps
+// its fragments at the state of their activity (or parent fragment). While it runs them (or moves
+// its fragments), it refuses to run others at once, as AndroidX does.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.OS;
@@ -17,8 +19,9 @@ namespace AndroidX.Fragment.App
         private readonly Fragment _parent;
         private readonly List<Fragment> _added = new List<Fragment>();
         private readonly List<BackStackRecord> _backStack = new List<BackStackRecord>();
-        private readonly List<BackStackRecord> _pending = new List<BackStackRecord>();
+        private readonly List<Action> _pending = new List<Action>();
         private FragmentState _state;
+        private bool _executing;
         private int _nextBackStackId;
 
         internal FragmentManager(FragmentActivity host)
@@ -67,13 +70,16 @@ namespace AndroidX.Fragment.App
         public bool ExecutePendingTransactions()
         {
             var ran = false;
-            while (_pending.Count > 0)
+            Executing(() =>
             {
-                var record = _pending[0];
-                _pending.RemoveAt(0);
-                Run(record);
-                ran = true;
-            }
+                while (_pending.Count > 0)
+                {
+                    var action = _pending[0];
+                    _pending.RemoveAt(0);
+                    action();
+                    ran = true;
+                }
+            });
 
             return ran;
         }
@@ -81,27 +87,28 @@ namespace AndroidX.Fragment.App
         /// <summary>Pops the entries above the one with this id (and it too with PopBackStackInclusive), later on the main thread.</summary>
         public void PopBackStack(int id, int flags)
         {
-            Looper.MainLooper.Post(() => Pop(_backStack.FindIndex(r => r.Id == id), flags));
+            Enqueue(() => Pop(_backStack.FindIndex(r => r.Id == id), flags));
         }
 
         public void PopBackStack()
         {
-            Looper.MainLooper.Post(() => Pop(_backStack.Count - 1, PopBackStackInclusive));
+            Enqueue(() => Pop(_backStack.Count - 1, PopBackStackInclusive));
         }
 
         public bool PopBackStackImmediate(string name, int flags)
         {
             ExecutePendingTransactions();
             var index = name == null ? _backStack.Count - 1 : _backStack.FindLastIndex(r => r.Name == name);
-            return Pop(index, flags);
+            var popped = false;
+            Executing(() => popped = Pop(index, flags));
+            return popped;
         }
 
         internal int Enqueue(BackStackRecord record)
         {
             if (record.AddedToBackStack)
                 record.Id = _nextBackStackId++;
-            _pending.Add(record);
-            Looper.MainLooper.Post(() => ExecutePendingTransactions());
+            Enqueue(() => Run(record));
             return record.AddedToBackStack ? record.Id : -1;
         }
 
@@ -109,8 +116,39 @@ namespace AndroidX.Fragment.App
         {
             _state = state;
             IsStateSaved = stateSaved;
-            foreach (var fragment in _added.ToList())
-                Move(fragment, state);
+            var executing = _executing;
+            _executing = true;
+            try
+            {
+                foreach (var fragment in _added.ToList())
+                    Move(fragment, state);
+            }
+            finally
+            {
+                _executing = executing;
+            }
+        }
+
+        private void Enqueue(Action action)
+        {
+            _pending.Add(action);
+            Looper.MainLooper.Post(() => ExecutePendingTransactions());
+        }
+
+        private void Executing(Action action)
+        {
+            if (_executing)
+                throw new Java.Lang.IllegalStateException("FragmentManager is already executing transactions");
+
+            _executing = true;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                _executing = false;
+            }
         }
 
         private bool Pop(int index, int flags)

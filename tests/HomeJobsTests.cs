@@ -16,7 +16,6 @@ using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
 using Dorsaro.Droid.Common.Dialogs;
 using Dorsaro.Droid.Common.Services;
-using Dorsaro.Droid.Common.Widget;
 using Dorsaro.Droid.Patients.Views;
 using Dorsaro.Droid.Patients.Views.Home;
 using Dorsaro.Droid.Patients.Views.Modal;
@@ -69,10 +68,9 @@ namespace Dorsaro.Tests
             var home = await LogInAndGoHome(app, Anna, AnnaPassword);
             var pager = AppHarness.OnMainThreadWhenFound(() => home.View.FindViewById<ViewPager2>(PatientsResource.Id.statusIndicatorsVp) is { Adapter.ItemCount: 2 } vp ? vp : null);
 
-            // The pager makes the first page's fragment and shows it; the user taps its card.
-            var page = AppHarness.OnMainThread(() => ((HomeFragmentStateAdapter)pager.Adapter).CreateFragment(0));
-            AppHarness.OnMainThread(() => home.ChildFragmentManager.BeginTransaction().Add(page, "f0").Commit());
-            var card = AppHarness.OnMainThreadWhenFound(() => page.View?.FindViewById(CommonResource.Id.carouselCard));
+            // The pager shows the first news card; the user taps it.
+            var card = AppHarness.OnMainThreadWhenFound(() => pager.FindViewById(CommonResource.Id.carouselCard));
+            Assert.Equal("Ihre Befunde als PDF", AppHarness.OnMainThread(() => card.FindViewById<TextView>(CommonResource.Id.carouselTitle).Text));
             AppHarness.OnMainThread(() => card.PerformClick());
 
             var dialog = AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<WebViewAlertDialog>().SingleOrDefault(d => d.Dialog?.IsShowing == true));

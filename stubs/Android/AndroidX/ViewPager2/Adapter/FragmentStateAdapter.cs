@@ -1,8 +1,10 @@
 // Stand-in for AndroidX ViewPager2 (AndroidX.ViewPager2.Adapter): nothing here has Android.
 // The adapter of fragment pages: a page holder is an empty frame, and binding a position makes
-// that item's fragment with CreateFragment (once per item id). When the pager lays the page out,
-// the fragment is added to the fragment manager (without a container) and its view is put in the
-// frame; a recycled page's fragment is removed.
+// that item's fragment with CreateFragment (once per item id), or takes back the one the fragment
+// manager still holds for that item (tag "f" + id), as a new adapter does from the pager's saved
+// state when the pager's view is made again. When the pager lays the page out, the fragment is
+// added to the fragment manager (without a container) and its view is put in the frame; a
+// recycled page's fragment is removed.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -62,7 +64,7 @@ namespace AndroidX.ViewPager2.Adapter
                 RemoveFragment(page);
             page.ItemId = itemId;
             if (!_fragments.ContainsKey(itemId))
-                _fragments[itemId] = CreateFragment(position);
+                _fragments[itemId] = _fragmentManager.FindFragmentByTag("f" + itemId) ?? CreateFragment(position);
         }
 
         internal void PlaceFragment(RecyclerView.Widget.RecyclerView.ViewHolder holder)

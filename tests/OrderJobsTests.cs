@@ -4,6 +4,8 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Android.Content;
+using Android.Views;
+using AndroidX.Fragment.App;
 using CommonCore;
 using CommonCore.Common;
 using CommonCore.Models;
@@ -13,10 +15,12 @@ using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
 using Dorsaro.Droid.Common.Services;
 using Dorsaro.Droid.Patients.Views;
+using Dorsaro.Droid.Patients.Views.PdfView;
 using MvvmCross;
 using PatientsCore;
 using PatientsCore.ViewModels.Implementation;
 using Xunit;
+using CommonResource = Dorsaro.Droid.Common.Resource;
 
 namespace Dorsaro.Tests
 {
@@ -107,14 +111,20 @@ namespace Dorsaro.Tests
             using var app = new AppHarness();
             var details = await OpenOrder();
 
-            // What the documents dialog's language sheet (BottomLanguageDialogFragment) does.
+            // What the documents dialog's language sheet (BottomLanguageDialogFragment) does when tapped.
             var report = details.DocumentsList.Single();
-            report.Action.Execute(Tuple.Create(report.Type, report.LanguagesList.Single(l => l.Language == CommonLanguages.French).Language));
+            AppHarness.OnMainThread(() => { report.Action.Execute(Tuple.Create(report.Type, report.LanguagesList.Single(l => l.Language == CommonLanguages.French).Language)); return 0; });
 
             var viewer = AppHarness.OnMainThreadWhenFound(() => Screen() as CommonPDFViewerViewModel is { WasDownloaded: true } v ? v : null);
             Assert.EndsWith($"/orders/{Order}/pdf?pdfLang=fr", viewer.URLPath);
             var served = await Served(viewer.URLPath);
             Assert.Equal(served, File.ReadAllBytes(Path.Combine(Android.App.Application.Context.FilesDir.Path, "PdfResults", viewer.LocalPath)));
+
+            // Once the report shows, sharing it hands a chooser to the device.
+            var share = AppHarness.OnMainThreadWhenFound(() => ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments.OfType<PDFViewerView>().SingleOrDefault()?.View is { } v
+                && v.FindViewById(CommonResource.Id.progressLayout).Visibility == ViewStates.Gone ? v.FindViewById(CommonResource.Id.share) : null);
+            AppHarness.OnMainThread(() => share.PerformClick());
+            Assert.Equal(Intent.ActionChooser, Android.App.DeviceApps.Started.Single().Action);
         }
 
         [Fact]

@@ -1,7 +1,8 @@
 // Stand-in for the Android platform (Android.App): nothing here has Android.
 // The other apps on the stand-in device and what they handle: the dialer (dial tel:), a browser
-// (view http:, https:) and Maps (view geo:, google.navigation:). They don't run here: an intent
-// the app starts for one of them is kept, in order, and can be read back from Started.
+// (view http:, https:), Maps (view geo:, google.navigation:) and the system's chooser (a chooser
+// intent, without data). They don't run here: an intent the app starts for one of them is kept,
+// in order, and can be read back from Started.
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
@@ -15,6 +16,7 @@ namespace Android.App
             ("com.android.dialer", Intent.ActionDial, new[] { "tel" }),
             ("com.android.browser", Intent.ActionView, new[] { "http", "https" }),
             ("com.google.android.apps.maps", Intent.ActionView, new[] { "geo", "google.navigation" }),
+            ("android", Intent.ActionChooser, new string[] { null }),
         };
 
         /// <summary>The intents the running app started for other apps, in order.</summary>

@@ -1,15 +1,23 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Android.App;
+using Android.Gms.Maps;
+using Android.Gms.Maps.Model;
+using AndroidX.Fragment.App;
 using CommonCore.ViewModels.Interface;
 using Dorsaro.Droid.Common.Services;
 using Dorsaro.Droid.Patients.Views;
+using Dorsaro.Droid.Patients.Views.DoctorsAroundMe;
+using Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum;
 using MvvmCross;
 using MvvmCross.Commands;
 using PatientsCore;
 using Xunit;
+using PatientsResource = Dorsaro.Droid.Patients.Resource;
 
 namespace Dorsaro.Tests
 {
@@ -106,6 +114,30 @@ namespace Dorsaro.Tests
             {
                 Environment.SetEnvironmentVariable(LocationSetting, null);
             }
+        }
+
+        [Fact]
+        public async Task TheMapTabHoldsTheCityCentreAndAMarkerForEachDoctorsAddress()
+        {
+            using var app = new AppHarness();
+            var doctors = await OpenDoctorsAroundMe(app);
+            var bern = PickSpecialityAndCity(doctors, "Bern");
+            Listed(doctors, 10);
+
+            AppHarness.OnMainThread(() => { doctors.ShowMapTabCommand.Execute(null); return 0; });
+
+            var addresses = doctors.Doctors.Select(d => (double.Parse(d.Latitude, CultureInfo.InvariantCulture), double.Parse(d.Longitude, CultureInfo.InvariantCulture))).Distinct();
+            var expected = addresses.Prepend((bern.Latitude, bern.Longitude)).ToArray();
+            // The markers the stand-in map keeps, as the map view handed it to the app's map code.
+            var markers = AppHarness.OnMainThreadWhenFound(() =>
+            {
+                var mapView = ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments.OfType<DoctorsAroundMeView>().Single().View.FindViewById<MapView>(PatientsResource.Id.mapView);
+                var map = mapView == null ? null : typeof(MapView).GetProperty("Map", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mapView);
+                var kept = map == null ? null : (IReadOnlyList<Marker>)typeof(GoogleMap).GetProperty("Markers", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(map);
+                return kept?.Count == expected.Length ? kept.ToList() : null;
+            });
+            Assert.Equal(expected, markers.Select(m => (m.Position.Latitude, m.Position.Longitude)));
+            Assert.Same(MapHelpers.CityCenterBitmapDescriptor, markers[0].Icon);
         }
 
         [Fact]

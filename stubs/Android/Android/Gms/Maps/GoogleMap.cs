@@ -1,9 +1,10 @@
 // Stand-in for the Android/Java platform (Android.Gms.Maps): nothing here has Android.
 // A map as the app drives it: markers added and cleared, the camera moved, taps on markers and
-// the camera coming to rest. Only a ready MapView hands one out, and the stand-in device has no
-// Google Play services, so no map is ever made here.
+// the camera coming to rest. A MapView hands one out; it draws nothing and keeps its markers
+// (position, icon) and camera, which its text shows.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Gms.Maps.Model;
 using Android.Runtime;
 
@@ -13,7 +14,7 @@ namespace Android.Gms.Maps
     {
         private readonly List<Marker> _markers = new List<Marker>();
 
-        private GoogleMap()
+        internal GoogleMap()
         {
         }
 
@@ -21,7 +22,7 @@ namespace Android.Gms.Maps
 
         public Projection Projection => new Projection(CameraPosition);
 
-#pragma warning disable CS0067 // no map is made here (see above), so nothing taps or moves one
+#pragma warning disable CS0067 // nothing taps or drags a map here
         public event EventHandler<MarkerClickEventArgs> MarkerClick;
 
         public event EventHandler CameraIdle;
@@ -42,6 +43,15 @@ namespace Android.Gms.Maps
         public void MoveCamera(CameraUpdate update)
         {
             CameraPosition = update.Apply(CameraPosition);
+        }
+
+        internal IReadOnlyList<Marker> Markers => _markers;
+
+        public override string ToString()
+        {
+            static string Place(LatLng point) => FormattableString.Invariant($"({point.Latitude},{point.Longitude})");
+            var markers = _markers.Select(m => Place(m.Position) + (m.Icon == null ? " no icon" : $" icon {m.Icon.Bitmap.Width}x{m.Icon.Bitmap.Height}"));
+            return FormattableString.Invariant($"camera {Place(CameraPosition.Target)} zoom {CameraPosition.Zoom}; {_markers.Count} markers: {string.Join(", ", markers)}");
         }
 
         public class MarkerClickEventArgs : EventArgs

@@ -1,6 +1,7 @@
 // Stand-in for Google Play services (Android.Gms.Maps): nothing here has Android.
-// A map view gets its map from Google Play services, which the stand-in device doesn't have:
-// as on such a device, the map is never ready, so the callback is never called.
+// A map view gets its map from Google Play services, which the stand-in device doesn't have. A
+// map is a renderer: its stand-in draws nothing but lets the app's map code run. GetMapAsync hands
+// the callback the view's map (a GoogleMap keeping its markers and camera) on the main thread.
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -29,8 +30,13 @@ namespace Android.Gms.Maps
         {
         }
 
+        /// <summary>The map this view handed out, once asked for.</summary>
+        internal GoogleMap Map { get; private set; }
+
         public void GetMapAsync(IOnMapReadyCallback callback)
         {
+            Map ??= new GoogleMap();
+            Looper.MainLooper.Post(() => callback.OnMapReady(Map));
         }
     }
 

@@ -50,9 +50,10 @@ namespace PatientsCore
         {
             base.RegisterPlugins();
 
-            PatientAppLocalizationProvider = new PatientAppLocalizationProvider(Strings.ResourceManager);
+            PatientAppLocalizationProvider = new PatientAppLocalizationProvider(Strings.ResourceManager, LocalizationProvider);
 
             Mvx.IoCProvider.RegisterSingleton<IPatientAppLocalizationProvider>(PatientAppLocalizationProvider);
+            Mvx.IoCProvider.RegisterSingleton<MvvmCross.Localization.IMvxTextProvider>(PatientAppLocalizationProvider);
 
         }
 

@@ -115,6 +115,18 @@ namespace MvvmCross.Converters
     }
 }
 
+namespace MvvmCross.Localization
+{
+    /// <summary>The text of the key given as parameter, from the language binder bound (a view model's TextSource).</summary>
+    public class MvxLanguageConverter : MvxValueConverter
+    {
+        public override object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return value is IMvxLanguageBinder binder && parameter != null ? binder.GetText(parameter.ToString()) : null;
+        }
+    }
+}
+
 namespace MvvmCross.Binding.Bindings.Target
 {
     public class MvxTargetChangedEventArgs : EventArgs

@@ -2,7 +2,7 @@
 // A binding context holds the data context of a view and the bindings made against it; setting
 // a new data context rebinds them all. On Android, BindingInflate inflates a layout and binds each
 // view's MvxBind attribute ("Target Path[, Converter=Name][, ConverterParameter=Value][, Mode=TwoWay]",
-// several separated by ';').
+// several separated by ';') and MvxLang attribute ("Target Key": the text of Key from TextSource).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,6 +17,7 @@ using MvvmCross.Binding.Bindings.Target.Construction;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Converters;
 using MvvmCross.Exceptions;
+using MvvmCross.Localization;
 
 namespace MvvmCross.Binding.BindingContext
 {
@@ -240,6 +241,20 @@ namespace MvvmCross.Binding.BindingContext
                 yield return description;
             }
         }
+
+        /// <summary>The bindings of an MvxLang attribute value ("Target Key", several separated by ';'):
+        /// the target gets the text of Key from the data context's TextSource, again whenever TextSource changes.</summary>
+        public static IEnumerable<MvxBindingDescription> ParseLang(string langText)
+        {
+            foreach (var part in langText.Split(';').Select(p => p.Trim()).Where(p => p.Length > 0))
+            {
+                var words = part.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length != 2)
+                    throw new MvxException($"MvxLang \"{part}\": expected Target Key");
+
+                yield return new MvxBindingDescription { TargetName = words[0], SourcePath = "TextSource", Mode = MvxBindingMode.OneWay, Converter = new MvxLanguageConverter(), ConverterParameter = words[1] };
+            }
+        }
     }
 }
 
@@ -313,10 +328,12 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
                 var view = _inflater.CreateView(name, null, attrs);
                 for (var i = 0; i < attrs.AttributeCount; i++)
                 {
-                    if (attrs.GetAttributeName(i) != "MvxBind")
+                    var attribute = attrs.GetAttributeName(i);
+                    if (attribute != "MvxBind" && attribute != "MvxLang")
                         continue;
 
-                    foreach (var description in MvxBindingPaths.Parse(attrs.GetAttributeValue(i)))
+                    var text = attrs.GetAttributeValue(i);
+                    foreach (var description in attribute == "MvxBind" ? MvxBindingPaths.Parse(text) : MvxBindingPaths.ParseLang(text))
                         _context.RegisterBinding(view, description);
                 }
 

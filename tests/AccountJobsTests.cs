@@ -5,6 +5,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
+using Android.Views;
+using Android.Widget;
 using AndroidX.Fragment.App;
 using CommonCore;
 using CommonCore.Models;
@@ -40,10 +42,10 @@ namespace Dorsaro.Tests
         }
 
         // The login screen once its view is up (the view resets the form when it comes up).
-        private static void LoginScreen()
+        private static LoginView LoginScreen()
         {
             var login = Shown<LoginViewModel>();
-            AppHarness.OnMainThreadWhenFound(() => ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments.OfType<LoginView>().FirstOrDefault(view => view.View != null && view.ViewModel == login));
+            return AppHarness.OnMainThreadWhenFound(() => ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments.OfType<LoginView>().FirstOrDefault(view => view.View != null && view.ViewModel == login));
         }
 
         private static void Tap(PatientRootView root, int menuItem)
@@ -125,6 +127,26 @@ namespace Dorsaro.Tests
             Assert.Equal("Paramètres", settings.ViewTitle);
             Assert.Equal(1, AppHarness.OnMainThread(() => raised));
             AppHarness.OnMainThreadWhenFound(() => app.BackendState.AccountByEmail("anna.muster@example.ch").Language == "fr" ? settings : null);
+        }
+
+        [Fact]
+        public async Task InFrenchTheLoginLinksReadForgottenPasswordAndRegister()
+        {
+            using var app = new AppHarness();
+            var root = Start(app);
+            Tap(root, Resource.Id.nav_menu_setting);
+            var settings = Shown<SettingsViewModel>();
+            AppHarness.OnMainThread(() => { settings.SettingsList.Single(row => row.Type == SettingsElements.LanguageChange).Action.Execute(null); return 0; });
+            var languages = Shown<LanguageSettingsViewModel>();
+            AppHarness.OnMainThreadWhenFound(() => languages.Languages);
+            await languages.SelectLanguageCommand.ExecuteAsync(languages.Languages.Single(language => language.Item == CommonLanguages.French));
+
+            // Logged out, the way home leads to the login screen.
+            AppHarness.OnMainThread(() => { languages.GoHome(); return 0; });
+            var form = (ViewGroup)LoginScreen().View;
+            var texts = AppHarness.OnMainThread(() => Enumerable.Range(0, form.ChildCount).Select(form.GetChildAt).OfType<TextView>().Select(view => view.Text).ToList());
+            Assert.Contains("Mot de passe oublié ?", texts);
+            Assert.Contains("S’inscrire", texts);
         }
 
         [Fact]

@@ -156,6 +156,47 @@ namespace Dorsaro.Tests
             Assert.Equal(orders.Orders.Last().OrderItem.RequestNumber, details.OrderDetailRequestNumber);
         }
 
+        [Fact]
+        public async Task BackFromAnOrderLeadsStepByStepToThePatientsListWhereTheNextPatientGetsHerOwnOrders()
+        {
+            using var app = new AppHarness();
+            var home = await LogInAndGoHome(app, Anna, AnnaPassword);
+            await home.ViewModel.NavigateToDoctorsList.ExecuteAsync();
+            TapPatient("Anna");
+            // Her first page of orders, below the header.
+            var orders = AppHarness.OnMainThreadWhenFound(() => OnlyScreen<OrdersListView>()?.View.FindViewById<RecyclerView>(CommonResource.Id.common_card_recycler_view_list) is { ChildCount: 51 } list ? list : null);
+            AppHarness.OnMainThread(() => orders.GetChildAt(1).PerformClick());
+            AppHarness.OnMainThreadWhenFound(() => OnlyScreen<Dorsaro.Droid.Patients.Views.OrderDetails.OrderDetailsView>());
+
+            Back();
+            AppHarness.OnMainThreadWhenFound(() => OnlyScreen<OrdersListView>());
+            Back();
+            AppHarness.OnMainThreadWhenFound(() => OnlyScreen<PatientsListView>());
+
+            TapPatient("Lena");
+            var lena = AppHarness.OnMainThreadWhenFound(() => OnlyScreen<OrdersListView>()?.ViewModel is OrdersListViewModel { Orders: not null } shown ? shown : null);
+            Assert.Equal("Muster, Lena", lena.PatientName);
+            var hers = app.BackendState.Orders.Where(o => o.Vio == "70010002").Select(o => o.RequestNumber).ToList();
+            Assert.NotEmpty(lena.Orders);
+            Assert.All(lena.Orders, o => Assert.Contains(o.OrderItem.RequestNumber, hers));
+        }
+
+        private static void TapPatient(string name)
+        {
+            var patients = PatientsRows();
+            AppHarness.OnMainThread(() => Enumerable.Range(0, patients.ChildCount).Select(patients.GetChildAt).First(r => Text(r).Contains(name)).PerformClick());
+        }
+
+        private static void Back() => AppHarness.OnMainThread(() => { VApplicationServices.CurrentActivity.OnBackPressed(); return 0; });
+
+        // The screen's fragment when it is the only one shown in the root view's content frame.
+        private static T OnlyScreen<T>()
+            where T : Fragment
+        {
+            var screens = Fragments().Where(f => f.View?.Parent is View frame && frame.Id == CommonResource.Id.content_frame).ToList();
+            return screens.Count == 1 ? screens[0] as T : null;
+        }
+
         private static async Task<HomeView> LogInAndGoHome(AppHarness app, string email, string password)
         {
             AppHarness.OnMainThreadWhenFound(() => VApplicationServices.CurrentActivity is PatientRootView view && view.Application == app.Application && view.ViewModel != null ? view : null);

@@ -151,25 +151,38 @@ namespace AndroidX.Fragment.App
             }
         }
 
+        // The entries are popped together: their fragments are taken out and put back first, then
+        // each is moved once to where it ends up, so a fragment put back by one entry and taken out
+        // by the next never comes up.
         private bool Pop(int index, int flags)
         {
             if (index < 0)
                 return false;
 
             var first = (flags & PopBackStackInclusive) != 0 ? index : index + 1;
-            var popped = false;
+            var changed = new List<Fragment>();
             for (var i = _backStack.Count - 1; i >= first; i--)
             {
                 var record = _backStack[i];
                 _backStack.RemoveAt(i);
                 foreach (var fragment in record.Added)
-                    Remove(fragment, false);
+                    _added.Remove(fragment);
                 foreach (var fragment in record.Removed)
-                    Add(fragment);
-                popped = true;
+                {
+                    fragment.FragmentManager = this;
+                    _added.Add(fragment);
+                }
+
+                changed.AddRange(record.Added.Concat(record.Removed));
             }
 
-            return popped;
+            foreach (var fragment in changed.Distinct().OrderBy(f => _added.Contains(f)))
+            {
+                var kept = _backStack.Any(r => r.Removed.Contains(fragment));
+                Move(fragment, _added.Contains(fragment) ? _state : kept ? FragmentState.Created : FragmentState.Initialized);
+            }
+
+            return changed.Count > 0;
         }
 
         private void Run(BackStackRecord record)

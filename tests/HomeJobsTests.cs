@@ -157,11 +157,11 @@ namespace Dorsaro.Tests
         }
 
         [Fact]
-        public async Task BackFromAnOrderLeadsStepByStepToThePatientsListWhereTheNextPatientGetsHerOwnOrders()
+        public async Task MyResultsOnHomeLeadToThePatientsAndBackFromAnOrderStepByStepToTheListWhereTheNextPatientGetsHerOwnOrders()
         {
             using var app = new AppHarness();
             var home = await LogInAndGoHome(app, Anna, AnnaPassword);
-            await home.ViewModel.NavigateToDoctorsList.ExecuteAsync();
+            AppHarness.OnMainThread(() => home.View.FindViewById(PatientsResource.Id.homeMyOrdersButton).PerformClick());
             TapPatient("Anna");
             // Her first page of orders, below the header.
             var orders = AppHarness.OnMainThreadWhenFound(() => OnlyScreen<OrdersListView>()?.View.FindViewById<RecyclerView>(CommonResource.Id.common_card_recycler_view_list) is { ChildCount: 51 } list ? list : null);

@@ -17,6 +17,7 @@ using CommonCore.ViewModels.Interface;
 using Dorsaro.Droid.Common.Dialogs;
 using Dorsaro.Droid.Common.Services;
 using Dorsaro.Droid.Patients.Views;
+using Dorsaro.Droid.Patients.Views.Home;
 using MvvmCross;
 using PatientsCore;
 using PatientsCore.ViewModels.Implementation;
@@ -102,7 +103,10 @@ namespace Dorsaro.Tests
             using var app = new AppHarness();
             await LogIn(Start(app), Password);
 
-            await Shown<HomeViewModel>().LogOut.ExecuteAsync();
+            Shown<HomeViewModel>();
+            var logOut = AppHarness.OnMainThreadWhenFound(() => ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments
+                .OfType<HomeView>().FirstOrDefault(home => home.View != null)?.View.FindViewById(Dorsaro.Droid.Patients.Resource.Id.homeLogOutButton));
+            AppHarness.OnMainThread(() => logOut.PerformClick());
 
             Shown<CommonGoodByeViewModel>();
             Shown<ICommonLoginViewModel>();

@@ -185,6 +185,12 @@ namespace Dorsaro.Droid.Patients {
             // aapt resource value: 0x7F0A0009
             public const int HomeListView = 2131361801;
 
+            // aapt resource value: 0x7F0A0064
+            public const int homeLogOutButton = 2131361892;
+
+            // aapt resource value: 0x7F0A0065
+            public const int homeMyOrdersButton = 2131361893;
+
             // aapt resource value: 0x7F0A000A
             public const int HomeRecyclerView = 2131361802;
 

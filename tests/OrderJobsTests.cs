@@ -5,7 +5,9 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.Views;
+using Android.Widget;
 using AndroidX.Fragment.App;
+using Charts;
 using CommonCore;
 using CommonCore.Common;
 using CommonCore.Models;
@@ -14,9 +16,12 @@ using CommonCore.Services.Interface;
 using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
 using Dorsaro.Droid.Common.Services;
+using Dorsaro.Droid.Common.Views.OrderDetails.Modals.ResultHistory;
 using Dorsaro.Droid.Patients.Views;
+using Dorsaro.Droid.Patients.Views.OrderDetails;
 using Dorsaro.Droid.Patients.Views.PdfView;
 using MvvmCross;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using PatientsCore;
 using PatientsCore.ViewModels.Implementation;
 using Xunit;
@@ -89,6 +94,32 @@ namespace Dorsaro.Tests
             Assert.Contains(28d, chart.ChartDataSource.Select(c => c.ValueAsDouble));
             Assert.Equal(28d, chart.MaxActualValue);
             Assert.True(chart.MaxStriplineValue >= 5);
+        }
+
+        [Fact]
+        public async Task TheHistoryDialogsChartHoldsTheChartModelsPointsRangeAndStripLines()
+        {
+            using var app = new AppHarness();
+            var details = await OpenOrder();
+            var hgb = details.LabResultsVMs.OfType<CommonLabResultViewModel>().Single(r => r.Result.AnalysisNumber == "HGB");
+
+            // What the result row's tap does (CommonOrdersDetailsRecyclerViewWithHeaderAdapter.ShowResultHistory).
+            var dialog = AppHarness.OnMainThread(() =>
+            {
+                var view = ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments.OfType<OrderDetailsView>().Single();
+                var history = (ResultHistoryDialog)Mvx.IoCProvider.Resolve<IResultHistoryDialog>();
+                history.InitContext((IMvxAndroidBindingContext)view.BindingContext, hgb, false);
+                history.Show();
+                return history;
+            });
+
+            var chart = AppHarness.OnMainThreadWhenFound(() => dialog.DialogView?.FindViewById<LinearLayout>(CommonResource.Id.historyChartLayout) is { ChildCount: 1 } layout
+                && layout.GetChildAt(0) is ChartView { Points.Count: > 0 } c ? c : null);
+            Assert.Equal(54, chart.Points.Count);
+            Assert.Contains(118d, chart.Points.Select(p => p.Value));
+            Assert.Equal(112.51, chart.Minimum, 2);
+            Assert.Equal(165.49, chart.Maximum, 2);
+            Assert.All(chart.StripLines, s => Assert.Equal((120d, 160d), s));
         }
 
         [Fact]

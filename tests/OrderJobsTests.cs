@@ -5,7 +5,9 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.Views;
+using Android.Widget;
 using AndroidX.Fragment.App;
+using AndroidX.RecyclerView.Widget;
 using CommonCore;
 using CommonCore.Common;
 using CommonCore.Models;
@@ -13,8 +15,10 @@ using CommonCore.Models.ChartModel;
 using CommonCore.Services.Interface;
 using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
+using Dorsaro.Droid.Common.Helpers;
 using Dorsaro.Droid.Common.Services;
 using Dorsaro.Droid.Patients.Views;
+using Dorsaro.Droid.Patients.Views.OrderDetails;
 using Dorsaro.Droid.Patients.Views.PdfView;
 using MvvmCross;
 using PatientsCore;
@@ -71,6 +75,17 @@ namespace Dorsaro.Tests
             Assert.Equal(new[] { "R", "S" }, amoxicillin.AntibioticsValues.Select(v => v.Value));
             Assert.Contains(antibiogram.Data, d => d.AntibioticsName == "Fosfomycin");
             Assert.Contains("S = sensibel", antibiogram.LegendText);
+        }
+
+        [Fact]
+        public async Task ResultRowsMarkAValueOutOfRangeByItsDirectionAndColourItBySeverity()
+        {
+            using var app = new AppHarness();
+            await OpenOrder();
+
+            Assert.Equal(("↓", VColors.ToAndroidColor(VColors.VOrange)), ShownResult("Hämoglobin"));
+            Assert.Equal(("↑", VColors.ToAndroidColor(VColors.VOrange)), ShownResult("Cholesterin"));
+            Assert.Equal(("", VColors.ToAndroidColor(VColors.VNewGray)), ShownResult("Glukose"));
         }
 
         [Fact]
@@ -193,5 +208,15 @@ namespace Dorsaro.Tests
         }
 
         private static object Screen() => Mvx.IoCProvider.Resolve<ICurrentViewModePresenter>().CurrentViewModel;
+
+        private static RecyclerView ShownResults() => ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments.OfType<OrderDetailsView>().SingleOrDefault()?.View?.FindViewById<RecyclerView>(CommonResource.Id.common_card_recycler_view_list);
+
+        // The deviation mark and the value's colour of the shown result row with that label.
+        private static (string, Android.Graphics.Color) ShownResult(string label)
+        {
+            var row = AppHarness.OnMainThreadWhenFound(() => Enumerable.Range(0, ShownResults()?.ChildCount ?? 0).Select(ShownResults().GetChildAt)
+                .FirstOrDefault(r => r is ViewGroup g && g.GetChildAt(0) is TextView t && t.Text == label));
+            return AppHarness.OnMainThread(() => (row.FindViewById<TextView>(CommonResource.Id.resultDeviation).Text, row.FindViewById<TextView>(CommonResource.Id.resultValue).CurrentTextColor));
+        }
     }
 }

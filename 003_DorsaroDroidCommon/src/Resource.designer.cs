@@ -206,6 +206,12 @@ namespace Dorsaro.Droid.Common
 
             // aapt resource value: 0x7F0A8042
             public const int topAppBar = 2131394626;
+
+            // aapt resource value: 0x7F0A8043
+            public const int resultDeviation = 2131394627;
+
+            // aapt resource value: 0x7F0A8044
+            public const int resultValue = 2131394628;
         }
 
         public partial class Layout

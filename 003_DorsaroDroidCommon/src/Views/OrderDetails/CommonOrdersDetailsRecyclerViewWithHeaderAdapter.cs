@@ -1,10 +1,12 @@
 /*
  * The rows of an order's results: the header, then one row per view model of the order details
- * view model's LabResultsVMs, each kind of row with its own layout. Tapping a result row opens its
- * history (IResultHistoryDialog).
+ * view model's LabResultsVMs, each kind of row with its own layout. A result row shows its value in
+ * its severity's colour and its deviation's direction; tapping it opens its history
+ * (IResultHistoryDialog).
  */
 using System.Collections.Generic;
 using Android.Views;
+using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using CommonCore;
 using CommonCore.Models;
@@ -14,6 +16,7 @@ using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Dorsaro.Droid.Common.Adapters;
 using Dorsaro.Droid.Common.Converters;
+using Dorsaro.Droid.Common.Helpers;
 using Dorsaro.Droid.Common.Views.OrderDetails.Modals.ResultHistory;
 using Dorsaro.Droid.Common.Views.OrderDetails.ResultHolders;
 
@@ -148,6 +151,12 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails
 
             if (_itemContexts.TryGetValue(holder, out var itemContext))
                 itemContext.DataContext = item;
+
+            if (item is CommonLabResultViewModel { Result: { } result } && holder.ItemView.FindViewById<TextView>(Resource.Id.resultValue) is { } value)
+            {
+                value.SetTextColor(VColors.ToAndroidColor(OrdersList.Helpers.SeverityToColorWithGreen(result.ResultSeverity)));
+                holder.ItemView.FindViewById<TextView>(Resource.Id.resultDeviation).Text = result.ResultDeviation == DeviationDirection.Up ? "↑" : result.ResultDeviation == DeviationDirection.Down ? "↓" : string.Empty;
+            }
 
             if (holder is ICViewHolder<CommonBaseViewModel> row)
             {

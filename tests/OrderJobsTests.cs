@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -17,6 +18,7 @@ using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
 using Dorsaro.Droid.Common.Helpers;
 using Dorsaro.Droid.Common.Services;
+using Dorsaro.Droid.Common.Views.OrderDetails.Modals.Antibiogram;
 using Dorsaro.Droid.Patients.Views;
 using Dorsaro.Droid.Patients.Views.OrderDetails;
 using Dorsaro.Droid.Patients.Views.PdfView;
@@ -86,6 +88,23 @@ namespace Dorsaro.Tests
             Assert.Equal(("↓", VColors.ToAndroidColor(VColors.VOrange)), ShownResult("Hämoglobin"));
             Assert.Equal(("↑", VColors.ToAndroidColor(VColors.VOrange)), ShownResult("Cholesterin"));
             Assert.Equal(("", VColors.ToAndroidColor(VColors.VNewGray)), ShownResult("Glukose"));
+        }
+
+        [Fact]
+        public async Task TappingTheAntibiogramButtonShowsTheAntibioticsUnderTheirGroupHeadings()
+        {
+            using var app = new AppHarness();
+            await OpenOrder();
+
+            var button = AppHarness.OnMainThreadWhenFound(() => ShownResults()?.FindViewById(CommonResource.Id.btnantibiogram));
+            AppHarness.OnMainThread(() => button.PerformClick());
+
+            var dialog = AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<AntibiogramDialog>().SingleOrDefault(d => d.Dialog?.IsShowing == true));
+            var table = AppHarness.OnMainThreadWhenFound(() => dialog.DialogView.FindViewById<LinearLayout>(CommonResource.Id.antibiogram_table) is { ChildCount: > 1 } t ? t : null);
+            var rows = AppHarness.OnMainThread(() => Enumerable.Range(0, table.ChildCount).Select(i => (ViewGroup)table.GetChildAt(i))
+                .Select(r => string.Join(" | ", Enumerable.Range(0, r.ChildCount).Select(c => ((TextView)r.GetChildAt(c)).Text))).ToList());
+            Assert.Equal(new[] { "Penicilline", "Amoxicillin | R | S" }, rows.Skip(1).Take(2));
+            Assert.Contains("Cephalosporine", rows);
         }
 
         [Fact]
@@ -209,7 +228,9 @@ namespace Dorsaro.Tests
 
         private static object Screen() => Mvx.IoCProvider.Resolve<ICurrentViewModePresenter>().CurrentViewModel;
 
-        private static RecyclerView ShownResults() => ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments.OfType<OrderDetailsView>().SingleOrDefault()?.View?.FindViewById<RecyclerView>(CommonResource.Id.common_card_recycler_view_list);
+        private static IEnumerable<Fragment> Fragments() => ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments;
+
+        private static RecyclerView ShownResults() => Fragments().OfType<OrderDetailsView>().SingleOrDefault()?.View?.FindViewById<RecyclerView>(CommonResource.Id.common_card_recycler_view_list);
 
         // The deviation mark and the value's colour of the shown result row with that label.
         private static (string, Android.Graphics.Color) ShownResult(string label)

@@ -53,7 +53,7 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails.ResultHolders
 
         public override void Clean()
         {
-            if (ItemView != null) ItemView.Click -= ItemViewOnClick;
+            if (_antibiogramButton != null) _antibiogramButton.Click -= ItemViewOnClick;
         }
 
         public override void CreateBindings(CommonBaseViewModel value, IMvxAndroidBindingContext context,
@@ -72,7 +72,7 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails.ResultHolders
                 _antibiogramButton.CompoundDrawableTintMode = PorterDuff.Mode.Add;
             }
 
-            ItemView.Click += ItemViewOnClick;
+            if (_antibiogramButton != null) _antibiogramButton.Click += ItemViewOnClick;
 
             var vm = value as CommonAntibiogramRowViewModel;
 

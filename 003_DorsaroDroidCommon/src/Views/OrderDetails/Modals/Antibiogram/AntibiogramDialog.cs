@@ -1,6 +1,7 @@
 /*
  * Shows the antibiogram of the order (or of all analyses): one row per antibiotic with its value
- * for each pathogen, under a row of the pathogens' names, and the legend.
+ * for each pathogen, under a row of the pathogens' names, and the legend. A group's header row
+ * shows the group's name only (without the "header" its service appends), with no cells.
  */
 using System.Linq;
 using Android.App;
@@ -79,7 +80,9 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails.Modals.Antibiogram
             _table.AddView(Row(string.Empty, _antibiogram.PathogenHeaders?.Select(h => h.PathogenName).ToArray()));
             foreach (var data in _antibiogram.Data)
             {
-                _table.AddView(Row(data.AntibioticsName, data.AntibioticsValues?.Select(v => v.Value).ToArray()));
+                _table.AddView(data.AntibiogramType == AntibiogramItemType.AntibiogramHeader
+                    ? Row(data.AntibioticsName?.EndsWith("header") == true ? data.AntibioticsName[..^"header".Length] : data.AntibioticsName, null)
+                    : Row(data.AntibioticsName, data.AntibioticsValues?.Select(v => v.Value).ToArray()));
             }
         }
 

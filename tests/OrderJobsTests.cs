@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -7,6 +8,7 @@ using Android.Content;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Fragment.App;
+using AndroidX.RecyclerView.Widget;
 using Charts;
 using CommonCore;
 using CommonCore.Common;
@@ -15,7 +17,9 @@ using CommonCore.Models.ChartModel;
 using CommonCore.Services.Interface;
 using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
+using Dorsaro.Droid.Common.Helpers;
 using Dorsaro.Droid.Common.Services;
+using Dorsaro.Droid.Common.Views.OrderDetails.Modals.Antibiogram;
 using Dorsaro.Droid.Common.Views.OrderDetails.Modals.ResultHistory;
 using Dorsaro.Droid.Patients.Views;
 using Dorsaro.Droid.Patients.Views.OrderDetails;
@@ -76,6 +80,35 @@ namespace Dorsaro.Tests
             Assert.Equal(new[] { "R", "S" }, amoxicillin.AntibioticsValues.Select(v => v.Value));
             Assert.Contains(antibiogram.Data, d => d.AntibioticsName == "Fosfomycin");
             Assert.Contains("S = sensibel", antibiogram.LegendText);
+        }
+
+        [Fact]
+        public async Task ResultRowsMarkAValueOutOfRangeByItsDirectionAndColourItBySeverity()
+        {
+            using var app = new AppHarness();
+            await OpenOrder();
+
+            Assert.Equal(("↓", VColors.ToAndroidColor(VColors.VOrange)), ShownResult("Hämoglobin"));
+            Assert.Equal(("↑", VColors.ToAndroidColor(VColors.VOrange)), ShownResult("Cholesterin"));
+            Assert.Equal(("", VColors.ToAndroidColor(VColors.VNewGray)), ShownResult("Glukose"));
+        }
+
+        [Fact]
+        public async Task TappingTheAntibiogramRowShowsTheAntibioticsUnderTheirGroupHeadings()
+        {
+            using var app = new AppHarness();
+            await OpenOrder();
+
+            // The row's button takes no tap of its own: a tap on it is the row's.
+            var button = AppHarness.OnMainThreadWhenFound(() => ShownResults()?.FindViewById(CommonResource.Id.btnantibiogram));
+            AppHarness.OnMainThread(() => ((View)button.Parent).PerformClick());
+
+            var dialog = AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<AntibiogramDialog>().SingleOrDefault(d => d.Dialog?.IsShowing == true));
+            var table = AppHarness.OnMainThreadWhenFound(() => dialog.DialogView.FindViewById<LinearLayout>(CommonResource.Id.antibiogram_table) is { ChildCount: > 1 } t ? t : null);
+            var rows = AppHarness.OnMainThread(() => Enumerable.Range(0, table.ChildCount).Select(i => (ViewGroup)table.GetChildAt(i))
+                .Select(r => string.Join(" | ", Enumerable.Range(0, r.ChildCount).Select(c => ((TextView)r.GetChildAt(c)).Text))).ToList());
+            Assert.Equal(new[] { "Penicilline", "Amoxicillin | R | S" }, rows.Skip(1).Take(2));
+            Assert.Contains("Cephalosporine", rows);
         }
 
         [Fact]
@@ -224,5 +257,17 @@ namespace Dorsaro.Tests
         }
 
         private static object Screen() => Mvx.IoCProvider.Resolve<ICurrentViewModePresenter>().CurrentViewModel;
+
+        private static IEnumerable<Fragment> Fragments() => ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments;
+
+        private static RecyclerView ShownResults() => Fragments().OfType<OrderDetailsView>().SingleOrDefault()?.View?.FindViewById<RecyclerView>(CommonResource.Id.common_card_recycler_view_list);
+
+        // The deviation mark and the value's colour of the shown result row with that label.
+        private static (string, Android.Graphics.Color) ShownResult(string label)
+        {
+            var row = AppHarness.OnMainThreadWhenFound(() => Enumerable.Range(0, ShownResults()?.ChildCount ?? 0).Select(ShownResults().GetChildAt)
+                .FirstOrDefault(r => r is ViewGroup g && g.GetChildAt(0) is TextView t && t.Text == label));
+            return AppHarness.OnMainThread(() => (row.FindViewById<TextView>(CommonResource.Id.resultDeviation).Text, row.FindViewById<TextView>(CommonResource.Id.resultValue).CurrentTextColor));
+        }
     }
 }

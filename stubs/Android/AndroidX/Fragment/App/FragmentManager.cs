@@ -160,6 +160,7 @@ namespace AndroidX.Fragment.App
                 return false;
 
             var first = (flags & PopBackStackInclusive) != 0 ? index : index + 1;
+            var popped = first < _backStack.Count;
             var changed = new List<Fragment>();
             for (var i = _backStack.Count - 1; i >= first; i--)
             {
@@ -182,7 +183,7 @@ namespace AndroidX.Fragment.App
                 Move(fragment, _added.Contains(fragment) ? _state : kept ? FragmentState.Created : FragmentState.Initialized);
             }
 
-            return changed.Count > 0;
+            return popped;
         }
 
         private void Run(BackStackRecord record)

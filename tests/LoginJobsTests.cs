@@ -18,6 +18,7 @@ using Dorsaro.Droid.Common.Dialogs;
 using Dorsaro.Droid.Common.Services;
 using Dorsaro.Droid.Patients.Views;
 using Dorsaro.Droid.Patients.Views.Home;
+using Dorsaro.Droid.Patients.Views.Login;
 using MvvmCross;
 using PatientsCore;
 using PatientsCore.ViewModels.Implementation;
@@ -111,6 +112,9 @@ namespace Dorsaro.Tests
             Shown<CommonGoodByeViewModel>();
             Shown<ICommonLoginViewModel>();
             Assert.False(Mvx.IoCProvider.Resolve<ICommonAuthenticationService>().IsCurrentUserAuthenticated);
+            var fragments = ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager;
+            Assert.IsType<LoginView>(AppHarness.OnMainThread(() => fragments.FindFragmentByTag(fragments.GetBackStackEntryAt(fragments.BackStackEntryCount - 1).Name)));
+            Assert.Equal(1, AppHarness.OnMainThread(() => fragments.BackStackEntryCount));
         }
 
         [Fact]

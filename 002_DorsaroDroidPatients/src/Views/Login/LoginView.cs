@@ -14,12 +14,13 @@ using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Dorsaro.Droid.Common.Filters;
 using PatientsCore.ViewModels.Implementation;
 using Dorsaro.Droid.Common.Widget;
+using Dorsaro.Droid.Common.Interfaces;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 
 namespace Dorsaro.Droid.Patients.Views.Login
 {
     [Register("patientsdroid.views.LoginView")]
-    public class LoginView : BaseGenericPatientFragment<LoginViewModel>
+    public class LoginView : BaseGenericPatientFragment<LoginViewModel>, IRootFragment
     {
         View _view;
         bool _mustInitializeVm;

@@ -17,6 +17,7 @@ using CommonCore.Models.ChartModel;
 using CommonCore.Services.Interface;
 using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
+using Dorsaro.Droid.Common.Dialogs;
 using Dorsaro.Droid.Common.Helpers;
 using Dorsaro.Droid.Common.Services;
 using Dorsaro.Droid.Common.Views.OrderDetails.Modals.Antibiogram;
@@ -24,6 +25,7 @@ using Dorsaro.Droid.Common.Views.OrderDetails.Modals.ResultHistory;
 using Dorsaro.Droid.Patients.Views;
 using Dorsaro.Droid.Patients.Views.OrderDetails;
 using Dorsaro.Droid.Patients.Views.PdfView;
+using Firebase.Messaging;
 using MvvmCross;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using PatientsCore;
@@ -196,8 +198,13 @@ namespace Dorsaro.Tests
         {
             using var app = new AppHarness();
             AppHarness.OnMainThreadWhenFound(() => VApplicationServices.CurrentActivity as PatientRootView);
+            // Ok on the login screen's pop-up opens the app's settings, where the notifications are turned on.
+            var popup = AppHarness.OnMainThreadWhenFound(() => Fragments().OfType<VAlertDialog>().FirstOrDefault(dialog => dialog.Dialog?.IsShowing == true));
+            AppHarness.OnMainThread(() => ((Android.App.AlertDialog)popup.Dialog).GetButton((int)DialogButtonType.Positive).PerformClick());
 
-            OpenNotification(app);
+            FirebaseMessagingService.Deliver(new RemoteMessage(new Dictionary<string, string> { ["url"] = $"/v1/patients/100001/orders/{Order}" }, new RemoteMessage.Notification("Results", Order)));
+            var shown = AppHarness.OnMainThreadWhenFound(() => Android.App.DeviceApps.Notifications.SingleOrDefault());
+            AppHarness.OnMainThread(() => { shown.ContentIntent.Send(); return 0; });
             var login = (LoginViewModel)AppHarness.OnMainThreadWhenFound(() => Screen() as ICommonLoginViewModel);
             await AppHarness.LogIn(login, "anna.muster@example.ch", "Labor2024!");
 

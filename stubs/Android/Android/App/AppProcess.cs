@@ -1,6 +1,7 @@
 // Stand-in for the Android platform (Android.App): nothing here has Android.
 // The running app's process: what the system keeps for it (package, files, preferences, system
-// services, granted permissions), its activities and the intents it handed to other apps.
+// services, granted permissions), its activities, the intents it handed to other apps and the
+// notifications it showed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -55,6 +56,9 @@ namespace Android.App
         /// <summary>The intents this app started for the device's other apps (DeviceApps), in order.</summary>
         public List<Intent> IntentsForOtherApps { get; } = new List<Intent>();
 
+        /// <summary>The notifications this app showed (DeviceApps), in order.</summary>
+        public List<Notification> Notifications { get; } = new List<Notification>();
+
         public static void Begin(Application application)
         {
             _current = new AppProcess(application);
@@ -93,11 +97,17 @@ namespace Android.App
 
         // A person answers the system's dialog for the location permissions and grants them (the
         // activity is paused while the dialog is up). No one is there for any other runtime
-        // permission: it is denied.
+        // permission: it is denied. The notifications are turned on in the Settings app (DeviceApps).
         public Permission CheckPermission(string permission)
         {
             lock (_grantedPermissions)
                 return _grantedPermissions.Contains(permission) ? Permission.Granted : Permission.Denied;
+        }
+
+        public void Grant(string permission)
+        {
+            lock (_grantedPermissions)
+                _grantedPermissions.Add(permission);
         }
 
         public void RequestPermissions(Activity activity, string[] permissions, int requestCode)

@@ -1,5 +1,6 @@
 // Stand-in for AndroidX Core (AndroidX.Core.App): nothing here has Android.
 // On Android 13 and later an app's notifications are on only once it holds POST_NOTIFICATIONS.
+// A shown notification is kept on the device (Android.App.DeviceApps.Notifications).
 using Android.Content;
 using Android.Content.PM;
 
@@ -34,6 +35,7 @@ namespace AndroidX.Core.App
             }
 
             Android.Util.Log.Info("NotificationManager", $"Notification {id}: {notification.Title} - {notification.Text}");
+            Android.App.DeviceApps.Show(notification);
         }
     }
 }

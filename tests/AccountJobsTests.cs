@@ -17,6 +17,8 @@ using Dorsaro.Droid.Common.Services;
 using Dorsaro.Droid.Patients;
 using Dorsaro.Droid.Patients.Views;
 using Dorsaro.Droid.Patients.Views.Login;
+using Dorsaro.Droid.Patients.Views.MyAccount;
+using Dorsaro.Droid.Patients.Views.Registration;
 using MvvmCross;
 using PatientsCore;
 using PatientsCore.ViewModels.Implementation;
@@ -26,6 +28,7 @@ using PatientsCore.ViewModels.Implementation.MyAccount;
 using PatientsCore.ViewModels.Implementation.Settings;
 using PatientsCore.ViewModels.Interface;
 using Xunit;
+using CommonResource = Dorsaro.Droid.Common.Resource;
 
 namespace Dorsaro.Tests
 {
@@ -150,6 +153,34 @@ namespace Dorsaro.Tests
         }
 
         [Fact]
+        public async Task InFrenchTheLoginAndRegistrationFieldsAndTheAccountDetailsSayWhatTheyAre()
+        {
+            using var app = new AppHarness();
+            Start(app);
+            AppHarness.OnMainThread(() => { Mvx.IoCProvider.Resolve<ILanguageService>().ChangeLanguage(CommonLanguages.French); return 0; });
+
+            var login = LoginScreen().View;
+            Assert.Equal(new[] { "Adresse e-mail", "Mot de passe" }, AppHarness.OnMainThread(() => new[] { Hint(login, Resource.Id.login_vcode), Hint(login, Resource.Id.login_password) }));
+
+            var loginViewModel = Shown<LoginViewModel>();
+            await AppHarness.OnMainThread(() => loginViewModel.GoToRegistrationCommand.ExecuteAsync());
+            var registration = ShownView<RegistrationView>();
+            Assert.Equal(new[] { "E-mail", "Mot de passe", "Confirmez votre mot de passe" }, AppHarness.OnMainThread(() => new[] { Hint(registration, Resource.Id.email_editor), Hint(registration, Resource.Id.password_editor), Hint(registration, Resource.Id.password_confirm_editor) }));
+            Assert.Contains("Numéro de téléphone", Texts(registration));
+
+            // Logged out, the way home leads back to the login screen.
+            var registrationViewModel = Shown<RegistrationViewModel>();
+            AppHarness.OnMainThread(() => { registrationViewModel.GoHome(); return 0; });
+            var home = await LogInAndGoHome();
+            await home.NavigateToMyAccount.ExecuteAsync();
+            Shown<MyAccountDetailsViewModel>();
+
+            // Each label comes right before its value.
+            var details = Texts(ShownView<MyAccountDetailsView>());
+            Assert.Equal(new[] { "ID Dorsaro", "No. de portable", "adressage de l'email" }, details.Where((text, index) => index % 2 == 0).Take(3));
+        }
+
+        [Fact]
         public void SideMenuOpensSettingsDoctorsAndContactWhileTheHiddenLinksOpenNothing()
         {
             using var app = new AppHarness();
@@ -189,6 +220,24 @@ namespace Dorsaro.Tests
             }
 
             Assert.Single(log.ToString().Split('\n'), line => line.Contains("review flow launched"));
+        }
+
+        // The layout of the shown fragment of that type, inside the screen frame's scroll view.
+        private static ViewGroup ShownView<T>()
+            where T : Fragment
+        {
+            return (ViewGroup)AppHarness.OnMainThreadWhenFound(() => ((FragmentActivity)VApplicationServices.CurrentActivity).SupportFragmentManager.Fragments.OfType<T>().FirstOrDefault(view => view.View != null)?.View.FindViewById<ViewGroup>(CommonResource.Id.nestedScroll).GetChildAt(0));
+        }
+
+        private static string Hint(View form, int id)
+        {
+            return form.FindViewById<TextView>(id).Hint;
+        }
+
+        // The texts of the layout's own text views (labels, values and buttons), in order.
+        private static List<string> Texts(ViewGroup form)
+        {
+            return AppHarness.OnMainThread(() => Enumerable.Range(0, form.ChildCount).Select(form.GetChildAt).OfType<TextView>().Select(view => view.Text).ToList());
         }
 
         private static VAlertDialog NewDialogAfter(Action action)

@@ -74,6 +74,9 @@ namespace Dorsaro.Droid.Patients {
 
         public partial class Id
         {
+            // aapt resource value: 0x7F0A0066
+            public const int accessChildPermissionActivationErrorText = 2131361894;
+
             // aapt resource value: 0x7F0A000E
             public const int accessChildPermissionAhvErrorText = 2131361806;
 
@@ -130,6 +133,9 @@ namespace Dorsaro.Droid.Patients {
 
             // aapt resource value: 0x7F0A8010
             public const int common_card_recycler_view_list = 2131394576;
+
+            // aapt resource value: 0x7F0A0067
+            public const int common_order_details_header_all_analyses = 2131361895;
 
             // aapt resource value: 0x7F0A001E
             public const int common_order_details_header_comments = 2131361822;
@@ -377,8 +383,14 @@ namespace Dorsaro.Droid.Patients {
             // aapt resource value: 0x7F0A005F
             public const int view_contact_site_img = 2131361887;
 
+            // aapt resource value: 0x7F0A0068
+            public const int view_contact_site_text = 2131361896;
+
             // aapt resource value: 0x7F0A0060
             public const int view_contact_telephone_img = 2131361888;
+
+            // aapt resource value: 0x7F0A0069
+            public const int view_contact_telephone_text = 2131361897;
 
             // aapt resource value: 0x7F0A0058
             public const int viewShadowGradient = 2131361880;

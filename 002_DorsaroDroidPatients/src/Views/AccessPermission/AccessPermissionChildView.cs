@@ -2,6 +2,7 @@ using Android.Runtime;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
+using PatientsCore;
 
 namespace Dorsaro.Droid.Patients.Views.AccessPermission
 {
@@ -22,6 +23,17 @@ namespace Dorsaro.Droid.Patients.Views.AccessPermission
             BirthDateEditText = view.FindViewById<EditText>(Resource.Id.accessPermissionChildBirthDateEditText);
             SmsPasscodeEditText = view.FindViewById<EditText>(Resource.Id.accessPermissionChildSmsPasscodeEditText);
             SmsPasscodeErrorText = view.FindViewById<TextView>(Resource.Id.accessChildPermissionSmsPasscodeErrorText);
+            var activationErrorText = view.FindViewById<TextView>(Resource.Id.accessChildPermissionActivationErrorText);
+
+            // The child screen's error texts are the adult screen's (AccessPermissionViewModel keys), out of the layout's reach.
+            if (AhvErrorText != null)
+                AhvErrorText.Text = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "AccessPermissionViewModel", "AHVNumberError");
+            if (BirthDateErrorText != null)
+                BirthDateErrorText.Text = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "AccessPermissionViewModel", "BirthDateError");
+            if (SmsPasscodeErrorText != null)
+                SmsPasscodeErrorText.Text = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "AccessPermissionViewModel", "SmsPasscodeError");
+            if (activationErrorText != null)
+                activationErrorText.Text = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "AccessPermissionViewModel", "ActivationError");
             OnCreateInitView();
             
             return view;

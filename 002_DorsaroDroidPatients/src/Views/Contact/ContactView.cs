@@ -43,6 +43,15 @@ namespace Dorsaro.Droid.Patients.Views.Contact
             _contactImage = _view.FindViewById<ImageView>(Resource.Id.view_contact_telephone_img);
             _webImage = _view.FindViewById<ImageView>(Resource.Id.view_contact_site_img);
 
+            // The texts lie under ContactViewModel keys, while the layout's MvxLang looks up CommonContactViewModel ones.
+            var contactText = _view.FindViewById<TextView>(Resource.Id.view_contact_telephone_text);
+            if (contactText != null)
+                contactText.Text = CommonCoreApp.LocalizationProvider.GetText(LocFiles.P, LocKeys.CONTACTVIEWMODEL, "ContactFAQ");
+
+            var webText = _view.FindViewById<TextView>(Resource.Id.view_contact_site_text);
+            if (webText != null)
+                webText.Text = CommonCoreApp.LocalizationProvider.GetText(LocFiles.P, LocKeys.CONTACTVIEWMODEL, "Website");
+
             if (_contactImage != null)
             {
                 _contactImage.BackgroundTintMode = PorterDuff.Mode.Add;

@@ -47,6 +47,8 @@ namespace Dorsaro.Droid.Patients.Views.ForgetPassword
             _doConfirmation = _view.FindViewById<Button>(Resource.Id.btnConfirmPasswordReset);
             if (_doConfirmation != null)
             {
+                // The button's text lies under the forgot-password screen's key, out of the layout's reach.
+                _doConfirmation.Text = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "ForgetPasswordViewModel", "ForgetPassword");
                 _doConfirmation.Click += DoPasswordReset_Click;
             }
 

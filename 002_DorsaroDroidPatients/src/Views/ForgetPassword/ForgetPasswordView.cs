@@ -60,6 +60,11 @@ namespace Dorsaro.Droid.Patients.Views.ForgetPassword
             _doConfirmation = _view.FindViewById<Button>(Resource.Id.btnSendResetInstruction);
             _emailTil = _view.FindViewById<TextInputLayout>(Resource.Id.emailTil);
             _errorTextView = _view.FindViewById<TextView>(Resource.Id.errorTextView);
+            if (_errorTextView != null)
+            {
+                // The text lies under the confirmation screen's key, out of the layout's reach.
+                _errorTextView.Text = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "ForgetPasswordConfirmationViewModel", "ErrorMessageInvalidEmail");
+            }
             if (_doConfirmation != null)
             {
                 _doConfirmation.Click += DoPasswordResetConfirmation_Click;

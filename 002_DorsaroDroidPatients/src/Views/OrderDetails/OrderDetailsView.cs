@@ -14,6 +14,7 @@ using Dorsaro.Droid.Common;
 using Dorsaro.Droid.Common.Dialogs;
 using Dorsaro.Droid.Common.Helpers;
 using Dorsaro.Droid.Common.Views.OrderDetails;
+using CommonCore;
 using CommonCore.Models;
 using CommonCore.ViewModels.Implementation;
 using CommonCore.ViewModels.Interface;
@@ -30,6 +31,10 @@ namespace Dorsaro.Droid.Patients.Views.OrderDetails
     public OrderDetailsHeaderViewHolder(View itemView) : base(itemView)
     {
       AnalyseComments = itemView.FindViewById<TextView>(Resource.Id.common_order_details_header_comments);
+      // The text the all-analyses screen has as its title, under the orders list's key.
+      var allAnalysesButton = itemView.FindViewById<Button>(Resource.Id.common_order_details_header_all_analyses);
+      if (allAnalysesButton != null)
+        allAnalysesButton.Text = CommonCoreApp.LocalizationProvider.GetText("", "OrdersListViewModel", "AllAnalyses");
     }
   }
 

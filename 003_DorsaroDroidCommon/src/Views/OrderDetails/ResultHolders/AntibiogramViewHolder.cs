@@ -9,6 +9,7 @@ using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Dorsaro.Droid.Common.Adapters;
 using Dorsaro.Droid.Common.Helpers;
 using Dorsaro.Droid.Common.Views.OrderDetails.Modals.Antibiogram;
+using CommonCore;
 using CommonCore.ViewModels.Implementation;
 
 namespace Dorsaro.Droid.Common.Views.OrderDetails.ResultHolders
@@ -70,6 +71,8 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails.ResultHolders
                 _antibiogramButton.BackgroundTintList = ColorStateList.ValueOf(Color.Transparent);
                 _antibiogramButton.CompoundDrawableTintList = ColorStateList.ValueOf(Color.Transparent);
                 _antibiogramButton.CompoundDrawableTintMode = PorterDuff.Mode.Add;
+                // The key is the order details screen's, so the layout's MvxLang finds no text in all analyses.
+                _antibiogramButton.Text = CommonCoreApp.LocalizationProvider.GetText("", LocKeys.ORDERDETAILSVIEWMODEL, "AntibiogramButtonName");
             }
 
             ItemView.Click += ItemViewOnClick;

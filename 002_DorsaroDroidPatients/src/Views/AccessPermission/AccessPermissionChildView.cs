@@ -23,17 +23,18 @@ namespace Dorsaro.Droid.Patients.Views.AccessPermission
             BirthDateEditText = view.FindViewById<EditText>(Resource.Id.accessPermissionChildBirthDateEditText);
             SmsPasscodeEditText = view.FindViewById<EditText>(Resource.Id.accessPermissionChildSmsPasscodeEditText);
             SmsPasscodeErrorText = view.FindViewById<TextView>(Resource.Id.accessChildPermissionSmsPasscodeErrorText);
-            var activationErrorText = view.FindViewById<TextView>(Resource.Id.accessChildPermissionActivationErrorText);
 
             // The child screen's error texts are the adult screen's (AccessPermissionViewModel keys), out of the layout's reach.
-            if (AhvErrorText != null)
-                AhvErrorText.Text = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "AccessPermissionViewModel", "AHVNumberError");
-            if (BirthDateErrorText != null)
-                BirthDateErrorText.Text = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "AccessPermissionViewModel", "BirthDateError");
-            if (SmsPasscodeErrorText != null)
-                SmsPasscodeErrorText.Text = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "AccessPermissionViewModel", "SmsPasscodeError");
-            if (activationErrorText != null)
-                activationErrorText.Text = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "AccessPermissionViewModel", "ActivationError");
+            void AdultScreenText(TextView text, string key)
+            {
+                if (text != null)
+                    text.Text = PatientCoreApp.PatientAppLocalizationProvider.GetText("", "AccessPermissionViewModel", key);
+            }
+
+            AdultScreenText(AhvErrorText, "AHVNumberError");
+            AdultScreenText(BirthDateErrorText, "BirthDateError");
+            AdultScreenText(SmsPasscodeErrorText, "SmsPasscodeError");
+            AdultScreenText(view.FindViewById<TextView>(Resource.Id.accessChildPermissionActivationErrorText), "ActivationError");
             OnCreateInitView();
             
             return view;

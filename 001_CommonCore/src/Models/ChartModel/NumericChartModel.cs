@@ -22,7 +22,7 @@ namespace CommonCore.Models.ChartModel
             {
                 // The unit comes from the first charted entry only, so a series with mixed units
                 // shows the first entry's unit.
-                return this.ChartDataSource[0]?.Unit;
+                return this.ChartDataSource.FirstOrDefault()?.Unit;
             }
         }
         

@@ -198,13 +198,13 @@ namespace CommonCore.Models
         }
 
         [JsonIgnore]
-        public string DateOfBirthAndGender => this.Birthday.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture) + " / " + (this.GenderOfPatient == Gender.Male ? "M" : "F");
+        public string DateOfBirthAndGender => this.Birthday.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture) + " / " + (this.GenderOfPatient == Gender.Male ? "M" : this.GenderOfPatient == Gender.Female ? "F" : "");
 
         [JsonIgnore]
         public string PatientName => $"{this.PatientLastName}, {this.PatientFirstName}";
 
         [JsonIgnore]
-        public bool HasPatientName => !string.IsNullOrEmpty(this.PatientName);
+        public bool HasPatientName => !string.IsNullOrEmpty(this.PatientLastName) || !string.IsNullOrEmpty(this.PatientFirstName);
 
         [JsonIgnore]
         public string SampleDateString => this.SampleDate.ToString("dd.MM.yyyy '/' HH:mm", CultureInfo.InvariantCulture);

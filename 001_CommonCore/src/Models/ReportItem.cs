@@ -114,7 +114,7 @@ namespace CommonCore.Models
 			{
 				var pdfLink = "";
 
-				foreach (var link in this.Links)
+				foreach (var link in this.Links ?? new HATEOASLink[0])
 				{
 					if (link.Relationship == "pdf")
 					{
@@ -133,7 +133,7 @@ namespace CommonCore.Models
 			{
 				var analysisHistoryLink = "";
 
-				foreach (var link in this.Links)
+				foreach (var link in this.Links ?? new HATEOASLink[0])
 				{
 					if (link.Relationship == "results.for.analysis")
 					{
@@ -152,7 +152,7 @@ namespace CommonCore.Models
             {
                 var graphDataLink = "";
 
-                foreach (var link in this.Links)
+                foreach (var link in this.Links ?? new HATEOASLink[0])
                 {
                     if (link.Relationship == "graph-data")
                     {
@@ -178,7 +178,7 @@ namespace CommonCore.Models
 				if (this.HasComments)
 				{
 					string resString = "";
-                    foreach (var listOfString in this.LabComments)
+                    foreach (var listOfString in this.LabComments ?? new List<List<string>>())
                     {
                         foreach (var comment in listOfString)
                         {

@@ -272,6 +272,8 @@ namespace CommonCore.Services
 
                 if (response == null)
                 {
+                    clientHandler.Dispose();
+                    client.Dispose();
                     if (requestType == CommonRestRequestType.Authentication)
                     {
                         Crashes.TrackError(new Exception("no response url:"+ requestUri));
@@ -282,11 +284,17 @@ namespace CommonCore.Services
             }
             catch (Exception ex)
             {
+                clientHandler.Dispose();
+                client.Dispose();
                 _analyticsService.ReportError("login_error_caught", $"{ex.Message}{Environment.NewLine}{ex.StackTrace}");
                 Dictionary<string, string> properties = new Dictionary<string, string>();
                 properties.Add("Rest_Service", "error");
                 Crashes.TrackError(ex, properties);
-                if (ex is WebException webException)
+                if (ex is HttpRequestException { HttpRequestError: HttpRequestError.ConnectionError })
+                {
+                    throw new WebException(ex.Message, ex, WebExceptionStatus.ConnectFailure, null);
+                }
+                if ((ex is HttpRequestException ? ex.InnerException : ex) is WebException webException)
                 {
                     if (webException.Status == WebExceptionStatus.ConnectFailure)
                     {
@@ -403,6 +411,8 @@ namespace CommonCore.Services
                 switch (response.StatusCode)
                 {
                     case HttpStatusCode.Unauthorized:
+                        clientHandler.Dispose();
+                        client.Dispose();
                         try
                         {
                             if (requestType != CommonRestRequestType.Authentication)
@@ -541,7 +551,7 @@ namespace CommonCore.Services
                 {
                     if (attempted > 0)
                     {
-                        Thread.Sleep(retryInterval);
+                        await Task.Delay(retryInterval);
                     }
                     T result = await RestRequest<T>(request.Method, request.RequestType, request.FullUrl, request.SerializedPayload, request.Filters, request.Endpoint);
                     if (predicate(result))

@@ -307,7 +307,7 @@ namespace CommonCore.Services
             {
                 var newsListIds = GetCustomDataToAccount("NewsListSeenId");
 
-                // Appends only when a list is already stored; when nothing is stored the id is not
+                // Appends to the stored list; when nothing is stored a new list holding the id is
                 // saved. There is no duplicate check, so the same id can be appended twice.
                 if (!string.IsNullOrWhiteSpace(newsListIds))
                 {
@@ -318,6 +318,10 @@ namespace CommonCore.Services
 
                     newsListSeenId.Add(id);
                     UpdateSeenNewsIdList(newsListSeenId);
+                }
+                else
+                {
+                    UpdateSeenNewsIdList(new List<string> { id });
                 }
             }
             catch (Exception ex)

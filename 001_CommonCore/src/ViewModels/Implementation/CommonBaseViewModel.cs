@@ -169,6 +169,7 @@ namespace CommonCore.ViewModels.Implementation
         public virtual void Dispose()
         {
             this.Messenger.Unsubscribe<LanguageChangedMessage>(this._languageChangedToken);
+            this.Messenger.Unsubscribe<ConnectionErrorMessage>(this._connectionErrorToken);
             System.GC.Collect();
         }
 

@@ -274,6 +274,7 @@ namespace CommonCore.ViewModels.Implementation
         protected virtual void CreateResultFromReportItems()
         {
             Antibiogram.CleanData();
+            var antibiogramItems = new List<AntibiogramItem>();
             if (OrderDetails.ReportItems == null)
             {
                 OrderDetails.ReportItems = new List<ReportItem>();
@@ -296,9 +297,8 @@ namespace CommonCore.ViewModels.Implementation
                     case ItemType.AntibiogramResult:
                         {
                             LabResultsVMs.Add(new CommonAntibiogramRowViewModel(reportItem.IsOldAnalysis));
-                            AntibiogramObjectList = new List<AntibiogramItem> {
-                                            reportItem.AntibiogramItem
-                                        };
+                            antibiogramItems.Add(reportItem.AntibiogramItem);
+                            AntibiogramObjectList = new List<AntibiogramItem>(antibiogramItems);
 
                             Antibiogram.GenerateLegend(reportItem);
                             break;

@@ -156,12 +156,12 @@ namespace CommonCore.ViewModels.Implementation
         {
             get
             {
-                _refreshCommand = _refreshCommand ?? new MvxCommand(delegate
+                _refreshCommand = _refreshCommand ?? new MvxCommand(async delegate
                 {
                     if (!IsRefreshing)
                     {
                         IsRefreshing = true;
-                        FilteredOrdersCommand.Execute(null);
+                        await FilteredOrdersCommand.ExecuteAsync(null);
                         IsRefreshing = false;
                     }
                 });
@@ -317,6 +317,7 @@ namespace CommonCore.ViewModels.Implementation
             }
             catch (WebException)
             {
+                Filter.CurrentPage -= 1;
                 IsBusy = false;
                 ShowConnectionErrorMessage();
             }

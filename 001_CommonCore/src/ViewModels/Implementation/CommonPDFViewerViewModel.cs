@@ -136,7 +136,8 @@ namespace CommonCore.ViewModels.Implementation
         public override void OnNavigatedTo()
         {
             base.OnNavigatedTo();
-            _webClient = new HttpClient();
+            if (_webClient == null)
+                _webClient = new HttpClient();
         }
 
         public override void OnNavigatedFrom()
@@ -181,6 +182,7 @@ namespace CommonCore.ViewModels.Implementation
 
             HttpClientHandler cookiesHandler = new HttpClientHandler() { CookieContainer = cookies };
 
+            _webClient?.Dispose();
             _webClient = new HttpClient(cookiesHandler);
             _webClient.DefaultRequestHeaders.Add("Cookie", _userDataService.CookiesString);
             _webClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", _userDataService.Base64EncodedUsernameAndPassword(_userDataService.Username, _userDataService.Password));
@@ -210,6 +212,7 @@ namespace CommonCore.ViewModels.Implementation
                     _fileSystemHelperService.WriteStreamToFile(stream, LocalPath);
                 }
                 WasDownloaded = true;
+                _numberOfRetries = 0;
             }
             catch (Exception ex)
             {

@@ -203,13 +203,19 @@ namespace CommonCore.ViewModels.Implementation
             get
             {
                 _refreshCommand = _refreshCommand ??
-                    new MvxCommand(() =>
+                    new MvxAsyncCommand(async () =>
                     {
                         if (!IsRefreshing)
                         {
                             IsRefreshing = true;
-                            ResultHistoryCommand.Execute();
-                            IsRefreshing = false;
+                            try
+                            {
+                                await ResultHistoryCommand.ExecuteAsync();
+                            }
+                            finally
+                            {
+                                IsRefreshing = false;
+                            }
                         }
                     });
 
@@ -224,16 +230,20 @@ namespace CommonCore.ViewModels.Implementation
             get
             {
                 _refreshByLinkCommand = _refreshByLinkCommand ??
-                    new MvxAsyncCommand<Tuple<string,string>>(param =>
+                    new MvxAsyncCommand<Tuple<string,string>>(async param =>
                     {
                         if (!IsRefreshing)
                         {
                             IsRefreshing = true;
-                            ResultByLinkHistoryCommand.Execute(param);
-                            IsRefreshing = false;
+                            try
+                            {
+                                await ResultByLinkHistoryCommand.ExecuteAsync(param);
+                            }
+                            finally
+                            {
+                                IsRefreshing = false;
+                            }
                         }
-
-                        return Task.CompletedTask;
                     });
 
                 return _refreshByLinkCommand;
@@ -350,7 +360,9 @@ namespace CommonCore.ViewModels.Implementation
                     }
                     catch (Exception ex)
                     {
-                        Logger.Log(LogLevel.Error, "Chart loading error");
+                        Logger.Log(LogLevel.Error, ex, "Chart loading error");
+                        ChartModel = null;
+                        NotifyUiForChartDataSource();
                     }
 
                 }
@@ -358,16 +370,18 @@ namespace CommonCore.ViewModels.Implementation
                 {
                     CheckForAvailableChartDataSource(chartResults);
                 }
-                
-                ChartTabIsBusy = false;
-                HistoryResultsTabIsBusy = false;
             }
 
             catch (WebException webException)
             {
                 ShowConnectionErrorMessage();
             }
-            IsBusy = false;
+            finally
+            {
+                ChartTabIsBusy = false;
+                HistoryResultsTabIsBusy = false;
+                IsBusy = false;
+            }
         }
 
         IMvxCommand _openPdfCommand;

@@ -8,7 +8,17 @@ namespace Dorsaro.Droid.Patients.Converters
     {
         protected override string Convert(string value, Type targetType, object parameter, CultureInfo culture)
         {
-            var values = string.Format(value, (string)parameter);
+            if (value == null)
+                return value;
+            string values;
+            try
+            {
+                values = string.Format(value, (string)parameter);
+            }
+            catch (FormatException)
+            {
+                values = value;
+            }
             return values;
         }
     }

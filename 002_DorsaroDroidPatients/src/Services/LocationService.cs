@@ -37,6 +37,7 @@ namespace Dorsaro.Droid.Patients.Services
         private readonly IActivityMonitoredState _monitoredAcitivityState;
 
         private readonly System.Timers.Timer _locationTimer;
+        private readonly List<HandlerThread> _locationHandlerThreads = new List<HandlerThread>();
 
         public event EventHandler LocationAvailabiltyChange = delegate { };
 
@@ -117,9 +118,9 @@ namespace Dorsaro.Droid.Patients.Services
                             Log.Logger.Error("DORSARO LOCATION ERROR: {Message}", e.Message);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        // ignored
+                        Log.Logger.Error("DORSARO LOCATION ERROR: {Message}", ex.Message);
                     }
                 });
 
@@ -168,10 +169,10 @@ namespace Dorsaro.Droid.Patients.Services
 
         public async Task RequestCurrentLocation(bool isSilent = false)
         {
-            await RequestAndroidCurrentLocation();
-            await GetFusedLocation();
             IsSilent = isSilent;
             StartTimer(30000);
+            await RequestAndroidCurrentLocation();
+            await GetFusedLocation();
         }
 
         public async Task RequestAndroidCurrentLocation()
@@ -209,6 +210,10 @@ namespace Dorsaro.Droid.Patients.Services
                             LocationListener listener;
                             HandlerThread t = new HandlerThread("my location handlerthread");
                             t.Start();
+                            lock (_locationHandlerThreads)
+                            {
+                                _locationHandlerThreads.Add(t);
+                            }
                             if (!_locationListeners.TryGetValue(provider, out listener))
                             {
                                 listener = new LocationListener(_messenger);
@@ -240,6 +245,15 @@ namespace Dorsaro.Droid.Patients.Services
                     locationManager?.RemoveUpdates(pair.Value);
                 }
                 _locationListeners.Clear();
+            }
+
+            lock (_locationHandlerThreads)
+            {
+                foreach (var thread in _locationHandlerThreads)
+                {
+                    thread.QuitSafely();
+                }
+                _locationHandlerThreads.Clear();
             }
 
             if (_fusedLocationCallback != null && _fusedLocationProviderClient != null)
@@ -292,7 +306,7 @@ namespace Dorsaro.Droid.Patients.Services
                 switch (e.RequestCode)
                 {
                     case RequestCodeAccessLocation:
-                        if (e.GrantResults.Length != 0 && e.GrantResults[0] == Permission.Granted)
+                        if (e.GrantResults.Length != 0 && e.GrantResults.Any(result => result == Permission.Granted))
                         {
                             if (ValidationOfActiveLocationProviders().Result)
                             {
@@ -345,6 +359,7 @@ namespace Dorsaro.Droid.Patients.Services
 
         void MonitoredAcitivityState_OnActivityResumed_PermisionChange(object sender, EventArgs e)
         {
+            _monitoredAcitivityState.OnActivityResumed -= MonitoredAcitivityState_OnActivityResumed_PermisionChange;
             if (CheckPermissions())
             {
                 if (ValidationOfActiveLocationProviders().Result)
@@ -567,19 +582,23 @@ namespace Dorsaro.Droid.Patients.Services
             {
                 base.OnLocationResult(result);
 
-                try
+                var latitude = result?.LastLocation?.Latitude ?? 0.0;
+                var longitude = result?.LastLocation?.Longitude ?? 0.0;
+                Task.Run(() =>
                 {
-                    _messenger.Publish(new LocationChangeMessage(
-                        this,
-                        result?.LastLocation?.Latitude ?? 0.0,
-                        result?.LastLocation?.Longitude ?? 0.0,
-                        GetCurrentCity(result?.LastLocation?.Latitude ?? 0.0,
-                            result?.LastLocation?.Longitude ?? 0.0)));
-                }
-                catch (Exception exception)
-                {
-                    Log.Logger.Error(exception.Message);
-                }
+                    try
+                    {
+                        _messenger.Publish(new LocationChangeMessage(
+                            this,
+                            latitude,
+                            longitude,
+                            GetCurrentCity(latitude, longitude)));
+                    }
+                    catch (Exception exception)
+                    {
+                        Log.Logger.Error(exception.Message);
+                    }
+                });
             }
         }
 
@@ -610,9 +629,9 @@ namespace Dorsaro.Droid.Patients.Services
                         if (e.Message != null)
                             Log.Logger.Error("Error in location {Message}", e.Message);
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        // ignored
+                        Log.Logger.Error("Error in location {Message}", ex.Message);
                     }
                 });
 

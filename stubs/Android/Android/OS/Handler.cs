@@ -15,8 +15,7 @@ namespace Android.OS
 
         public bool Post(Action action)
         {
-            _looper.Post(action);
-            return true;
+            return _looper.Post(action);
         }
     }
 }

@@ -17,5 +17,11 @@ namespace Android.OS
         {
             Looper ??= new Looper(_name);
         }
+
+        public bool QuitSafely()
+        {
+            Looper?.QuitSafely();
+            return Looper != null;
+        }
     }
 }

@@ -25,9 +25,23 @@ namespace Android.OS
 
         public bool IsCurrentThread => System.Threading.Thread.CurrentThread == _thread;
 
-        internal void Post(Action action)
+        // Work posted to a looper that has quit is dropped, as on Android.
+        internal bool Post(Action action)
         {
-            _queue.Add(action);
+            try
+            {
+                _queue.Add(action);
+                return true;
+            }
+            catch (InvalidOperationException)
+            {
+                return false;
+            }
+        }
+
+        public void QuitSafely()
+        {
+            _queue.CompleteAdding();
         }
 
         // An exception that escapes posted work is offered to AndroidEnvironment.UnhandledExceptionRaiser;

@@ -251,6 +251,7 @@ namespace Dorsaro.Droid.Patients.Views.AccessPermission
             if(text?.StartsWith(PatientConstants.AhvNumberPrefix, StringComparison.InvariantCultureIgnoreCase) == false)
             {
                 text = PatientConstants.AhvNumberPrefix + text;
+                replacedTextSelectionStart += PatientConstants.AhvNumberPrefix.Length;
             }
 
             var textBeforeSelection = text?.Substring(0, replacedTextSelectionStart);

@@ -122,7 +122,7 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum
         {
             if (_data != null && _data.Count > 0)
             {
-                DoctorsAMViewModel doctor = _data.First(doctor => doctor != null ? doctor.Id == id : false);
+                DoctorsAMViewModel doctor = _data.FirstOrDefault(doctor => doctor != null ? doctor.Id == id : false);
                 return doctor;
             }
             return null;
@@ -133,7 +133,7 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum
             if (_data != null && _data.Count > 0)
             {
                 Android.Util.Log.Info("DAM LV", "GetItemByAccount");
-                DoctorsAMViewModel doctor = _data.First(doctor => doctor != null ? doctor.AccountNo == accountNo : false);
+                DoctorsAMViewModel doctor = _data.FirstOrDefault(doctor => doctor != null ? doctor.AccountNo == accountNo : false);
                 Android.Util.Log.Info("DAM LV", "GetItemByAccount doctor" + doctor);
                 return doctor;
             }

@@ -120,6 +120,10 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum
                 {
                    _specialityListViewAdapter?.SetSelectedId(_selectedSpeciality?.Id);
                 }
+                else
+                {
+                   _specialityListViewAdapter?.SetSelectedId(null);
+                }
             }
         }
 

@@ -31,6 +31,7 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum
                         int bottom = top + _mDivider.IntrinsicHeight;
 
                         _mDivider.SetBounds(left, top, right, bottom);
+                        _mDivider.Draw(c);
                     }
                 }
             }

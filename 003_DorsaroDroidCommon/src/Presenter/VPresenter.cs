@@ -266,14 +266,15 @@ namespace Dorsaro.Droid.Common.Presenter
 
         protected virtual void ActivityLifetimeListener_ActivityChanged(object sender, MvxActivityEventArgs e)
         {
-            // Replays happen only on Resumed. Each request is removed after Show has been called
-            // for it, so index 0 is always the one just shown.
+            // Replays happen only on Resumed. The queue is emptied before replaying, so requests
+            // queued again by Show wait for the next resume.
             if (e.ActivityState == MvxActivityState.Resumed && PendingRequests.Count > 0)
             {
-                while (PendingRequests.Count > 0)
+                var requests = new List<MvxViewModelRequest>(PendingRequests);
+                PendingRequests.Clear();
+                foreach (var pending in requests)
                 {
-                    Show(PendingRequests[0]);
-                    PendingRequests.RemoveAt(0);
+                    Show(pending);
                 }
             }
         }

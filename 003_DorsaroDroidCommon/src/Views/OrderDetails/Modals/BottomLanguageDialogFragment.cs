@@ -80,6 +80,11 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails.Modals
         public override void OnStart()
         {
             base.OnStart();
+            if (_document == null)
+            {
+                Dismiss();
+                return;
+            }
             if (_list != null)
             {
                  

@@ -97,6 +97,7 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails
                             var currentTop = viewPosition.ItemView.Bottom + paramsPosition.BottomMargin - thickness;
                             var currentBottom = currentTop + thickness;
                             _divider?.SetBounds(left, currentTop, right, currentBottom);
+                            _divider?.Draw(c);
                         }
                     }
                 }

@@ -55,6 +55,7 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails.ResultHolders
         public override void Clean()
         {
             if (ItemView != null) ItemView.Click -= ItemViewOnClick;
+            ContentBindingOwner?.BindingContext?.ClearAllBindings();
         }
 
         public override void CreateBindings(CommonBaseViewModel value, IMvxAndroidBindingContext context,

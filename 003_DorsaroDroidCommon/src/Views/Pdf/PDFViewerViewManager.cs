@@ -41,6 +41,7 @@ namespace Dorsaro.Droid.Common.Views.Pdf
         {
             _title = vm?.Title;
             _prettyFileName = vm?.PrettyFileName;
+            _canShareOrPrint = false;
         }
 
         private string _localPath;

@@ -124,7 +124,7 @@ namespace Dorsaro.Droid.Common.Widget
         {
             if (_content != null && position < _content.Count)
             {
-                return _content[position]?.Position ?? 0;
+                return ItemIdOf(_content[position]);
             }
 
             return 0;
@@ -132,7 +132,17 @@ namespace Dorsaro.Droid.Common.Widget
 
         public override bool ContainsItem(long itemId)
         {
-            return _content != null && _content.Any(n => n?.Position == itemId);
+            return _content != null && _content.Any(n => n != null && ItemIdOf(n) == itemId);
+        }
+
+        private static long ItemIdOf(NewsResponse item)
+        {
+            if (item == null)
+            {
+                return 0;
+            }
+
+            return ((long)(item.Uuid?.GetHashCode() ?? 0) << 32) | (uint)(item?.Position ?? 0);
         }
     }
 }

@@ -76,6 +76,14 @@ namespace Com.Google.Maps.Android.Data
 				JNIEnv.DeleteLocalRef (local_ref);
 			}
 
+			protected override void Dispose (bool disposing)
+			{
+				if (class_ref != IntPtr.Zero)
+					JNIEnv.DeleteGlobalRef (class_ref);
+				class_ref = IntPtr.Zero;
+				base.Dispose (disposing);
+			}
+
 			static Delegate GetOnFeatureClick_Lcom_google_maps_android_data_Feature_Handler ()
 			{
 				if (cb_onFeatureClick_Lcom_google_maps_android_data_Feature_ == null)

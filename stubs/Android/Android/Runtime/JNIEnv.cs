@@ -28,6 +28,8 @@ namespace Android.Runtime
 
         public static void DeleteLocalRef(IntPtr jobject) => throw NoJava(nameof(DeleteLocalRef));
 
+        public static void DeleteGlobalRef(IntPtr jobject) => throw NoJava(nameof(DeleteGlobalRef));
+
         public static IntPtr ToLocalJniHandle(IJavaObject value) => throw NoJava(nameof(ToLocalJniHandle));
 
         public static IntPtr NewString(string text) => throw NoJava(nameof(NewString));

@@ -49,6 +49,11 @@ namespace Java.Lang
         /// <summary>A peer without a Java object holds no reference to release.</summary>
         public void Dispose()
         {
+            Dispose(true);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
         }
     }
 }

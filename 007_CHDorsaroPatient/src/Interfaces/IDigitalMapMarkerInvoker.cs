@@ -87,6 +87,14 @@ namespace CH.Dorsaro.Patient.Interfaces
     		JNIEnv.DeleteLocalRef (local_ref);
     	}
 
+    	protected override void Dispose (bool disposing)
+    	{
+    		if (this.class_ref != IntPtr.Zero)
+    			JNIEnv.DeleteGlobalRef (this.class_ref);
+    		this.class_ref = IntPtr.Zero;
+    		base.Dispose (disposing);
+    	}
+
     	/// <summary>
     	/// Delegate shapes for the callbacks: PP_L takes the JNI environment and receiver and
     	/// returns a reference; PPL_V also takes one reference argument and returns nothing.

@@ -72,6 +72,14 @@ namespace CH.Dorsaro.Patient.Interfaces {
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
 		static global::System.Delegate? cb_getAccountNo;
 #pragma warning disable 0169
 		/// <summary>

@@ -68,6 +68,14 @@ namespace CH.Dorsaro.Patient.Interfaces {
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
 		/// <summary>
 		/// Zero until the first ItemClick, then cached for this instance.
 		/// </summary>

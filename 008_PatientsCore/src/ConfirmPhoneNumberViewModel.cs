@@ -141,14 +141,20 @@ namespace PatientsCore
                     {
                         CheckConfirmPhoneCommand.Execute(null);
                         IsBusy = true;
-                        if (IsConfirmationValid)
+                        try
                         {
-                            //update phone number
-                            await _phoneNumberService.GetPhoneNumberChallenge(ConfirmPhoneNumber);
-                            IDictionary<string, string> parameters = new Dictionary<string, string>() { { "Title", PatientCoreApp.PatientAppLocalizationProvider.GetText("", "ChangePhoneNumberConfirmationViewModel", "ConfirmPhoneNumberTitle") } };
-                            await NavigationService.Navigate<ChangePhoneNumberConfirmationViewModel, IDictionary<string, string>>(parameters);
+                            if (IsConfirmationValid)
+                            {
+                                //update phone number
+                                await _phoneNumberService.GetPhoneNumberChallenge(ConfirmPhoneNumber);
+                                IDictionary<string, string> parameters = new Dictionary<string, string>() { { "Title", PatientCoreApp.PatientAppLocalizationProvider.GetText("", "ChangePhoneNumberConfirmationViewModel", "ConfirmPhoneNumberTitle") } };
+                                await NavigationService.Navigate<ChangePhoneNumberConfirmationViewModel, IDictionary<string, string>>(parameters);
+                            }
                         }
-                        IsBusy = false;
+                        finally
+                        {
+                            IsBusy = false;
+                        }
                     }));
                 }
                 return _doShortCodeValidation;
@@ -178,15 +184,24 @@ namespace PatientsCore
             base.OnNavigatedTo();
             IsLoading = true;
             IsBusy = true;
-            var phoneNumber = await _phoneNumberService.GetPhoneCurrentNumber();
-            PhoneNumber = phoneNumber != null && !String.IsNullOrEmpty(phoneNumber.Mobile)
-                ? ViewModelHelpers.FormatPhoneNumber(phoneNumber?.Mobile)
-                : PhoneNumber;
+            try
+            {
+                var phoneNumber = await _phoneNumberService.GetPhoneCurrentNumber();
+                PhoneNumber = phoneNumber != null && !String.IsNullOrEmpty(phoneNumber.Mobile)
+                    ? ViewModelHelpers.FormatPhoneNumber(phoneNumber?.Mobile)
+                    : PhoneNumber;
 
-            ConfirmPhoneNumber = String.IsNullOrEmpty(ConfirmPhoneNumber) || (ConfirmPhoneNumber == PhoneNumber) ? PhoneNumber : ConfirmPhoneNumber;
-
-            IsBusy = false;
-            IsLoading = false;
+                ConfirmPhoneNumber = String.IsNullOrEmpty(ConfirmPhoneNumber) || (ConfirmPhoneNumber == PhoneNumber) ? PhoneNumber : ConfirmPhoneNumber;
+            }
+            catch (Exception exception)
+            {
+                Crashes.TrackError(exception);
+            }
+            finally
+            {
+                IsBusy = false;
+                IsLoading = false;
+            }
         }
     }
 }

@@ -103,10 +103,10 @@ namespace PatientsCore
 
                         var url = DoctorDetails?.Website;
 
-                        if (!url.Contains("www"))
+                        if (!url.Contains("www") && !url.Contains("://"))
                             url = "www." + url;
 
-                        if (!url.Contains("https://"))
+                        if (!url.Contains("://"))
                             url = "https://" + url;
 
                         var uri = new Uri(url);

@@ -337,9 +337,15 @@ namespace PatientsCore
                         {
                             InvokeOnMainThread(() => IsBusy = true);
                             DataIsLoading = true;
-                            Specialities = (await _doctorsAroundMeService.GetSpecialities()).ToObservable();
-                            DataIsLoading = false;
-                            InvokeOnMainThread(() => IsBusy = false);
+                            try
+                            {
+                                Specialities = (await _doctorsAroundMeService.GetSpecialities()).ToObservable();
+                            }
+                            finally
+                            {
+                                DataIsLoading = false;
+                                InvokeOnMainThread(() => IsBusy = false);
+                            }
                         });
                     });
                 }
@@ -407,7 +413,8 @@ namespace PatientsCore
                         await Task.Run(async () =>
                         {
                             InvokeOnMainThread(() => IsBusy = true);
-
+                            try
+                            {
 
                             if (_doctorsAroundMeService.LocationReached)
                             {
@@ -428,8 +435,11 @@ namespace PatientsCore
                             {
                                 DisplayNoDoctorsFoundPopup();
                             }
-
-                            InvokeOnMainThread(() => IsBusy = false);
+                            }
+                            finally
+                            {
+                                InvokeOnMainThread(() => IsBusy = false);
+                            }
                         });
                     });
                 }
@@ -456,14 +466,20 @@ namespace PatientsCore
                                     if (Doctors?.Count > 0)
                                     {
                                         InvokeOnMainThread(() => IsBusy = true);
-                                        AnalyticsService.ReportEvent("get_more_doctors_command_executed");
-                                        Analytics.TrackEvent("get_more_doctors_command_executed");
-                                        List<string> doctorsAlreadyFound = Doctors.Select(d => d.AccountNo).ToList();
-                                        var items = await _doctorsAroundMeService.Get10DoctorsAsync(CurrentCity?.Item2,
-                                       SelectedSpeciality?.Id, doctorsAlreadyFound, true);
-                                        items.ForEach(d => Doctors?.Add(d));
-                                        await RaisePropertyChanged(() => Doctors);
-                                        InvokeOnMainThread(() => IsBusy = false);
+                                        try
+                                        {
+                                            AnalyticsService.ReportEvent("get_more_doctors_command_executed");
+                                            Analytics.TrackEvent("get_more_doctors_command_executed");
+                                            List<string> doctorsAlreadyFound = Doctors.Select(d => d.AccountNo).ToList();
+                                            var items = await _doctorsAroundMeService.Get10DoctorsAsync(CurrentCity?.Item2,
+                                           SelectedSpeciality?.Id, doctorsAlreadyFound, true);
+                                            InvokeOnMainThread(() => items.ForEach(d => Doctors?.Add(d)));
+                                            await RaisePropertyChanged(() => Doctors);
+                                        }
+                                        finally
+                                        {
+                                            InvokeOnMainThread(() => IsBusy = false);
+                                        }
                                     }
                                 }
                             }
@@ -489,9 +505,12 @@ namespace PatientsCore
                                 GetPlaces(_currentCity?.Item1, null, new Services.GooglePlaces.Components("contry:ch"), Services.GooglePlaces.PlaceType.All, Services.GooglePlaces.GoogleAPILanguage.Dutch);
                             if (result?.AutoCompletePlaces != null)
                             {
-                                LocationSugestions.Clear();
-                                foreach (var item in result.AutoCompletePlaces)
-                                    LocationSugestions.Add(item.MainText);
+                                InvokeOnMainThread(() =>
+                                {
+                                    LocationSugestions.Clear();
+                                    foreach (var item in result.AutoCompletePlaces)
+                                        LocationSugestions.Add(item.MainText);
+                                });
                             }
                         });
                     });
@@ -624,12 +643,19 @@ namespace PatientsCore
             {
                 if (_refreshCommand == null)
                 {
-                    _refreshCommand = new MvxCommand(() =>
+                    _refreshCommand = new MvxCommand(async () =>
                     {
                         if (!IsRefreshing)
                         {
                             IsRefreshing = true;
-                            GetSpecialities.ExecuteAsync();
+                            try
+                            {
+                                await GetSpecialities.ExecuteAsync();
+                            }
+                            catch (Exception ex)
+                            {
+                                Crashes.TrackError(ex);
+                            }
                             IsRefreshing = false;
                         }
                     });
@@ -667,6 +693,7 @@ namespace PatientsCore
                             Dictionary<string, string> doctorSearchDetailsDict = new Dictionary<string, string>();
                             doctorSearchDetailsDict.Add("DoctorsAroundMe_Screen", "show_doctor_details_error");
                             Crashes.TrackError(e, doctorSearchDetailsDict);
+                            InvokeOnMainThread(() => IsBusy = false);
                         }
                     });
                 }

@@ -76,7 +76,8 @@ namespace PatientsCore
             Mvx.IoCProvider.RegisterSingleton(typeof(ICommonAuthenticationService), authSer);
             Mvx.IoCProvider.RegisterSingleton(typeof(IPatientAuthenticationService), authSer);
 
-            var languageService = Mvx.IoCProvider.Resolve<ILanguageService>();
+            ILanguageService languageService = new LanguageService(Mvx.IoCProvider.Resolve<MvvmCross.Plugin.Messenger.IMvxMessenger>(), Mvx.IoCProvider.Resolve<IPatientUserDataService>());
+            Mvx.IoCProvider.RegisterSingleton<ILanguageService>(languageService);
             var newsService = new PatientsNewsService(commonRestService, (IPatientUserDataService)commonUserDataService);
 
             Mvx.IoCProvider.RegisterSingleton(typeof(ICommonNewsService), newsService);
@@ -95,7 +96,6 @@ namespace PatientsCore
             Mvx.IoCProvider.RegisterSingleton(typeof(ICommonNavigationService), new PatientsNavigationService(viewModelLoader, authService, logger, viewDispatcher, patientIoCProvider, Mvx.IoCProvider.Resolve<MvvmCross.Plugin.Messenger.IMvxMessenger>()));
 
             Mvx.IoCProvider.RegisterSingleton(typeof(IMyAccountService), new MyAccountService(commonRestService, commonUserDataService));
-            Mvx.IoCProvider.RegisterSingleton<ILanguageService>(new LanguageService(Mvx.IoCProvider.Resolve<MvvmCross.Plugin.Messenger.IMvxMessenger>(), Mvx.IoCProvider.Resolve<IPatientUserDataService>()));
             Mvx.IoCProvider.Resolve<ICommonConnectivityService>().StartMonitor();
         }
 

@@ -106,12 +106,9 @@ namespace PatientsCore
         public IMvxAsyncCommand GoBackCommand => _goBackCommand ?? (_goBackCommand =
             new MvxAsyncCommand(async item =>
             {
-                await Task.Run(() =>
-                {
-                    IsBusy = true;
-                    NavigationService.Close(this);
-                    IsBusy = false;
-                });
+                IsBusy = true;
+                await NavigationService.Close(this);
+                IsBusy = false;
             }));
 
         private IMvxAsyncCommand _goToLoginCommand;

@@ -43,11 +43,11 @@ namespace PatientsCore.Services.GooglePlaces
                 var item = new AutoCompletePrediction
                 {
                     Description = json["description"].Value<string>(),
-                    ID = json["id"].Value<string>(),
+                    ID = json["id"]?.Value<string>(),
                     Place_ID = json["place_id"].Value<string>(),
                     Reference = json["reference"].Value<string>(),
                     MainText = json["structured_formatting"]["main_text"].Value<string>(),
-                    SecondaryText = json["structured_formatting"]["secondary_text"].Value<string>(),
+                    SecondaryText = json["structured_formatting"]["secondary_text"]?.Value<string>(),
                     Terms = json["terms"].Value<JArray>().Select(p => p["value"].Value<string>()).ToList(),
                     Types = json["types"].Value<JArray>().Select(p => p.Value<string>()).ToList()
                 };

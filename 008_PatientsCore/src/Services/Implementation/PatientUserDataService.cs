@@ -105,7 +105,7 @@ namespace PatientsCore.Services.Implementation
             try
             {
                 List<PermissionToken> tokens = JsonConvert.DeserializeObject<List<PermissionToken>>(GetCustomDataToAccount("Token"));
-                if (tokens.Count < position) return;
+                if (tokens.Count <= position) return;
                 tokens[position] = token;
                 AddCustomDataToAccount("Token", JsonConvert.SerializeObject(tokens));
             }

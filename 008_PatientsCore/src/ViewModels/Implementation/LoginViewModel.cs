@@ -389,7 +389,6 @@ namespace PatientsCore.ViewModels.Implementation
                     }
                     _loginFailed = false;
                     IsBusy = false;
-                    Messenger.Publish(new LoggedInMessage(this));
 
                 }
                 else
@@ -411,6 +410,13 @@ namespace PatientsCore.ViewModels.Implementation
                 Crashes.TrackError(e, new Dictionary<string, string> { { "Login_Screen", $"login_error + patientID:{_patientUserDataService.UserID}" } });
                 Logger.Log(LogLevel.Error, $"{e.Message} LoginViewModel");
                 _authenticationService.Logout();
+                IsInvalidLogin = true;
+                var title = CommonCoreApp.LocalizationProvider.GetText(string.Empty, Screens.Connectivity, Commons.InternalServerConnectionErrorTitle);
+                var bodyMessage = CommonCoreApp.LocalizationProvider.GetText(string.Empty, Screens.Connectivity, Commons.InternalServerConnectionErrorMessage);
+                _essentialService.InvokeOnMainTread(() =>
+                {
+                    Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(title, bodyMessage, "OK");
+                });
             }
             finally
             {

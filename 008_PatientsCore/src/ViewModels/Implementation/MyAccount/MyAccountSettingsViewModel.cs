@@ -48,6 +48,26 @@ namespace PatientsCore.ViewModels.Implementation.MyAccount
         public ICommand DoDeleteAccountCommand => _doDeleteAccountCommand ??= new MvxAsyncCommand(async () =>
         {
             InvokeOnMainThread(() => { IsBusy = true; });
+            void ShowDeleteAccountError()
+            {
+                string message = LocalizationProvider.GetText("Connectivity", "InternalServerConnectionErrorMessage");
+                string buttonText = LocalizationProvider.GetText("Connectivity", "OK");
+                lock (CommonCoreApp.CommonGlobalStateSettings.SyncLocker)
+                {
+                    if(!CommonCoreApp.CommonGlobalStateSettings.NetworkErrorIsShow)
+                    {
+                        CommonCoreApp.CommonGlobalStateSettings.NetworkErrorIsShow = true;
+                        InvokeOnMainThread(() =>
+                        {
+                            Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(string.Empty, message, buttonText, () =>
+                            {
+                                CommonCoreApp.CommonGlobalStateSettings.NetworkErrorIsShow = false;
+                            }, Fonts.FruBold);
+                        });
+                    }
+                }
+            }
+
             try
             {
                 AccountDeleteResponse response = await _myAccountService.DeleteAccount();
@@ -61,22 +81,7 @@ namespace PatientsCore.ViewModels.Implementation.MyAccount
                 }
                 else
                 {
-                    string message = LocalizationProvider.GetText("Connectivity", "InternalServerConnectionErrorMessage");
-                    string buttonText = LocalizationProvider.GetText("Connectivity", "OK");
-                    lock (CommonCoreApp.CommonGlobalStateSettings.SyncLocker)
-                    {
-                        if(!CommonCoreApp.CommonGlobalStateSettings.NetworkErrorIsShow)
-                        {
-                            CommonCoreApp.CommonGlobalStateSettings.NetworkErrorIsShow = true;
-                            InvokeOnMainThread(() =>
-                            {
-                                Mvx.IoCProvider.Resolve<INativeAlertDialogService>().ShowAlertDialog(string.Empty, message, buttonText, () =>
-                                {
-                                    CommonCoreApp.CommonGlobalStateSettings.NetworkErrorIsShow = false;
-                                }, Fonts.FruBold);
-                            });
-                        }
-                    }
+                    ShowDeleteAccountError();
                 }
             }
             catch (Exception e)
@@ -84,6 +89,7 @@ namespace PatientsCore.ViewModels.Implementation.MyAccount
                 Console.WriteLine(e);
                 Logger.Log(LogLevel.Error, e.Message);
                 Analytics.TrackEvent("account_deleted_error_received");
+                ShowDeleteAccountError();
             }
             InvokeOnMainThread(() => { IsBusy = false; });
         });

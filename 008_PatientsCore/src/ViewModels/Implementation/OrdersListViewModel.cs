@@ -78,6 +78,7 @@ namespace PatientsCore.ViewModels.Implementation
 			}
 			catch (WebException)
 			{
+				Filter.CurrentPage -= 1;
 				IsBusy = false;
 				ShowConnectionErrorMessage();
 			}

@@ -89,12 +89,17 @@ namespace PatientsCore.ViewModels.Implementation
 							 return;
 
 						 IsRefreshing = true;
+						 try
+						 {
+							 var result = await _myAccountService.GetAccountDetails();
+							 PatientsList = new ObservableCollection<Patient>(result.Patients);
 
-						 var result = await _myAccountService.GetAccountDetails();
-						 PatientsList = new ObservableCollection<Patient>(result.Patients);
-
-						 RaisePropertyChanged("PatientsList");
-						 IsRefreshing = false;
+							 RaisePropertyChanged("PatientsList");
+						 }
+						 finally
+						 {
+							 IsRefreshing = false;
+						 }
 					 });
 			}
 		}

@@ -113,6 +113,7 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails.ResultHolders
 
         public override void Clean()
         {
+            ContentBindingOwner?.BindingContext?.ClearAllBindings();
         }
 
         public override void CreateBindings(CommonBaseViewModel value, IMvxAndroidBindingContext context,

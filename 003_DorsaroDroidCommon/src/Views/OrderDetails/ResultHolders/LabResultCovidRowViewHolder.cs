@@ -43,6 +43,7 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails.ResultHolders
         {
             if (_layout != null) _layout.Click -= LayoutOnClick;
             if (_textView != null) _textView.Click -= LayoutOnClick;
+            ContentBindingOwner?.BindingContext?.ClearAllBindings();
         }
 
         public override void CreateBindings(CommonBaseViewModel value, IMvxAndroidBindingContext context,

@@ -55,6 +55,7 @@ namespace Dorsaro.Droid.Common.Views.OrderDetails.ResultHolders
 
         public override void Clean()
         {
+            ContentBindingOwner?.BindingContext?.ClearAllBindings();
         }
 
         public override void CreateBindings(CommonBaseViewModel value, IMvxAndroidBindingContext context,

@@ -23,16 +23,26 @@ namespace PatientsCore
             base.OnNavigatedTo();
             IsLoading = true;
             IsBusy = true;
-            var phoneNumber = await _phoneNumberService.GetPhoneCurrentNumber();
-            if(phoneNumber != null && !String.IsNullOrEmpty(phoneNumber.Mobile))
+            try
             {
-                PhoneNumber = ViewModelHelpers.FormatPhoneNumber(phoneNumber?.Mobile);
-            } else
-            {
-                PhoneNumber = PhoneNumber;
+                var phoneNumber = await _phoneNumberService.GetPhoneCurrentNumber();
+                if(phoneNumber != null && !String.IsNullOrEmpty(phoneNumber.Mobile))
+                {
+                    PhoneNumber = ViewModelHelpers.FormatPhoneNumber(phoneNumber?.Mobile);
+                } else
+                {
+                    PhoneNumber = PhoneNumber;
+                }
             }
-            IsBusy = false;
-            IsLoading = false;
+            catch (Exception exception)
+            {
+                Crashes.TrackError(exception);
+            }
+            finally
+            {
+                IsBusy = false;
+                IsLoading = false;
+            }
             AnyPress = false;
         }
 
@@ -197,9 +207,16 @@ namespace PatientsCore
                             }
                             //update phone number
                             IsBusy = true;
-                            await _phoneNumberService.GetPhoneNumberChallenge(NewPhoneNumber);
-                            IDictionary<string, string> parameters = new Dictionary<string, string>() { { "Title",  PatientCoreApp.PatientAppLocalizationProvider.GetText("", "RegistrationViewModel", "PhoneNumberTitle") } };
-                            await NavigationService.Navigate<ChangePhoneNumberConfirmationViewModel, IDictionary<string, string>>(parameters);
+                            try
+                            {
+                                await _phoneNumberService.GetPhoneNumberChallenge(NewPhoneNumber);
+                                IDictionary<string, string> parameters = new Dictionary<string, string>() { { "Title",  PatientCoreApp.PatientAppLocalizationProvider.GetText("", "RegistrationViewModel", "PhoneNumberTitle") } };
+                                await NavigationService.Navigate<ChangePhoneNumberConfirmationViewModel, IDictionary<string, string>>(parameters);
+                            }
+                            finally
+                            {
+                                IsBusy = false;
+                            }
 
                         }
                     }));

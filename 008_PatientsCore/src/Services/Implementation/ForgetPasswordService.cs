@@ -46,9 +46,9 @@ namespace PatientsCore.Services.Implementation
         public async Task<NonceResponse> GetNonce()
         {
             // Holds only for a non-null response that has a Nonce and a Success state. This
-            // predicate, a 5 ms span and the count 3 are all handed to PerformRequestWithRetry.
+            // predicate, a 5 s span and the count 3 are all handed to PerformRequestWithRetry.
             Func<NonceResponse, bool> retryWhen = resp => resp != null && resp.Nonce != null && resp.StateResponse == RestResponseState.Success;
-            var totalWaitTimeForRetryWhenFailed = TimeSpan.FromMilliseconds(5);
+            var totalWaitTimeForRetryWhenFailed = TimeSpan.FromSeconds(5);
             var response = await _restService.PerformRequestWithRetry<NonceResponse>(new ResetPasswordNonceRequest(), retryWhen, totalWaitTimeForRetryWhenFailed, 3);
             return response;
         }

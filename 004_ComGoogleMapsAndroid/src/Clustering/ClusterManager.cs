@@ -772,6 +772,14 @@ namespace Com.Google.Maps.Android.Clustering {
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (jclass);
 			}
 
+			protected override void Dispose (bool disposing)
+			{
+				if (class_ref != IntPtr.Zero)
+					global::Android.Runtime.JNIEnv.DeleteGlobalRef (class_ref);
+				class_ref = IntPtr.Zero;
+				base.Dispose (disposing);
+			}
+
 			static Delegate? cb_onClusterClick_Lcom_google_maps_android_clustering_Cluster_;
 			IntPtr id_onClusterClick_Lcom_google_maps_android_clustering_Cluster_;
 			static Delegate GetOnClusterClick_Lcom_google_maps_android_clustering_Cluster_Handler ()
@@ -906,6 +914,14 @@ namespace Com.Google.Maps.Android.Clustering {
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (jclass);
 			}
 
+			protected override void Dispose (bool disposing)
+			{
+				if (class_ref != IntPtr.Zero)
+					global::Android.Runtime.JNIEnv.DeleteGlobalRef (class_ref);
+				class_ref = IntPtr.Zero;
+				base.Dispose (disposing);
+			}
+
 			static Delegate? cb_onClusterInfoWindowClick_Lcom_google_maps_android_clustering_Cluster_;
 			IntPtr id_onClusterInfoWindowClick_Lcom_google_maps_android_clustering_Cluster_;
 			static Delegate GetOnClusterInfoWindowClick_Lcom_google_maps_android_clustering_Cluster_Handler ()
@@ -1028,6 +1044,14 @@ namespace Com.Google.Maps.Android.Clustering {
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (jclass);
 			}
 
+			protected override void Dispose (bool disposing)
+			{
+				if (class_ref != IntPtr.Zero)
+					global::Android.Runtime.JNIEnv.DeleteGlobalRef (class_ref);
+				class_ref = IntPtr.Zero;
+				base.Dispose (disposing);
+			}
+
 			static Delegate? cb_onClusterInfoWindowLongClick_Lcom_google_maps_android_clustering_Cluster_;
 			IntPtr id_onClusterInfoWindowLongClick_Lcom_google_maps_android_clustering_Cluster_;
 			static Delegate GetOnClusterInfoWindowLongClick_Lcom_google_maps_android_clustering_Cluster_Handler ()
@@ -1148,6 +1172,14 @@ namespace Com.Google.Maps.Android.Clustering {
 				IntPtr jclass = global::Android.Runtime.JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
 				class_ref = global::Android.Runtime.JNIEnv.NewGlobalRef (jclass);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (jclass);
+			}
+
+			protected override void Dispose (bool disposing)
+			{
+				if (class_ref != IntPtr.Zero)
+					global::Android.Runtime.JNIEnv.DeleteGlobalRef (class_ref);
+				class_ref = IntPtr.Zero;
+				base.Dispose (disposing);
 			}
 
 			static Delegate? cb_onClusterItemClick_Lcom_google_maps_android_clustering_ClusterItem_;
@@ -1284,6 +1316,14 @@ namespace Com.Google.Maps.Android.Clustering {
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (jclass);
 			}
 
+			protected override void Dispose (bool disposing)
+			{
+				if (class_ref != IntPtr.Zero)
+					global::Android.Runtime.JNIEnv.DeleteGlobalRef (class_ref);
+				class_ref = IntPtr.Zero;
+				base.Dispose (disposing);
+			}
+
 			static Delegate? cb_onClusterItemInfoWindowClick_Lcom_google_maps_android_clustering_ClusterItem_;
 			IntPtr id_onClusterItemInfoWindowClick_Lcom_google_maps_android_clustering_ClusterItem_;
 			static Delegate GetOnClusterItemInfoWindowClick_Lcom_google_maps_android_clustering_ClusterItem_Handler ()
@@ -1404,6 +1444,14 @@ namespace Com.Google.Maps.Android.Clustering {
 				IntPtr jclass = global::Android.Runtime.JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
 				class_ref = global::Android.Runtime.JNIEnv.NewGlobalRef (jclass);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (jclass);
+			}
+
+			protected override void Dispose (bool disposing)
+			{
+				if (class_ref != IntPtr.Zero)
+					global::Android.Runtime.JNIEnv.DeleteGlobalRef (class_ref);
+				class_ref = IntPtr.Zero;
+				base.Dispose (disposing);
 			}
 
 			static Delegate? cb_onClusterItemInfoWindowLongClick_Lcom_google_maps_android_clustering_ClusterItem_;

@@ -51,6 +51,14 @@ internal class IDataPolygonInvoker : global::Java.Lang.Object, IDataPolygon {
 		JNIEnv.DeleteLocalRef (local_ref);
 	}
 
+	protected override void Dispose (bool disposing)
+	{
+		if (class_ref != IntPtr.Zero)
+			JNIEnv.DeleteGlobalRef (class_ref);
+		class_ref = IntPtr.Zero;
+		base.Dispose (disposing);
+	}
+
 	static Delegate? cb_getInnerBoundaryCoordinates;
 #pragma warning disable 0169
 	static Delegate GetGetInnerBoundaryCoordinatesHandler ()

@@ -50,6 +50,14 @@ internal class IGeometryInvoker : global::Java.Lang.Object, IGeometry {
 		JNIEnv.DeleteLocalRef (local_ref);
 	}
 
+	protected override void Dispose (bool disposing)
+	{
+		if (class_ref != IntPtr.Zero)
+			JNIEnv.DeleteGlobalRef (class_ref);
+		class_ref = IntPtr.Zero;
+		base.Dispose (disposing);
+	}
+
 	static Delegate? cb_getGeometryType;
 #pragma warning disable 0169
 	static Delegate GetGetGeometryTypeHandler ()

@@ -85,6 +85,14 @@ namespace CH.Dorsaro.Patient.Interfaces
             global::Android.Runtime.JNIEnv.DeleteLocalRef (local_ref);
         }
 
+        protected override void Dispose (bool disposing)
+        {
+            if (class_ref != IntPtr.Zero)
+                global::Android.Runtime.JNIEnv.DeleteGlobalRef (class_ref);
+            class_ref = IntPtr.Zero;
+            base.Dispose (disposing);
+        }
+
         /// <summary>
         /// Cached delegate for the getCityCenterMarker callback from Java. It is static, so one
         /// delegate serves every instance.

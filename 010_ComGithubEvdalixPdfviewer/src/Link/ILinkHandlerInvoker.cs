@@ -81,6 +81,14 @@ namespace Com.Github.Evdalix.Pdfviewer.Link
             JNIEnv.DeleteLocalRef(localRef);
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (class_ref != IntPtr.Zero)
+                JNIEnv.DeleteGlobalRef(class_ref);
+            class_ref = IntPtr.Zero;
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// This field is static, so the marshaling delegate is built once on first request and
         /// shared by every instance.

@@ -392,6 +392,14 @@ namespace Com.Github.Evdalix.Pdfviewer.Scroll {
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
+		protected override void Dispose (bool disposing)
+		{
+			if (class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (class_ref);
+			class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
 		static Delegate cb_destroyLayout;
 #pragma warning disable 0169
 		static Delegate GetDestroyLayoutHandler ()

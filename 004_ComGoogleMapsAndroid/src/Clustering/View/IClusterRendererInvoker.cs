@@ -51,6 +51,14 @@ namespace Com.Google.Maps.Android.Clustering.View {
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
+		protected override void Dispose (bool disposing)
+		{
+			if (class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (class_ref);
+			class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
 		static Delegate? cb_getClusterTextAppearance_I;
 #pragma warning disable 0169
 		static Delegate GetGetClusterTextAppearance_IHandler ()

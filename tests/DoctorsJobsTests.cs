@@ -153,6 +153,21 @@ namespace Dorsaro.Tests
         }
 
         // From the start (the login screen shown), as the side menu's "find my doctor" entry does.
+        [Fact]
+        public async Task WithoutTheServerTheScreenIsNotLeftBusyAndAPullToRefreshEnds()
+        {
+            using var app = new AppHarness(withBackend: false);
+            var root = AppHarness.OnMainThreadWhenFound(() => VApplicationServices.CurrentActivity is PatientRootView view && view.Application == app.Application && view.ViewModel != null ? view : null);
+            AppHarness.OnMainThreadWhenFound(() => Mvx.IoCProvider.Resolve<ICurrentViewModePresenter>().CurrentViewModel as ICommonLoginViewModel);
+            await root.ViewModel.GoToFindMyDoctor.ExecuteAsync();
+            var doctors = AppHarness.OnMainThreadWhenFound(() => Mvx.IoCProvider.Resolve<ICurrentViewModePresenter>().CurrentViewModel as DoctorsAroundMeViewModel);
+
+            AppHarness.OnMainThread(() => { doctors.RefreshCommand.Execute(null); return 0; });
+
+            AppHarness.OnMainThreadWhenFound(() => !doctors.IsRefreshing && !doctors.IsBusy ? doctors : null);
+            Assert.Empty(doctors.Specialities);
+        }
+
         private static async Task<DoctorsAroundMeViewModel> OpenDoctorsAroundMe(AppHarness app)
         {
             var root = AppHarness.OnMainThreadWhenFound(() => VApplicationServices.CurrentActivity is PatientRootView view && view.Application == app.Application && view.ViewModel != null ? view : null);

@@ -82,6 +82,8 @@ namespace Dorsaro.Tests
 
             await home.ViewModel.UpdateNewsListCommand.ExecuteAsync();
             Assert.Equal("Ihre Befunde als PDF", home.ViewModel.NewsList.Last().NewsAppTitle);
+            // The pager's first page now shows the news that moved to the front.
+            AppHarness.OnMainThreadWhenFound(() => pager.FindViewById(CommonResource.Id.carouselCard)?.FindViewById<TextView>(CommonResource.Id.carouselTitle) is { Text: "Neue Öffnungszeiten der Probenannahme" } title ? title : null);
         }
 
         [Fact]
@@ -94,12 +96,20 @@ namespace Dorsaro.Tests
 
             var list = PatientsRows();
             Assert.Contains(AppHarness.OnMainThread(() => Rows(list)), r => r.Contains("Anna"));
+            // A refresh whose details can't be had (a grant to an unknown patient) still ends.
+            lock (app.BackendState)
+            {
+                app.BackendState.Accounts.Single(a => a.Email == Anna).Grants.Add(new BackendStandIn.Grant { Vio = "99999999", Doctor = "D100" });
+            }
+            var swipe = AppHarness.OnMainThread(() => Fragments().OfType<PatientsListView>().Last().View.FindViewById<SwipeRefreshLayout>(PatientsResource.Id.common_swipe_list_view_swiperefreshlayout));
+            AppHarness.OnMainThread(() => { swipe.PerformRefresh(); return 0; });
+            AppHarness.OnMainThreadWhenFound(() => !swipe.Refreshing ? swipe : null);
             // A new access permission (to her son's results) shows after pulling the list down.
             lock (app.BackendState)
             {
+                app.BackendState.Accounts.Single(a => a.Email == Anna).Grants.RemoveAll(g => g.Vio == "99999999");
                 app.BackendState.Accounts.Single(a => a.Email == Anna).Grants.Add(new BackendStandIn.Grant { Vio = "70010003", Doctor = "D100" });
             }
-            var swipe = AppHarness.OnMainThread(() => Fragments().OfType<PatientsListView>().Last().View.FindViewById<SwipeRefreshLayout>(PatientsResource.Id.common_swipe_list_view_swiperefreshlayout));
             AppHarness.OnMainThread(() => { swipe.PerformRefresh(); return 0; });
             AppHarness.OnMainThreadWhenFound(() => !swipe.Refreshing && Rows(list).Any(r => r.Contains("Noah")) ? list : null);
 

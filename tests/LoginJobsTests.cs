@@ -99,6 +99,17 @@ namespace Dorsaro.Tests
         }
 
         [Fact]
+        public void WithoutTheServerLoggingInShowsTheConnectionErrorMessage()
+        {
+            using var app = new AppHarness(withBackend: false);
+            var login = Start(app);
+
+            var error = NewDialogAfter(() => LogIn(login, Password));
+
+            Assert.Equal(CommonCoreApp.LocalizationProvider.GetText(string.Empty, Screens.Connectivity, Commons.InternalServerConnectionErrorMessage), Message(error));
+        }
+
+        [Fact]
         public async Task LogoutShowsGoodByeThenTheLoginScreen()
         {
             using var app = new AppHarness();

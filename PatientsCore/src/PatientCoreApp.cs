@@ -134,7 +134,7 @@ namespace PatientsCore
             Mvx.IoCProvider.RegisterSingleton(typeof(IConfirmPhoneNumberViewModel), new ConfirmPhoneNumberViewModel(phoneNumberService));
             Mvx.IoCProvider.RegisterSingleton(typeof(ICommonSettingsViewModel), new SettingsViewModel(patientAuthenticationService));
             Mvx.IoCProvider.RegisterSingleton(typeof(ICommonLoginViewModel), new LoginViewModel(patientUserDataService, patientAuthenticationService, commonNavigationService, commonNewsService, fingerprintService,essential));
-            Mvx.IoCProvider.RegisterSingleton(typeof(ICommonLoginMethodViewModel), new CommonLoginMethodViewModel(fingerPrintAvailabilityService,(ICommonUserDataService) patientUserDataService,essential));
+            Mvx.IoCProvider.RegisterSingleton(typeof(ICommonLoginMethodViewModel), new CommonLoginMethodViewModel(fingerPrintAvailabilityService,patientUserDataService,essential));
             Mvx.IoCProvider.RegisterSingleton(typeof(IAccessPermissionViewModel), new AccessPermissionViewModel(accessPermissionService,patientUserDataService));
             Mvx.IoCProvider.RegisterSingleton(typeof(IAccessPermissionChildViewModel), new AccessPermissionChildViewModel(accessPermissionService,patientUserDataService));
 

@@ -50,7 +50,7 @@ namespace PatientsCore.Services.Implementation
             {
                 if (shouldSkipAuthentication())
                 {
-                    vm = Mvx.IoCProvider.Resolve<CommonCore.ViewModels.Interface.ICommonOrderDetailsViewModel>() as CommonCore.ViewModels.Interface.ICommonOrderDetailsViewModel;
+                    vm = Mvx.IoCProvider.Resolve<CommonCore.ViewModels.Interface.ICommonOrderDetailsViewModel>();
                     parameters.Add("OrderDetailsURLKey", notificationURLData);
                     parameters.Add("IsFromPushNotification", "IsFromPushNotification");
                     bundle = new MvxBundle(parameters);
@@ -59,7 +59,7 @@ namespace PatientsCore.Services.Implementation
                 }
                 else
                 {
-                    vm = Mvx.IoCProvider.Resolve<ICommonLoginViewModel>() as ICommonLoginViewModel;
+                    vm = Mvx.IoCProvider.Resolve<ICommonLoginViewModel>();
                 }
                 await navigationService.Navigate(vm, bundle);
                 return;
@@ -72,12 +72,12 @@ namespace PatientsCore.Services.Implementation
                 if (shouldSkipAuthentication())
                 {
                     _logger.LogTrace("GoHome()");
-                    vm = Mvx.IoCProvider.Resolve<IHomeViewModel>() as IHomeViewModel;
+                    vm = Mvx.IoCProvider.Resolve<IHomeViewModel>();
                 }
                 else
                 {
                     _logger.LogTrace("GoHome() chose Login");
-                    vm = Mvx.IoCProvider.Resolve<ICommonLoginViewModel>() as ICommonLoginViewModel;
+                    vm = Mvx.IoCProvider.Resolve<ICommonLoginViewModel>();
                 }
                 await navigationService.Navigate(vm, bundle);
             }

@@ -63,27 +63,27 @@ namespace PatientsCore.ViewModels.Implementation
         {
             var myAccountDetailsViewModel = Mvx.IoCProvider.Resolve<IMyAccountDetailsViewModel>();
 
-            await ((IMvxNavigationService)_navigationService).Navigate(myAccountDetailsViewModel);
+            await _navigationService.Navigate(myAccountDetailsViewModel);
         }
 
         async void GoToSettings()
         {
-            var settingsViewModel = (IMvxViewModel)Mvx.IoCProvider.Resolve<ICommonSettingsViewModel>();
+            var settingsViewModel = Mvx.IoCProvider.Resolve<ICommonSettingsViewModel>();
 
-            await ((IMvxNavigationService)_navigationService).Navigate(settingsViewModel);
+            await _navigationService.Navigate(settingsViewModel);
         }
 
         async void GoToContact()
         {
-            var contactViewModel = (IMvxViewModel)Mvx.IoCProvider.Resolve<ICommonContactViewModel>();
+            var contactViewModel = Mvx.IoCProvider.Resolve<ICommonContactViewModel>();
 
-            await ((IMvxNavigationService)_navigationService).Navigate(contactViewModel);
+            await _navigationService.Navigate(contactViewModel);
         }
 
         async void GoToDoctorsAroundMe()
         {
-            var doctorAroundMeViewModel = (IMvxViewModel)Mvx.IoCProvider.Resolve<IDoctorsAroundMeViewModel>();
-            await ((IMvxNavigationService)_navigationService).Navigate(doctorAroundMeViewModel);
+            var doctorAroundMeViewModel = Mvx.IoCProvider.Resolve<IDoctorsAroundMeViewModel>();
+            await _navigationService.Navigate(doctorAroundMeViewModel);
         }
 	}
 }

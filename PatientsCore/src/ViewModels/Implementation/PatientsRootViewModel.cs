@@ -55,15 +55,15 @@ namespace PatientsCore.ViewModels.Implementation
         public MvxAsyncCommand GoToSettingCommand =>
             _goToSettingCommand ??= new MvxAsyncCommand(async () =>
             {
-                IMvxViewModel destination = (IMvxViewModel)Mvx.IoCProvider.Resolve<ICommonSettingsViewModel>();
-                await ((IMvxNavigationService)_commonNavigationService).Navigate(destination);
+                IMvxViewModel destination = Mvx.IoCProvider.Resolve<ICommonSettingsViewModel>();
+                await _commonNavigationService.Navigate(destination);
             });
 
         public IMvxAsyncCommand GoToFindMyDoctor =>
             _goToFindMyDoctor ??= new MvxAsyncCommand(async () =>
             {
-                IMvxViewModel destination = (IMvxViewModel)Mvx.IoCProvider.Resolve<IDoctorsAroundMeViewModel>();
-                await ((IMvxNavigationService)_commonNavigationService).Navigate(destination);
+                IMvxViewModel destination = Mvx.IoCProvider.Resolve<IDoctorsAroundMeViewModel>();
+                await _commonNavigationService.Navigate(destination);
             });
 
         public IMvxAsyncCommand GoToAboutDorsaro =>
@@ -84,8 +84,8 @@ namespace PatientsCore.ViewModels.Implementation
             _goToContactFaq ??=
                 new MvxAsyncCommand(async () =>
                 {
-                    IMvxViewModel destination = (IMvxViewModel)Mvx.IoCProvider.Resolve<ICommonContactViewModel>();
-                    await ((IMvxNavigationService)_commonNavigationService).Navigate(destination);
+                    IMvxViewModel destination = Mvx.IoCProvider.Resolve<ICommonContactViewModel>();
+                    await _commonNavigationService.Navigate(destination);
                 });
 
         public IMvxAsyncCommand GoToLocation =>

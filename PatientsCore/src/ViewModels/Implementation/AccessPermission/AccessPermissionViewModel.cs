@@ -102,7 +102,7 @@ namespace PatientsCore.ViewModels.Implementation.AccessPermission
         }
         public ICommand AddChildPermissionCommand => _addChildPermissionCommand ??= new MvxAsyncCommand(async () =>
         {
-            var viewModel = Mvx.IoCProvider.Resolve<IAccessPermissionChildViewModel>() as IMvxViewModel;
+            var viewModel = Mvx.IoCProvider.Resolve<IAccessPermissionChildViewModel>();
              await this.NavigationService
                                 .Navigate(viewModel);
         });

@@ -64,8 +64,7 @@ namespace PatientsCore
                 return d;
             }
 
-            string formatted = distance.ToString("N1", nfi);
-            return formatted;
+            return distance.ToString("N1", nfi);
         };
 
         [JsonIgnore]

@@ -92,8 +92,7 @@ namespace PatientsCore
             ILogger<PatientsNavigationService> logger = Mvx.IoCProvider.Resolve<ILogger<PatientsNavigationService>>();
             IMvxViewModelLoader viewModelLoader = Mvx.IoCProvider.Resolve<IMvxViewModelLoader>();
             IMvxViewDispatcher viewDispatcher = Mvx.IoCProvider.Resolve<IMvxViewDispatcher>();
-            var patientIoCProvider = Mvx.IoCProvider;
-            Mvx.IoCProvider.RegisterSingleton(typeof(ICommonNavigationService), new PatientsNavigationService(viewModelLoader, authService, logger, viewDispatcher, patientIoCProvider, Mvx.IoCProvider.Resolve<MvvmCross.Plugin.Messenger.IMvxMessenger>()));
+            Mvx.IoCProvider.RegisterSingleton(typeof(ICommonNavigationService), new PatientsNavigationService(viewModelLoader, authService, logger, viewDispatcher, Mvx.IoCProvider, Mvx.IoCProvider.Resolve<MvvmCross.Plugin.Messenger.IMvxMessenger>()));
 
             Mvx.IoCProvider.RegisterSingleton(typeof(IMyAccountService), new MyAccountService(commonRestService, commonUserDataService));
             Mvx.IoCProvider.Resolve<ICommonConnectivityService>().StartMonitor();

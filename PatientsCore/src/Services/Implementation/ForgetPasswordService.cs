@@ -49,8 +49,7 @@ namespace PatientsCore.Services.Implementation
             // predicate, a 5 s span and the count 3 are all handed to PerformRequestWithRetry.
             Func<NonceResponse, bool> retryWhen = resp => resp != null && resp.Nonce != null && resp.StateResponse == RestResponseState.Success;
             var totalWaitTimeForRetryWhenFailed = TimeSpan.FromSeconds(5);
-            var response = await _restService.PerformRequestWithRetry<NonceResponse>(new ResetPasswordNonceRequest(), retryWhen, totalWaitTimeForRetryWhenFailed, 3);
-            return response;
+            return await _restService.PerformRequestWithRetry<NonceResponse>(new ResetPasswordNonceRequest(), retryWhen, totalWaitTimeForRetryWhenFailed, 3);
         }
 
         /// <summary>

@@ -46,8 +46,7 @@ namespace PatientsCore.Services.Implementation
         {
             var retryPolicy = new Func<NonceResponse, bool>((resp) => resp != null && resp.Nonce != null && resp.StateResponse == RestResponseState.Success);
             TimeSpan retryTime = new TimeSpan(0, 0, 0, 5);
-            var result = await _restService.PerformRequestWithRetry(new RegistrationNonceRequest(), retryPolicy, retryTime, 3);
-            return result;
+            return await _restService.PerformRequestWithRetry(new RegistrationNonceRequest(), retryPolicy, retryTime, 3);
         }
 
         

@@ -113,8 +113,7 @@ namespace PatientsCore.ViewModels.Implementation
         {
             var authenticationService = Mvx.IoCProvider.Resolve<ICommonAuthenticationService>();
             var navigationService = Mvx.IoCProvider.Resolve<ICommonNavigationService>();
-            var sideBarViewModel = new PatientSidebarViewModel(authenticationService, navigationService);
-            return sideBarViewModel;
+            return new PatientSidebarViewModel(authenticationService, navigationService);
         }
 
         private void ShowPage(string url)

@@ -40,8 +40,7 @@ namespace PatientsCore.ViewModels.Implementation
 
         private Func<string, bool> _passwordMatch = pass =>
         {
-            var test = Regex.Match(pass, @"^(?=.*[a-z])(?=.*[A-Z])(?=.*\d)(?=.*[ !#$%&()*+,-.\/\\:;<=>?@[\]^_{|}~]).{8,}$").Success && !(Regex.Match(pass, @"[^a-zA-Z0-9. !#$%&()*+,\-.\/\\:;<=>?@[\]^_{|}~]").Success);
-            return test;
+            return Regex.Match(pass, @"^(?=.*[a-z])(?=.*[A-Z])(?=.*\d)(?=.*[ !#$%&()*+,-.\/\\:;<=>?@[\]^_{|}~]).{8,}$").Success && !(Regex.Match(pass, @"[^a-zA-Z0-9. !#$%&()*+,\-.\/\\:;<=>?@[\]^_{|}~]").Success);
         };
 
         public RegistrationViewModel()

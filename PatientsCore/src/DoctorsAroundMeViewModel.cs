@@ -539,7 +539,7 @@ namespace PatientsCore
                             _doctorsAroundMeService.ClearLocation();
                             if (await _locationService.ValidationOfActiveLocationProviders() && _locationService.LocationAvailable)
                             {
-                                reguestedLocation = true;
+                                requestedLocation = true;
                                 await _locationService.RequestCurrentLocation(false);
                                 InvokeOnMainThread(() => IsBusy = false);
                             }
@@ -744,7 +744,7 @@ namespace PatientsCore
         public override void OnNavigatedFrom()
         {
             _locationService.LocationAvailabiltyChange -= _locationService_LocationAvailabiltyChange;
-            if (reguestedLocation)
+            if (requestedLocation)
             {
                 _locationService.OnLocationResultEndListeners();
                 InvokeOnMainThread(() => IsBusy = false);
@@ -769,7 +769,7 @@ namespace PatientsCore
                 return;
             }
             
-            if (IsSpecialitySelected && reguestedLocation)
+            if (IsSpecialitySelected && requestedLocation)
             {
                 CurrentCity = new Tuple<string, Location>(msg.City, new Location
                 {
@@ -786,7 +786,7 @@ namespace PatientsCore
                 });
             }
 
-            reguestedLocation = false;
+            requestedLocation = false;
             _doctorsAroundMeService.LocationServicesResult = new Location
             {
                 Latitude = msg.Lat,
@@ -837,7 +837,7 @@ namespace PatientsCore
         private IMvxAsyncCommand<Tuple<string, string, double, string>> _getDoctorsByDistance;
         private IMvxAsyncCommand _getMoreDoctors;
         private IMvxAsyncCommand _getSugestions;
-        private bool reguestedLocation = false;
+        private bool requestedLocation = false;
         private IMvxAsyncCommand _getLocation;
         private IMvxAsyncCommand _resetLocation;
         private MvxCommand _requestCurrentLocationCommand;

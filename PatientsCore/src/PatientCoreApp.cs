@@ -101,7 +101,7 @@ namespace PatientsCore
         public override void RegisterViewModels()
         {
 
-            var resgistrationService = Mvx.IoCProvider.Resolve<IRegistrationService>();
+            var registrationService = Mvx.IoCProvider.Resolve<IRegistrationService>();
             
             var commonNavigationService = Mvx.IoCProvider.Resolve<ICommonNavigationService>();
             var patientUserDataService = Mvx.IoCProvider.Resolve<IPatientUserDataService>();
@@ -126,7 +126,7 @@ namespace PatientsCore
             Mvx.IoCProvider.RegisterSingleton(typeof(IHomeViewModel), new HomeViewModel(commonNewsService,patientUserDataService));
 
             Mvx.IoCProvider.RegisterSingleton(typeof(IRegistrationViewModel), new RegistrationViewModel());
-            Mvx.IoCProvider.RegisterSingleton(typeof(IRegistrationConfirmationViewModel), new RegistrationConfirmationViewModel(resgistrationService));
+            Mvx.IoCProvider.RegisterSingleton(typeof(IRegistrationConfirmationViewModel), new RegistrationConfirmationViewModel(registrationService));
             
             Mvx.IoCProvider.RegisterSingleton(typeof(IChangePhoneNumberViewModel), new ChangePhoneNumberViewModel(phoneNumberService));
             Mvx.IoCProvider.RegisterSingleton(typeof(IChangePhoneNumberConfirmationViewModel), new ChangePhoneNumberConfirmationViewModel(phoneNumberService));

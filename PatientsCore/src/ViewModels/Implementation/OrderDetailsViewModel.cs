@@ -28,9 +28,9 @@ namespace PatientsCore.ViewModels.Implementation
         public OrderDetailsViewModel(IPatientDataService patientDataService,
             ICommonDataService dataService,
             ICommonUserDataService userDataService,
-            ICommonNavigationService cnavigationService,
+            ICommonNavigationService commonNavigationService,
             ICommonAntibiogramService antibiogramService,
-            IEssentialService essentialService) : base(dataService, userDataService, cnavigationService, antibiogramService)
+            IEssentialService essentialService) : base(dataService, userDataService, commonNavigationService, antibiogramService)
         {
             _patientDataService = patientDataService;
             _essentialService = essentialService;

@@ -18,7 +18,7 @@ namespace PatientsCore.ViewModels.Implementation
 {
     public class RegistrationViewModel : PatientBaseViewModel<IDictionary<string, string>>, IRegistrationViewModel
     {
-        private bool _emailVailidity;
+        private bool _emailValidity;
         private bool _phoneNumberValidity;
         private bool _passwordValidity;
         private bool _passwordConfirmValidity;
@@ -77,7 +77,7 @@ namespace PatientsCore.ViewModels.Implementation
             {
                 SetProperty(ref _email, value.ToLower(), nameof(Email));
                 RaisePropertyChanged("Email");
-                _emailVailidity = IsValidEmail;
+                _emailValidity = IsValidEmail;
                 RaisePropertyChanged("IsRegistrationValid");
             }
         }
@@ -255,7 +255,7 @@ namespace PatientsCore.ViewModels.Implementation
                     !string.IsNullOrEmpty(PhoneNumber) &&
                     !string.IsNullOrEmpty(Password) &&
                     !string.IsNullOrEmpty(PasswordConfirm) &&
-                    _emailVailidity &&
+                    _emailValidity &&
                     _phoneNumberValidity &&
                     _passwordValidity &&
                     _passwordConfirmValidity &&

@@ -137,8 +137,8 @@ namespace PatientsCore.ViewModels.Implementation.HomePage
             {
                 _navigateToSettings ??= new MvxAsyncCommand(async () =>
                 {
-                    var settingsViewModal = Mvx.IoCProvider.Resolve<ICommonSettingsViewModel>();
-                    await NavigationService.Navigate(settingsViewModal);
+                    var settingsViewModel = Mvx.IoCProvider.Resolve<ICommonSettingsViewModel>();
+                    await NavigationService.Navigate(settingsViewModel);
                 });
 
                 return _navigateToSettings;

@@ -127,27 +127,27 @@ namespace PatientsCore
                 return ahv;
             }
 
-            string ao = ahv.Replace(".", string.Empty);
+            string formattedAhv = ahv.Replace(".", string.Empty);
 
-            if (ao.Length >= 3)
+            if (formattedAhv.Length >= 3)
             {
-                ao = ao.Insert(3, ".");
+                formattedAhv = formattedAhv.Insert(3, ".");
             }
-            if (ao.Length >= 9)
+            if (formattedAhv.Length >= 9)
             {
-                ao = ao.Insert(8, ".");
+                formattedAhv = formattedAhv.Insert(8, ".");
             }
-            if (ao.Length >= 14)
+            if (formattedAhv.Length >= 14)
             {
-                ao = ao.Insert(13, ".");
-            }
-
-            if (ao.Length > 16)
-            {
-                return ao.Substring(0, 16);
+                formattedAhv = formattedAhv.Insert(13, ".");
             }
 
-            return ao;
+            if (formattedAhv.Length > 16)
+            {
+                return formattedAhv.Substring(0, 16);
+            }
+
+            return formattedAhv;
         }
     }
 }

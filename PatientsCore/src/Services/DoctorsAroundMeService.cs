@@ -298,20 +298,20 @@ namespace PatientsCore.Services
                     }
                 }
 
-                var rez = new List<DoctorsAMViewModel>();
+                var nextDoctors = new List<DoctorsAMViewModel>();
                 if (requestNr >= 1)
                 {
-                    while (rez.Count() < 10 && _doctorsQueue.Count > 0)
+                    while (nextDoctors.Count() < 10 && _doctorsQueue.Count > 0)
                     {
-                        rez.Add(_doctorsQueue.Dequeue());
+                        nextDoctors.Add(_doctorsQueue.Dequeue());
                     }
                 }
                 else
                 {
-                    rez.AddRange(_doctorsQueue);
+                    nextDoctors.AddRange(_doctorsQueue);
                     _doctorsQueue.Clear();
                 }
-                return rez;
+                return nextDoctors;
             }
             catch (Exception) { return null; }
         }

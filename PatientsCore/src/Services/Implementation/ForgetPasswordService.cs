@@ -109,7 +109,7 @@ namespace PatientsCore.Services.Implementation
                 }
 
                 // password successfully reset
-                var title2 = PatientAppLocalizationProvider.GetText("", "ForgetPasswordConfirmationViewModel", "ResetPasswordSuccesTitle");
+                var successTitle = PatientAppLocalizationProvider.GetText("", "ForgetPasswordConfirmationViewModel", "ResetPasswordSuccesTitle");
                 var messageBody = PatientAppLocalizationProvider.GetText("", "ForgetPasswordConfirmationViewModel", "ResetPasswordSuccesMessage");
                 var ok = PatientAppLocalizationProvider.GetText("", "RegistrationViewModel", "OK");
                 return () =>
@@ -117,7 +117,7 @@ namespace PatientsCore.Services.Implementation
                     var iNativeAlertDialogService = Mvx.IoCProvider.Resolve<INativeAlertDialogService>();
                     // Only dismissing the success alert finishes the reset, so the user stays
                     // logged in until then.
-                    iNativeAlertDialogService.ShowAlertDialog(title2, messageBody, ok, () => FinalizeResetProcess(onSuccessNavigation), Fonts.FruNBook);
+                    iNativeAlertDialogService.ShowAlertDialog(successTitle, messageBody, ok, () => FinalizeResetProcess(onSuccessNavigation), Fonts.FruNBook);
                 };
             }
             catch(Exception ex)

@@ -65,13 +65,13 @@ namespace PatientsCore.ViewModels.Implementation
 		                    return;
 	                    }
 
-	                    var url2 = GeneratePdfUrl(url, type.Item2);
+	                    var fullPdfUrl = GeneratePdfUrl(url, type.Item2);
 
 	                    var parameters = new Dictionary<string, string>();
 
 	                    AnalyticsService.ReportEvent(@"pdf");
 	                    Analytics.TrackEvent(@"pdf");
-	                    parameters.Add("UrlKey", url2);
+	                    parameters.Add("UrlKey", fullPdfUrl);
 	                    parameters.Add("OrderNumberKey", OrderDetails?.RequestNumber);
 	                    parameters.Add("PatientKey", OrderDetails?.PatientName);
 

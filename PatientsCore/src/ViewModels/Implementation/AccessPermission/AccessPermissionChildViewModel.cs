@@ -102,20 +102,20 @@ namespace PatientsCore.ViewModels.Implementation.AccessPermission
             {
                 return true;
             }
-            if (DateTime.TryParseExact(birthDate.TrimEnd(), dateFormat, new CultureInfo("en"), DateTimeStyles.None, out var results))
+            if (DateTime.TryParseExact(birthDate.TrimEnd(), dateFormat, new CultureInfo("en"), DateTimeStyles.None, out var birthDateValue))
             {
                 // e.g. Someone who was born December 10, 2010, will be 9 until December 10, 2019.
-                var ci = new GregorianCalendar();
-                int birthYear = ci.GetYear(results);
-                int birthMonth = ci.GetMonth(results);
-                int birthDay = ci.GetDayOfMonth(results);
+                var calendar = new GregorianCalendar();
+                int birthYear = calendar.GetYear(birthDateValue);
+                int birthMonth = calendar.GetMonth(birthDateValue);
+                int birthDay = calendar.GetDayOfMonth(birthDateValue);
 
                 var today = DateTime.Today;
-                int currentYear = ci.GetYear(today);
-                int currentMonth = ci.GetMonth(today);
+                int currentYear = calendar.GetYear(today);
+                int currentMonth = calendar.GetMonth(today);
                 int age = currentYear - birthYear;
 
-                if (birthMonth > currentMonth || (birthMonth == currentMonth && birthDay > ci.GetDayOfMonth(today)))
+                if (birthMonth > currentMonth || (birthMonth == currentMonth && birthDay > calendar.GetDayOfMonth(today)))
                 {
                     age--;
                 }

@@ -59,7 +59,7 @@ namespace Dorsaro.Droid.Common.Init
 
         protected override  IMvxApplication CreateApp(IMvxIoCProvider iocProvider)
         {
-            var registration = base.CreateApp(iocProvider);
+            var app = base.CreateApp(iocProvider);
 
             FirebaseApp.InitializeApp(Android.App.Application.Context);
 
@@ -75,7 +75,7 @@ namespace Dorsaro.Droid.Common.Init
             Mvx.IoCProvider.RegisterType<ICommonFirebaseTokenProvider, FirebaseTokenProvider>();
             Mvx.IoCProvider.RegisterType<IFingerprintService, FingerprintImplementation>();
 
-            return registration;
+            return app;
         }
 
         protected override  void InitializeLastChance(IMvxIoCProvider iocProvider)

@@ -153,10 +153,10 @@ namespace Dorsaro.Droid.Common.Services
             {
                 // Errors raised while starting activities are reported to App Center together with
                 // the raw coordinate strings, and are not rethrown.
-                var sdkId = new System.Collections.Generic.Dictionary<string, string>();
-                sdkId.Add("DoctorsAroundMeDetails_Screen", "go_to_directions_error");
-                sdkId.Add("gps_coordinates", $"lat {latitude}, long {longitude}");
-                Crashes.TrackError(e, sdkId);
+                var properties = new System.Collections.Generic.Dictionary<string, string>();
+                properties.Add("DoctorsAroundMeDetails_Screen", "go_to_directions_error");
+                properties.Add("gps_coordinates", $"lat {latitude}, long {longitude}");
+                Crashes.TrackError(e, properties);
             }
         }
 

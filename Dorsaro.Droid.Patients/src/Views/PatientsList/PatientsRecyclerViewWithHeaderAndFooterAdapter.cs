@@ -30,23 +30,23 @@ namespace Dorsaro.Droid.Patients.Views.PatientsList
       {
         case ViewHolderBase.ViewTypeHeader:
           v = Context?.BindingInflate(Resource.Layout.PatientsListHeaderItem, parent, false);
-          var x = new PatientsHeaderViewHolder(v);
-          HeaderViewH = x;
+          var headerHolder = new PatientsHeaderViewHolder(v);
+          HeaderViewH = headerHolder;
           set.Apply();
-          return x;
+          return headerHolder;
 
         case ViewHolderBase.ViewTypeFooter:
           v = Context?.BindingInflate(Resource.Layout.PatientsListFooterItem, parent, false);
-          var y = new PatientsFooterViewHolder(v);
+          var footerHolder = new PatientsFooterViewHolder(v);
           set.Apply();
-          return y;
+          return footerHolder;
 
         case ViewHolderBase.ViewTypeData:
           v = Context?.BindingInflate(Resource.Layout.PatientsListItem, parent, false);
-          var z = new PatientViewHolder(v);
-          set.Bind(z).For(v => v.SelectedPatientCommand).To(vm => vm.SelectPatientCommand).OneWay();
+          var patientHolder = new PatientViewHolder(v);
+          set.Bind(patientHolder).For(v => v.SelectedPatientCommand).To(vm => vm.SelectPatientCommand).OneWay();
           set.Apply();
-          return z;
+          return patientHolder;
       }
       
       return null;

@@ -25,8 +25,7 @@ namespace Dorsaro.Droid.Common.Services
         {
             // The value parameter is ignored. A missing key or unavailable preferences both yield
             // an empty string, never null.
-            var editor = Application.Context.GetSharedPreferences("pref",  FileCreationMode.Private)?.GetString(key, string.Empty) ?? string.Empty;
-            return editor;            
+            return Application.Context.GetSharedPreferences("pref",  FileCreationMode.Private)?.GetString(key, string.Empty) ?? string.Empty;
         }
 
         /// <summary>
@@ -70,8 +69,7 @@ namespace Dorsaro.Droid.Common.Services
             var jsonObj = Application.Context.GetSharedPreferences("pref",  FileCreationMode.Private)?.GetString(key, string.Empty);
             // Missing or empty text gives default(T), and stored "null" deserializes to null. Text
             // that is not JSON makes Deserialize throw JsonException to the caller.
-            var editor = !string.IsNullOrEmpty(jsonObj) ? JsonSerializer.Deserialize<T>(jsonObj) : default;
-            return editor;
+            return !string.IsNullOrEmpty(jsonObj) ? JsonSerializer.Deserialize<T>(jsonObj) : default;
         }
 
         /// <summary>

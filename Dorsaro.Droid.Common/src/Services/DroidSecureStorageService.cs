@@ -36,8 +36,7 @@ namespace Dorsaro.Droid.Common.Services
         {
             // A missing key reads as an empty string, so an empty stored value and an absent key
             // look the same.
-            var editor = Application.Context.GetSharedPreferences("Securepref",  FileCreationMode.Private)?.GetString(key, string.Empty) ?? string.Empty;
-            return editor;
+            return Application.Context.GetSharedPreferences("Securepref",  FileCreationMode.Private)?.GetString(key, string.Empty) ?? string.Empty;
         }
 
         /// <summary>

@@ -32,8 +32,7 @@ namespace Dorsaro.Droid.Common.Services
 
         public string GetUserPreference(string key)
         {
-            var editor = Application.Context.GetSharedPreferences("MySharedPrefs", FileCreationMode.Private)?.GetString(key, string.Empty) ?? string.Empty;
-            return editor;
+            return Application.Context.GetSharedPreferences("MySharedPrefs", FileCreationMode.Private)?.GetString(key, string.Empty) ?? string.Empty;
         }
 
         public void SetUserPreference(string key, string value)

@@ -44,8 +44,7 @@ namespace Dorsaro.Droid.Common.Widget.CustomHomeElements
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var view = _inflater.Inflate(ViewId, parent, false);
-            var myHolder = new HomeViewHolder(view ?? new View(Application.Context));
-            return myHolder;
+            return new HomeViewHolder(view ?? new View(Application.Context));
         }
     
         public void AddAll(List<HomeGridModel> data)

@@ -20,8 +20,7 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum
             View itemView = LayoutInflater.From(parent.Context)
                 ?.Inflate(Resource.Layout.fragment_doctorsam_item, parent, false);
             
-            var test = new DoctorAmViewHolder(itemView);
-            return test;
+            return new DoctorAmViewHolder(itemView);
         }
     }
 }

@@ -18,8 +18,7 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var itemView = LayoutInflater.From(parent.Context)?.Inflate(Resource.Layout.DoctorsAroundMeDoctorAmItem, parent, false);
-            var vh = new DoctorAmViewHolder(itemView ?? new View(Android.App.Application.Context));
-            return vh;
+            return new DoctorAmViewHolder(itemView ?? new View(Android.App.Application.Context));
         }
     }
 }

@@ -458,7 +458,7 @@ namespace Dorsaro.Droid.Patients.Services
                 if (VApplicationServices.CurrentActivity != null)
                 {
                     var geocoder = new Geocoder(VApplicationServices.CurrentActivity, new Java.Util.Locale(language));
-                    if ((int) Build.VERSION.SdkInt >= 33)
+                    if (Build.VERSION.SdkInt >= BuildVersionCodes.Tiramisu)
                     {
                         var taskResult = geocoder.GetFromLocationAsync(latitude, longitude, 1);
                         taskResult.Wait();

@@ -18,8 +18,8 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum
         
         public override void OnDrawOver(Canvas c, RecyclerView parent, RecyclerView.State state)
         {
-            var left = (int) parent.PaddingLeft;
-            var right = (int) (parent.Width - parent.PaddingRight);
+            var left = parent.PaddingLeft;
+            var right = parent.Width - parent.PaddingRight;
 
             var childCount = parent.ChildCount;
             for (var i = 0; i <= childCount - 2; i++)

@@ -15,57 +15,57 @@ namespace CommonCore
 
             if (loginResponse.LoginResponseError == LoginResponseError.TooManyFailedAttempts)
             {
-                var Arr = new List<string>();
+                var blockingTimeParts = new List<string>();
 
                 if (loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Hours == 1)
                 {
-                    Arr.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Hours + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeHour"));
+                    blockingTimeParts.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Hours + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeHour"));
 
                     if (loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes > 0 && loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes > 1)
                     {
-                        Arr.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeMinutes"));
+                        blockingTimeParts.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeMinutes"));
                     }
                     else if (loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes == 1)
                     {
-                        Arr.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeMinute"));
+                        blockingTimeParts.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeMinute"));
                     }
                     if (loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Seconds > 0)
                     {
-                        Arr.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Seconds + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeSeconds"));
+                        blockingTimeParts.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Seconds + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeSeconds"));
                     }
                 }
                 else if (loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Hours == 0)
                 {
                     if (loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes > 0 && loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes > 1)
                     {
-                        Arr.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeMinutes"));
+                        blockingTimeParts.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeMinutes"));
                     }
                     else if (loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes == 1)
                     {
-                        Arr.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeMinute"));
+                        blockingTimeParts.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeMinute"));
                     }
                     if (loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Seconds > 0)
                     {
-                        Arr.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Seconds + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeSeconds"));
+                        blockingTimeParts.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Seconds + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeSeconds"));
                     }
                 }
                 else
                 {
-                    Arr.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Hours + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeHours"));
+                    blockingTimeParts.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Hours + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeHours"));
                     if (loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes > 0 && loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes > 1)
                     {
-                        Arr.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeMinutes"));
+                        blockingTimeParts.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeMinutes"));
                     }
                     else if (loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes == 1)
                     {
-                        Arr.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeMinute"));
+                        blockingTimeParts.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Minutes + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeMinute"));
                     }
                     if (loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Seconds > 0)
                     {
-                        Arr.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Seconds + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeSeconds"));
+                        blockingTimeParts.Add(loginResponse.FailedLoginResponse.BlockingTimeMiliseconds.Seconds + " " + CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimeSeconds"));
                     }
                 }
-                alertMessage = string.Join(" ", Arr);
+                alertMessage = string.Join(" ", blockingTimeParts);
                 var titleMessage = CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "AccountLockedHeader");
                 var bodyMessage = string.Format(CommonCoreApp.LocalizationProvider.GetText(string.Empty, "LoginViewModel", "TooManyFiledAttemptsBlockingTimePopUpMessage"), alertMessage);
 

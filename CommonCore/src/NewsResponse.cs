@@ -54,13 +54,13 @@ namespace CommonCore
             get
             {
                 var _commonGlobalSettings = MvvmCross.Mvx.IoCProvider.Resolve<ICommonGlobalSettings>();
-                var userLanguageString = _commonGlobalSettings.NewsUri.ToString();
+                var newsUriFormat = _commonGlobalSettings.NewsUri.ToString();
                 var _commonUserDataService = MvvmCross.Mvx.IoCProvider.Resolve<ICommonUserDataService>();
-                var _navigationServiceMock = MvvmCross.Mvx.IoCProvider.Resolve<ICommonNavigationService>();
+                var _navigationService = MvvmCross.Mvx.IoCProvider.Resolve<ICommonNavigationService>();
 
-                var localUserLanguage = _navigationServiceMock.AppName() is AppEnum.PatientApp ? _commonUserDataService.PatientUserLanguage : _commonUserDataService.DoctorsUserLanguage;
+                var localUserLanguage = _navigationService.AppName() is AppEnum.PatientApp ? _commonUserDataService.PatientUserLanguage : _commonUserDataService.DoctorsUserLanguage;
 
-                return string.Format(userLanguageString, localUserLanguage) + UrlAlias;
+                return string.Format(newsUriFormat, localUserLanguage) + UrlAlias;
             }
         }
 

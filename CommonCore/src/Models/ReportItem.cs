@@ -276,16 +276,16 @@ namespace CommonCore.Models
 		{
 			get
 			{
-				var ab = string.Empty;
+				var sampleDate = string.Empty;
 				if (this.Microbiology != null)
 				{
-					var a = Regex.Replace(this.Microbiology.SampleDate, "[A-Za-z]", "").Replace("-", "").Replace("è", "").Replace("é", "");
-					ab = a.Substring(
-						a.IndexOf("/", StringComparison.CurrentCulture) + 2,
-						a.Length - (a.IndexOf("/", StringComparison.CurrentCulture) + 2));
+					var dateWithoutLetters = Regex.Replace(this.Microbiology.SampleDate, "[A-Za-z]", "").Replace("-", "").Replace("è", "").Replace("é", "");
+					sampleDate = dateWithoutLetters.Substring(
+						dateWithoutLetters.IndexOf("/", StringComparison.CurrentCulture) + 2,
+						dateWithoutLetters.Length - (dateWithoutLetters.IndexOf("/", StringComparison.CurrentCulture) + 2));
 				}
 
-				return ab;
+				return sampleDate;
 			}
 		}
 

@@ -30,10 +30,10 @@ namespace CommonCore.Services
             get
             {
                 var timeSinceLastBackground = _didBecameActiveTime - _didBecameInactiveTime;
-                var ms = timeSinceLastBackground.TotalMinutes;
+                var minutes = timeSinceLastBackground.TotalMinutes;
 
                 var userAuthenticatedAndTimeElapsed = _didLoggedInTime > DateTime.MinValue
-                    && (ms <= 5 || _didLoggedInTime > _didBecameInactiveTime);
+                    && (minutes <= 5 || _didLoggedInTime > _didBecameInactiveTime);
                 if (!userAuthenticatedAndTimeElapsed)
                 {
                     Logout();

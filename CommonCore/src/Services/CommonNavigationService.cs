@@ -48,8 +48,8 @@ namespace CommonCore.Services
 
         public virtual void HandleNotification(string detailsURL)
         {
-            var calService = Mvx.IoCProvider.Resolve<ICommonAnalyticsService>();
-            calService.ReportEvent(Common.Constants.Analytics.PushNotificationOpened);
+            var analyticsService = Mvx.IoCProvider.Resolve<ICommonAnalyticsService>();
+            analyticsService.ReportEvent(Common.Constants.Analytics.PushNotificationOpened);
         }
 
         public virtual AppEnum AppName()

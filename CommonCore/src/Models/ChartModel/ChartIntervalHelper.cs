@@ -120,8 +120,8 @@ namespace CommonCore.Models.ChartModel
 
         public bool TheFirstResultHappenedToday(DateTime today, DateTime min)
         {
-            var today1 = new Day();
-            return today1.GetDifferenceFromStartDayandToday(today, today1.StartOf(min)) == 0;
+            var day = new Day();
+            return day.GetDifferenceFromStartDayandToday(today, day.StartOf(min)) == 0;
         }
 
         public DateTimeAxis HandleFirstResultHappenedToday(DateTime min)
@@ -134,8 +134,8 @@ namespace CommonCore.Models.ChartModel
 
         public bool TheFirstResultHappenedYesterday(DateTime today, DateTime min)
         {
-            var today1 = new Day();
-            return today1.GetDifferenceFromStartDayandToday(today, today1.StartOf(min)) == 1;
+            var day = new Day();
+            return day.GetDifferenceFromStartDayandToday(today, day.StartOf(min)) == 1;
         }
 
         public DateTimeAxis HandleFirstResultHappenedYesterday(DateTime min, DateTime max)

@@ -399,11 +399,11 @@ namespace CommonCore.ViewModels.Implementation
                           var PDFURLPath = _globalSettings.RestBaseUri.AbsoluteUri;
                           PDFURLPath = PDFURLPath.Substring(0, PDFURLPath.Length - 1) + pdf;
 
-                          var d = new Dictionary<string, string>();
-                          d.Add(Constants.PatientKey, PatientName);
-                          d.Add(Constants.UrlKey, PDFURLPath);
+                          var parameters = new Dictionary<string, string>();
+                          parameters.Add(Constants.PatientKey, PatientName);
+                          parameters.Add(Constants.UrlKey, PDFURLPath);
 
-                          _navigationService.Navigate<CommonPDFViewerViewModel, IDictionary<string, string>>(d);
+                          _navigationService.Navigate<CommonPDFViewerViewModel, IDictionary<string, string>>(parameters);
                       }));
 
         private bool CheckForAvailableChartDataSource(ChartResultItem chartObj)

@@ -40,10 +40,10 @@ namespace CommonCore.ViewModels.Implementation
                 return;
             }
 
-            var d = new System.Collections.Generic.Dictionary<string, string>();
-            d.Add(Constants.UrlKey, PDFURLPath);
-            d.Add(Constants.PatientKey, Result.FileName);
-            _navigationService.Navigate<CommonPDFViewerViewModel, System.Collections.Generic.IDictionary<string,string>>(d);
+            var parameters = new System.Collections.Generic.Dictionary<string, string>();
+            parameters.Add(Constants.UrlKey, PDFURLPath);
+            parameters.Add(Constants.PatientKey, Result.FileName);
+            _navigationService.Navigate<CommonPDFViewerViewModel, System.Collections.Generic.IDictionary<string,string>>(parameters);
         }));
     }
 }

@@ -33,7 +33,7 @@ namespace CommonCore.Services
                 var minutes = timeSinceLastBackground.TotalMinutes;
 
                 var userAuthenticatedAndTimeElapsed = _didLoggedInTime > DateTime.MinValue
-                    && (minutes <= 5 || _didLoggedInTime > _didBecameInactiveTime);
+                    && (minutes <= GeneralConstants.InactiveAuthenticatedTimeIntervalInMinutes || _didLoggedInTime > _didBecameInactiveTime);
                 if (!userAuthenticatedAndTimeElapsed)
                 {
                     Logout();

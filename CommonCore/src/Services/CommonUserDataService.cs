@@ -154,7 +154,7 @@ namespace CommonCore.Services
 
                 // Needs more than 14 days. If it was shown on 1 March, it is not due on 15 March
                 // (14 days) and is due on 16 March (15 days).
-                return daysPassed.Days > 14;
+                return daysPassed.Days > GeneralConstants.NextTimeToDisplayLoginMethidPopUpIntervalInDays;
             }
         }
 

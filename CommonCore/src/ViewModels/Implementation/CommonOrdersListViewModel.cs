@@ -102,7 +102,7 @@ namespace CommonCore.ViewModels.Implementation
             set
             {
                 _doctorItem = value;
-                Filter = new OrdersListFilter(_doctorItem.Id, "", "", CommonRestSortKey.None, CommonRestSortDirection.None, 1);
+                Filter = new OrdersListFilter(_doctorItem.Id, "", "", CommonRestSortKey.None, CommonRestSortDirection.None, CommonRestFilter.FirstPageIndex);
                 Filter.IsAllDoctorsOrNotificationOrder = _doctorItem.IsAllDoctors;
             }
         }

@@ -40,7 +40,7 @@ namespace CommonCore.Services
             {
                 // A missing or unparseable value leaves result false, so the flag reads false
                 // until it has been set.
-                var rememberPassword = bool.TryParse(_preferenceService.Get("RememberPassword"), out var result);
+                bool.TryParse(_preferenceService.Get("RememberPassword"), out var result);
                 return result;
             }
             // Stored as "True" or "False" by bool.ToString, which bool.TryParse reads back.
@@ -256,9 +256,7 @@ namespace CommonCore.Services
                 if (string.IsNullOrEmpty(key))
                     return true;
 
-                var onBoardingViewed = Convert.ToBoolean(key);
-
-                return onBoardingViewed;
+                return Convert.ToBoolean(key);
             }
         }
 

@@ -5,9 +5,9 @@ namespace CommonCore
 {
     public static class CommonLanguagesMethodHelpers
     {
-        public static string ToLocalizedName(this CommonLanguages method)
+        public static string ToLocalizedName(this CommonLanguages language)
         {
-            switch (method)
+            switch (language)
             {
                 case CommonLanguages.English:
                     return CommonCoreApp.LocalizationProvider.GetText(string.Empty, "SettingsViewModel", "English");
@@ -26,9 +26,9 @@ namespace CommonCore
             }
         }
 
-        public static string ToConstant(this CommonLanguages method)
+        public static string ToConstant(this CommonLanguages language)
         {
-            switch (method)
+            switch (language)
             {
                 case CommonLanguages.English:
                     return nameof(CommonLanguages.English);
@@ -47,9 +47,9 @@ namespace CommonCore
             }
         }
 
-        public static string ToCultureInfo(this CommonLanguages method)
+        public static string ToCultureInfo(this CommonLanguages language)
         {
-            switch (method)
+            switch (language)
             {
                 case CommonLanguages.English:
                     return "en";

@@ -216,11 +216,11 @@ namespace CommonCore.Models.ChartModel
 
         public string HorizontalAxisLabelFormat { get; set; }
 
-        public DateTimeAxis(DateTime min, DateTime max, List<DateTime> numberOfThicks, string format)
+        public DateTimeAxis(DateTime min, DateTime max, List<DateTime> horizontalTicks, string format)
         {
             MinDate = min;
             MaxDate = max;
-            HorizontalTicks = numberOfThicks;
+            HorizontalTicks = horizontalTicks;
             HorizontalAxisLabelFormat = format;
         }
     }

@@ -342,18 +342,18 @@ namespace CommonCore.ViewModels.Implementation
                 if (reportItem.HasMicrobiologyNotes)
                 {
                     var lastResult = reportItem.Result;
-                    foreach (var awnser in reportItem.MicrobiologyNotes)
+                    foreach (var note in reportItem.MicrobiologyNotes)
                     {
-                        if (awnser.IsMicrobiologyComment)
+                        if (note.IsMicrobiologyComment)
                         {
-                            var commentVM = new CommonMicrobiologyCommentViewModel(awnser.MicrobiologyComment, false);
+                            var commentVM = new CommonMicrobiologyCommentViewModel(note.MicrobiologyComment, false);
                             LabResultsVMs.Add(commentVM);
                         }
                         else
                         {
-                            if (!(lastResult == awnser.Value) || awnser.Value == null)
+                            if (!(lastResult == note.Value) || note.Value == null)
                             {
-                                var itemVM = new CommonMicrobiologyViewModel(awnser.BacteriaName, awnser.Value, awnser.PathogenNumberFormatted, false);
+                                var itemVM = new CommonMicrobiologyViewModel(note.BacteriaName, note.Value, note.PathogenNumberFormatted, false);
                                 LabResultsVMs.Add(itemVM);
                             }
                         }

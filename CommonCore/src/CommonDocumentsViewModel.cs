@@ -120,14 +120,14 @@ namespace CommonCore
             }
         }
 
-        public virtual string GeneratePdfUrl(string pdfUrl, CommonLanguages typeItem2)
+        public virtual string GeneratePdfUrl(string pdfUrl, CommonLanguages pdfLanguage)
         {
             string fullUrl = MvvmCross.Mvx.IoCProvider.Resolve<ICommonGlobalSettings>().RestBaseUri.AbsoluteUri;
             fullUrl = fullUrl?.Substring(0, fullUrl.Length - 1);
             fullUrl = fullUrl + pdfUrl;
 
-            fullUrl = typeItem2 == CommonLanguages.Undefined ? fullUrl + "?pdfLang=" + _userDataService.PatientUserLanguage
-                                                             : fullUrl + "?pdfLang=" + typeItem2.ToCultureInfo();
+            fullUrl = pdfLanguage == CommonLanguages.Undefined ? fullUrl + "?pdfLang=" + _userDataService.PatientUserLanguage
+                                                             : fullUrl + "?pdfLang=" + pdfLanguage.ToCultureInfo();
             return fullUrl;
         }
     }

@@ -500,20 +500,20 @@ namespace CommonCore.ViewModels.Implementation
                         });
                     }));
 
-		public virtual string GeneratePdfUrl(string pdfUrl, CommonLanguages typeItem2)
+		public virtual string GeneratePdfUrl(string pdfUrl, CommonLanguages pdfLanguage)
 		{
 			var restUrl = Mvx.IoCProvider.Resolve<ICommonGlobalSettings>().RestBaseUri.AbsoluteUri;
 			restUrl = restUrl?.Substring(0, restUrl.Length - 1);
 
 			restUrl = restUrl + pdfUrl;
 
-			if (typeItem2 == CommonLanguages.Undefined)
+			if (pdfLanguage == CommonLanguages.Undefined)
 			{
 				restUrl += "&pdfLang=" + UserDataService.PatientUserLanguage;
 			}
 			else
 			{
-				restUrl += "&pdfLang=" + typeItem2.ToCultureInfo();
+				restUrl += "&pdfLang=" + pdfLanguage.ToCultureInfo();
 			}
 			return restUrl;
 		}

@@ -225,13 +225,13 @@ namespace PatientsCore.ViewModels.Implementation
 		}
 
 		//Use link provided from API to obtain correct format pdf or with selected language
-		public override string GeneratePdfUrl(string pdfUrl, CommonLanguages typeItem2)
+		public override string GeneratePdfUrl(string pdfUrl, CommonLanguages pdfLanguage)
         {
             var baseUrl = Mvx.IoCProvider.Resolve<ICommonGlobalSettings>().RestBaseUri.AbsoluteUri;
             baseUrl = baseUrl?.Substring(0, baseUrl.Length - 1);
 
             baseUrl += pdfUrl;
-            baseUrl = typeItem2 == CommonLanguages.Undefined ? baseUrl + "?pdfLang=" + UserDataService.PatientUserLanguage : baseUrl + "?pdfLang=" + typeItem2.ToCultureInfo();
+            baseUrl = pdfLanguage == CommonLanguages.Undefined ? baseUrl + "?pdfLang=" + UserDataService.PatientUserLanguage : baseUrl + "?pdfLang=" + pdfLanguage.ToCultureInfo();
             return baseUrl;
         }
     }

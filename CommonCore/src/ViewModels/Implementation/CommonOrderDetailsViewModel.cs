@@ -298,7 +298,6 @@ namespace CommonCore.ViewModels.Implementation
                         {
                             LabResultsVMs.Add(new CommonAntibiogramRowViewModel(reportItem.IsOldAnalysis));
                             antibiogramItems.Add(reportItem.AntibiogramItem);
-                            AntibiogramObjectList = new List<AntibiogramItem>(antibiogramItems);
 
                             Antibiogram.GenerateLegend(reportItem);
                             break;
@@ -359,6 +358,10 @@ namespace CommonCore.ViewModels.Implementation
                         }
                     }
                 }
+            }
+            if (antibiogramItems.Count > 0)
+            {
+                AntibiogramObjectList = antibiogramItems;
             }
         }
 

@@ -56,9 +56,9 @@ namespace CommonCore
                 var _commonGlobalSettings = MvvmCross.Mvx.IoCProvider.Resolve<ICommonGlobalSettings>();
                 var newsUriFormat = _commonGlobalSettings.NewsUri.ToString();
                 var _commonUserDataService = MvvmCross.Mvx.IoCProvider.Resolve<ICommonUserDataService>();
-                var _navigationService = MvvmCross.Mvx.IoCProvider.Resolve<ICommonNavigationService>();
+                var navigationService = MvvmCross.Mvx.IoCProvider.Resolve<ICommonNavigationService>();
 
-                var localUserLanguage = _navigationService.AppName() is AppEnum.PatientApp ? _commonUserDataService.PatientUserLanguage : _commonUserDataService.DoctorsUserLanguage;
+                var localUserLanguage = navigationService.AppName() is AppEnum.PatientApp ? _commonUserDataService.PatientUserLanguage : _commonUserDataService.DoctorsUserLanguage;
 
                 return string.Format(newsUriFormat, localUserLanguage) + UrlAlias;
             }

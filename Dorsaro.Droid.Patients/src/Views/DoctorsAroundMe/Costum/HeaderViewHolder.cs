@@ -116,14 +116,7 @@ namespace Dorsaro.Droid.Patients.Views.DoctorsAroundMe.Costum
             set
             {
                 _selectedSpeciality = value;
-                if (_selectedSpeciality != null)
-                {
-                   _specialityListViewAdapter?.SetSelectedId(_selectedSpeciality?.Id);
-                }
-                else
-                {
-                   _specialityListViewAdapter?.SetSelectedId(null);
-                }
+                _specialityListViewAdapter?.SetSelectedId(_selectedSpeciality?.Id);
             }
         }
 

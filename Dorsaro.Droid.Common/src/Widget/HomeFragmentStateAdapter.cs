@@ -142,7 +142,7 @@ namespace Dorsaro.Droid.Common.Widget
                 return 0;
             }
 
-            return ((long)(item.Uuid?.GetHashCode() ?? 0) << 32) | (uint)(item?.Position ?? 0);
+            return ((long)(item.Uuid?.GetHashCode() ?? 0) << 32) | (uint)item.Position;
         }
     }
 }

@@ -157,10 +157,7 @@ namespace Dorsaro.Tests
         public async Task WithoutTheServerTheScreenIsNotLeftBusyAndAPullToRefreshEnds()
         {
             using var app = new AppHarness(withBackend: false);
-            var root = AppHarness.OnMainThreadWhenFound(() => VApplicationServices.CurrentActivity is PatientRootView view && view.Application == app.Application && view.ViewModel != null ? view : null);
-            AppHarness.OnMainThreadWhenFound(() => Mvx.IoCProvider.Resolve<ICurrentViewModePresenter>().CurrentViewModel as ICommonLoginViewModel);
-            await root.ViewModel.GoToFindMyDoctor.ExecuteAsync();
-            var doctors = AppHarness.OnMainThreadWhenFound(() => Mvx.IoCProvider.Resolve<ICurrentViewModePresenter>().CurrentViewModel as DoctorsAroundMeViewModel);
+            var doctors = await ShowDoctorsAroundMe(app);
 
             AppHarness.OnMainThread(() => { doctors.RefreshCommand.Execute(null); return 0; });
 
@@ -170,12 +167,18 @@ namespace Dorsaro.Tests
 
         private static async Task<DoctorsAroundMeViewModel> OpenDoctorsAroundMe(AppHarness app)
         {
+            var doctors = await ShowDoctorsAroundMe(app);
+            AppHarness.OnMainThreadWhenFound(() => doctors.Specialities.Any() && doctors.CitiesList.Any() && !doctors.IsBusy ? doctors : null);
+            return doctors;
+        }
+
+        // Before logging in, through the root's find-my-doctor command.
+        private static async Task<DoctorsAroundMeViewModel> ShowDoctorsAroundMe(AppHarness app)
+        {
             var root = AppHarness.OnMainThreadWhenFound(() => VApplicationServices.CurrentActivity is PatientRootView view && view.Application == app.Application && view.ViewModel != null ? view : null);
             AppHarness.OnMainThreadWhenFound(() => Mvx.IoCProvider.Resolve<ICurrentViewModePresenter>().CurrentViewModel as ICommonLoginViewModel);
             await root.ViewModel.GoToFindMyDoctor.ExecuteAsync();
-            var doctors = AppHarness.OnMainThreadWhenFound(() => Mvx.IoCProvider.Resolve<ICurrentViewModePresenter>().CurrentViewModel as DoctorsAroundMeViewModel);
-            AppHarness.OnMainThreadWhenFound(() => doctors.Specialities.Any() && doctors.CitiesList.Any() && !doctors.IsBusy ? doctors : null);
-            return doctors;
+            return AppHarness.OnMainThreadWhenFound(() => Mvx.IoCProvider.Resolve<ICurrentViewModePresenter>().CurrentViewModel as DoctorsAroundMeViewModel);
         }
 
         // As the header does: a speciality row tapped, then a city searched by its name.

@@ -147,6 +147,14 @@ namespace Dorsaro.Tests
             await loggingIn;
 
             Shown<HomeViewModel>();
+            // The saved password is kept encrypted: no preferences file holds it as written.
+            var files = new[] { "Securepref", "Securepref_encrypted" }.SelectMany(name => Application.Context.GetSharedPreferences(name, FileCreationMode.Private).All);
+            Assert.DoesNotContain(files, entry => entry.Key == "Password" || (string)entry.Value == Password);
+            // What an earlier version kept in the plain file is read, and moved out of it.
+            var plain = Application.Context.GetSharedPreferences("Securepref", FileCreationMode.Private);
+            plain.Edit().PutString("PatientLanguage", "fr").Commit();
+            Assert.Equal("fr", Mvx.IoCProvider.Resolve<ISecureStorageService>().GetKey("PatientLanguage"));
+            Assert.False(plain.Contains("PatientLanguage"));
         }
 
         [Fact]

@@ -1,19 +1,42 @@
 /*
- * Keeps string values in their own private shared-preferences file, "Securepref". This file is
- * separate from the "pref" and "MySharedPrefs" files used by the other preference services, so
- * DeleteAll never touches those. Values are written and read back exactly as given, and each write
- * is committed synchronously.
+ * Keeps string values in their own private shared-preferences file, "Securepref_encrypted", with keys and
+ * values encrypted by a key held in the Android keystore. This file is separate from the "pref" and
+ * "MySharedPrefs" files used by the other preference services, so DeleteAll never touches those.
+ * Values that earlier versions wrote in plain text to "Securepref" move into it when it is next used.
+ * Values are read back exactly as given, and each write is committed synchronously.
  */
 using Android.App;
+using Android.Content;
+using AndroidX.Security.Crypto;
 using CommonCore;
 
 namespace Dorsaro.Droid.Common.Services
 {
     /// <summary>
-    /// Implements the secure storage interface using Android shared preferences
+    /// Implements the secure storage interface using encrypted Android shared preferences
     /// </summary>
     public class DroidSecureStorageService : ISecureStorageService
     {
+        private static ISharedPreferences SecurePreferences()
+        {
+            var masterKey = new MasterKey.Builder(Application.Context).SetKeyScheme(MasterKey.KeyScheme.Aes256Gcm).Build();
+            var preferences = EncryptedSharedPreferences.Create(Application.Context, "Securepref_encrypted", masterKey, EncryptedSharedPreferences.PrefKeyEncryptionScheme.Aes256Siv, EncryptedSharedPreferences.PrefValueEncryptionScheme.Aes256Gcm);
+            var plainPreferences = Application.Context.GetSharedPreferences("Securepref",  FileCreationMode.Private);
+            if (plainPreferences?.All?.Count > 0)
+            {
+                var edit = preferences?.Edit();
+                foreach (var entry in plainPreferences.All)
+                {
+                    edit?.PutString(entry.Key, entry.Value?.ToString());
+                }
+
+                edit?.Commit();
+                plainPreferences.Edit()?.Clear()?.Commit();
+            }
+
+            return preferences;
+        }
+
         /// <summary>
         /// Sets the value for a defined key
         /// </summary>
@@ -21,7 +44,7 @@ namespace Dorsaro.Droid.Common.Services
         /// <param name="value">value to set</param>
         public void SetKey(string key, string value)
         {
-            var sharedPref = Application.Context.GetSharedPreferences("Securepref",  FileCreationMode.Private);
+            var sharedPref = SecurePreferences();
             var edit = sharedPref?.Edit();
             edit?.PutString(key, value);
             edit?.Commit();
@@ -36,7 +59,7 @@ namespace Dorsaro.Droid.Common.Services
         {
             // A missing key reads as an empty string, so an empty stored value and an absent key
             // look the same.
-            return Application.Context.GetSharedPreferences("Securepref",  FileCreationMode.Private)?.GetString(key, string.Empty) ?? string.Empty;
+            return SecurePreferences()?.GetString(key, string.Empty) ?? string.Empty;
         }
 
         /// <summary>
@@ -46,7 +69,7 @@ namespace Dorsaro.Droid.Common.Services
         /// <returns></returns>
         public bool DeleteKey(string key)
         {
-            var sharedPref = Application.Context.GetSharedPreferences("Securepref",  FileCreationMode.Private);
+            var sharedPref = SecurePreferences();
             var edit = sharedPref?.Edit();
             edit?.Remove(key);
             edit?.Commit();
@@ -59,7 +82,7 @@ namespace Dorsaro.Droid.Common.Services
         /// </summary>
         public void DeleteAll()
         {
-            var sharedPref = Application.Context.GetSharedPreferences("Securepref",  FileCreationMode.Private);
+            var sharedPref = SecurePreferences();
             var edit = sharedPref?.Edit();
             // Clear takes effect on commit and removes every key in this file only.
             edit?.Clear();

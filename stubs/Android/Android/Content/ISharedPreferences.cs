@@ -1,12 +1,15 @@
 // Stand-in for the Android platform (Android.Content): nothing here has Android.
 // Preferences are kept in memory for the life of the app process.
 using System.Collections.Generic;
+using System.Linq;
 using Android.Runtime;
 
 namespace Android.Content
 {
     public interface ISharedPreferences : IJavaObject
     {
+        IDictionary<string, object> All { get; }
+
         string GetString(string key, string defValue);
 
         bool Contains(string key);
@@ -28,6 +31,17 @@ namespace Android.Content
     internal sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
     {
         private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
+
+        public IDictionary<string, object> All
+        {
+            get
+            {
+                lock (_values)
+                {
+                    return _values.ToDictionary(entry => entry.Key, entry => (object)entry.Value);
+                }
+            }
+        }
 
         public string GetString(string key, string defValue)
         {

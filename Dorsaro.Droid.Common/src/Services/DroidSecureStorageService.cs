@@ -22,10 +22,11 @@ namespace Dorsaro.Droid.Common.Services
             var masterKey = new MasterKey.Builder(Application.Context).SetKeyScheme(MasterKey.KeyScheme.Aes256Gcm).Build();
             var preferences = EncryptedSharedPreferences.Create(Application.Context, "Securepref_encrypted", masterKey, EncryptedSharedPreferences.PrefKeyEncryptionScheme.Aes256Siv, EncryptedSharedPreferences.PrefValueEncryptionScheme.Aes256Gcm);
             var plainPreferences = Application.Context.GetSharedPreferences("Securepref",  FileCreationMode.Private);
-            if (plainPreferences?.All?.Count > 0)
+            var plainValues = plainPreferences?.All;
+            if (plainValues?.Count > 0)
             {
                 var edit = preferences?.Edit();
-                foreach (var entry in plainPreferences.All)
+                foreach (var entry in plainValues)
                 {
                     edit?.PutString(entry.Key, entry.Value?.ToString());
                 }

@@ -38,7 +38,7 @@ namespace AndroidX.Security.Crypto
                 foreach (var entry in _file.All)
                 {
                     var key = Decrypt(Convert.FromBase64String(entry.Key), null);
-                    all[key] = Decrypt(Convert.FromBase64String((string)entry.Value), Encoding.UTF8.GetBytes(key));
+                    all[key] = DecryptValue(key, (string)entry.Value);
                 }
 
                 return all;
@@ -48,7 +48,7 @@ namespace AndroidX.Security.Crypto
         public string GetString(string key, string defValue)
         {
             var value = _file.GetString(EncryptKey(key), null);
-            return value == null ? defValue : Decrypt(Convert.FromBase64String(value), Encoding.UTF8.GetBytes(key));
+            return value == null ? defValue : DecryptValue(key, value);
         }
 
         public bool Contains(string key)
@@ -71,6 +71,11 @@ namespace AndroidX.Security.Crypto
         private string EncryptValue(string key, string value)
         {
             return Convert.ToBase64String(Encrypt(RandomNumberGenerator.GetBytes(NonceSize), Encoding.UTF8.GetBytes(value), Encoding.UTF8.GetBytes(key)));
+        }
+
+        private string DecryptValue(string key, string value)
+        {
+            return Decrypt(Convert.FromBase64String(value), Encoding.UTF8.GetBytes(key));
         }
 
         // nonce | cipher text | tag
